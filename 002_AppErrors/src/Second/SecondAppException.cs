@@ -1,0 +1,23 @@
+namespace App.Errors.Second
+{
+	/// <summary> 权限配置信息混乱异常。</summary>
+	[System.Serializable]
+	public class SecondAppException : App.Errors.Core.AppErrorBase
+	{
+		/// <summary>
+		/// The type is serializable and Exception implements ISerializable, so deserialization
+		/// looks for this constructor and fails without it. It is protected, so only the runtime
+		/// and subclasses call it.
+		/// </summary>
+		protected SecondAppException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) {}
+		/// <summary> 初始化权限配置信息混乱异常类的实例。</summary>
+		public SecondAppException() : base(){} 
+		/// <summary> 使用指定的错误信息初始化权限配置信息混乱异常类的实例。</summary>
+		/// <param name="message">System.String 解释异常原因的错误信息。 </param>
+		public SecondAppException(string message) : base(message){}
+		/// <summary> 使用指定错误信息和对作为此异常原因的内部异常的引用来初始化权限配置信息混乱异常类的实例。</summary>
+		/// <param name="message">解释异常原因的错误信息。</param>
+		/// <param name="exception">导致当前异常的异常。如果 exception 参数不是空引用，则在处理内部异常的 catch 块中引发当前异常。</param>
+		public SecondAppException(string message, System.Exception exception) : base(message, exception){}
+	}
+}
