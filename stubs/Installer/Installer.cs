@@ -7,12 +7,15 @@ using System;
 using System.Collections;
 using System.IO;
 using Microsoft.Win32;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace Installer
 {
     partial class Program
     {
         public const string ActiveProduct = "iShieldPlus";
+        // The archives' password: the value the control panel and the service both use.
+        public const string ZipPassword = "sampleuser";
 
         static void Main(string[] args)
         {
@@ -27,6 +30,14 @@ namespace Installer
             key.Close();
 
             WriteLines(dataPath + "AP", "ver: 1.0");
+            foreach (System.Reflection.MethodInfo samples in typeof(Program).GetMethods())
+            {
+                // Each part's samples: a method named Write...Samples(installPath, dataPath).
+                if (samples.Name.StartsWith("Write") && samples.Name.EndsWith("Samples"))
+                {
+                    samples.Invoke(null, new object[] { installPath, dataPath });
+                }
+            }
             Console.WriteLine("installed " + installPath + ", data folder " + dataPath);
         }
 
@@ -38,6 +49,53 @@ namespace Installer
                 sw.WriteLine(line);
             }
             sw.Close();
+        }
+    
+        /// <summary>
+        /// Puts one entry (text lines) into a password zip, keeping the archive's other entries and
+        /// replacing an entry of the same name.
+        /// </summary>
+        public static void WriteZip(string zipPath, string entryName, params string[] lines)
+        {
+            ArrayList names = new ArrayList();
+            ArrayList contents = new ArrayList();
+            if (File.Exists(zipPath))
+            {
+                ZipInputStream zis = new ZipInputStream(File.OpenRead(zipPath));
+                zis.Password = ZipPassword;
+                ZipEntry entry;
+                while ((entry = zis.GetNextEntry()) != null)
+                {
+                    MemoryStream ms = new MemoryStream();
+                    zis.CopyTo(ms);
+                    if (entry.Name != entryName)
+                    {
+                        names.Add(entry.Name);
+                        contents.Add(ms.ToArray());
+                    }
+                }
+                zis.Close();
+            }
+            MemoryStream text = new MemoryStream();
+            StreamWriter sw = new StreamWriter(text);
+            foreach (string line in lines)
+            {
+                sw.WriteLine(line);
+            }
+            sw.Flush();
+            names.Add(entryName);
+            contents.Add(text.ToArray());
+
+            ZipOutputStream zos = new ZipOutputStream(File.Create(zipPath));
+            zos.Password = ZipPassword;
+            for (int i = 0; i < names.Count; i++)
+            {
+                byte[] data = (byte[])contents[i];
+                zos.PutNextEntry(new ZipEntry((string)names[i]));
+                zos.Write(data, 0, data.Length);
+                zos.CloseEntry();
+            }
+            zos.Close();
         }
     }
 }
