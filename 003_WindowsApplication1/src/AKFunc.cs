@@ -14,6 +14,7 @@ using System.Diagnostics;
 using ICSharpCode.SharpZipLib.Zip;
 
 using System.Security.Cryptography;
+using WindowsService;
 
 
 namespace WindowsApplication1
@@ -584,9 +585,9 @@ namespace WindowsApplication1
                 outfile.WriteLine("SCREENMODE: " + GlobalClass.US[2].Trim());
                 outfile.WriteLine("SCREENENGINE: " + GlobalClass.US[3].Trim());
                 outfile.WriteLine("SCREENTHRESHOLD: " + GlobalClass.US[4].Trim());
-                outfile.WriteLine("VIDEOMODE: " + GlobalClass.US[2].Trim());
-                outfile.WriteLine("VIDEOENGINE: " + GlobalClass.US[3].Trim());
-                outfile.WriteLine("VIDEOTHRESHOLD: " + GlobalClass.US[4].Trim());
+                outfile.WriteLine("VIDEOMODE: " + GlobalClass.US[5].Trim());
+                outfile.WriteLine("VIDEOENGINE: " + GlobalClass.US[6].Trim());
+                outfile.WriteLine("VIDEOTHRESHOLD: " + GlobalClass.US[7].Trim());
                 outfile.WriteLine("BROWSERMODE: " + GlobalClass.US[8].Trim());
                 outfile.WriteLine("BROWSERTHRESHOLD: " + GlobalClass.US[9].Trim());
                 outfile.WriteLine("CHATMODE: " + GlobalClass.US[10].Trim());

@@ -174,7 +174,7 @@ namespace WindowsApplication1
                                         // The profileflag file holds "1" and then the profile
                                         // name, written as returned by getCurrentProfile and not
                                         // lowercased.
-                                        StreamWriter sww = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\guardware\ishieldplus\profileflag");
+                                        StreamWriter sww = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\profileflag");
                                         sww.WriteLine("1");
                                         sww.WriteLine(getCurrentProfile());
                                         sww.Close();
@@ -197,17 +197,17 @@ namespace WindowsApplication1
                             // PanelOpen to "1".
                             try
                             {
-                                if (!File.Exists(Environment.SpecialFolder.CommonApplicationData + @"\Guardware\iShieldPlus\is"))
+                                if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
                                 {
-                                    StreamWriter cache = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\is");
+                                    StreamWriter cache = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is");
                                     cache.Close();
                                 }
 
-                                StreamWriter lOpen = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\LoginOpen");
+                                StreamWriter lOpen = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\LoginOpen");
                                 lOpen.WriteLine("0");
                                 lOpen.Close();
 
-                                StreamWriter pOpen = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\PanelOpen");
+                                StreamWriter pOpen = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\PanelOpen");
                                 pOpen.WriteLine("1");
                                 pOpen.Close();
                                 System.Threading.Thread.Sleep(5000);
@@ -226,7 +226,7 @@ namespace WindowsApplication1
             }
         }
 
-        private void AddApp(string fileName, string exeName, string exeInternal, string exeDescription, string DestinatedIP, string accessDate, string accessTime)
+        internal void AddApp(string fileName, string exeName, string exeInternal, string exeDescription, string DestinatedIP, string accessDate, string accessTime)
         {
             try
             {
@@ -250,22 +250,22 @@ namespace WindowsApplication1
             {
                 // The finally block removes the PanelOpen and LoginOpen markers and ismode.bin
                 // whether or not the backup succeeded.
-                if (File.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\PanelOpen"))
+                if (File.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\PanelOpen"))
                 {
                     try
                     {
-                        File.Delete(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\PanelOpen");
+                        File.Delete(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\PanelOpen");
                     }
                     catch
                     {
                     }
                 }
 
-                if (File.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\LoginOpen"))
+                if (File.Exists(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\LoginOpen"))
                 {
                     try
                     {
-                        File.Delete(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\LoginOpen");
+                        File.Delete(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\LoginOpen");
                     }
                     catch
                     {
@@ -523,11 +523,11 @@ namespace WindowsApplication1
                     if (GlobalVariable.iscpTask != "ViewScanForm")
                     {
                         iscpTask();
-                        if (!File.Exists(Environment.SpecialFolder.CommonApplicationData + @"\Guardware\iShieldPlus\is"))
+                        if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
                         {
                             try
                             {
-                                File.Delete(Environment.SpecialFolder.CommonApplicationData + @"\Guardware\iShieldPlus\is");
+                                File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is");
                             }
                             catch { }
                         }
@@ -778,7 +778,7 @@ namespace WindowsApplication1
             Run_iSApplication();
 
             // AppPath must be set before RetrieveOldGuessedPassword, which reads "3gp" from it.
-            GlobalVariable.AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\";
+            GlobalVariable.AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\";
             
             int howManyIO = 0;
             try

@@ -11,7 +11,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace Installer
 {
-    partial class Program
+    public partial class Program
     {
         public const string ActiveProduct = "iShieldPlus";
         // The archives' password: the value the control panel and the service both use.
@@ -23,6 +23,10 @@ namespace Installer
             string dataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Zenveno\\" + ActiveProduct + "\\";
             Directory.CreateDirectory(installPath);
             Directory.CreateDirectory(dataPath);
+            // The control panel appends a trace to c:\ispc_SimonAddToZip.txt. Mono has no drive
+            // letters: the path is taken relative to the working folder, so iscp is started in the
+            // install folder, which holds a "c:" folder.
+            Directory.CreateDirectory(Path.Combine(installPath, "c:"));
 
             RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\Zenveno");
             key.SetValue("ActivePath", installPath);

@@ -1,0 +1,81 @@
+namespace WindowsApplication1
+{
+    partial class frmControlPanel
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lblProfile = new System.Windows.Forms.Label();
+            this.cboProfile = new System.Windows.Forms.ComboBox();
+            this.btnSave = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lblProfile
+            // 
+            this.lblProfile.Location = new System.Drawing.Point(12, 15);
+            this.lblProfile.Name = "lblProfile";
+            this.lblProfile.Size = new System.Drawing.Size(80, 20);
+            this.lblProfile.TabIndex = 0;
+            // 
+            // cboProfile
+            // 
+            this.cboProfile.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboProfile.Location = new System.Drawing.Point(98, 12);
+            this.cboProfile.Name = "cboProfile";
+            this.cboProfile.Size = new System.Drawing.Size(174, 21);
+            this.cboProfile.TabIndex = 1;
+            this.cboProfile.SelectedIndexChanged += new System.EventHandler(this.cboProfile_SelectedIndexChanged);
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(116, 226);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TabIndex = 20;
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(197, 226);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 23);
+            this.btnClose.TabIndex = 21;
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // frmControlPanel
+            // 
+            this.ClientSize = new System.Drawing.Size(284, 261);
+            this.Controls.Add(this.lblProfile);
+            this.Controls.Add(this.cboProfile);
+            this.Controls.Add(this.btnSave);
+            this.Controls.Add(this.btnClose);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "frmControlPanel";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Load += new System.EventHandler(this.frmControlPanel_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmControlPanel_FormClosed);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lblProfile;
+        private System.Windows.Forms.ComboBox cboProfile;
+        private System.Windows.Forms.Button btnSave;
+        private System.Windows.Forms.Button btnClose;
+    }
+}
