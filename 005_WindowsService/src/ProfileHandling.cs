@@ -213,7 +213,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 // ActivePath under HKLM\Software\Zenveno is the installation folder. Every path
@@ -594,7 +594,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -827,7 +827,7 @@ namespace WindowsService
             String searchLine = "";
             String profileName = "";
             RegistryKey softwarekey, installationKey;
-            installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            installationKey = Registry.LocalMachine;
             String guard = "Software\\Zenveno";
             softwarekey = installationKey.OpenSubKey(guard);
             object installationPath = softwarekey.GetValue("ActivePath");
@@ -905,7 +905,7 @@ namespace WindowsService
             try
             {
             RegistryKey softwarekey, installationKey;
-            installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            installationKey = Registry.LocalMachine;
             String guard = "Software\\Zenveno";
             softwarekey = installationKey.OpenSubKey(guard);
             object installationPath = softwarekey.GetValue("ActivePath");
@@ -1169,7 +1169,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1247,7 +1247,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1278,7 +1278,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1308,7 +1308,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1338,7 +1338,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1367,7 +1367,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1396,7 +1396,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1425,7 +1425,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1455,7 +1455,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1484,7 +1484,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1521,7 +1521,7 @@ namespace WindowsService
             String strExceptionMessage;
             try
             {
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 installationPath = softwarekey.GetValue("ActivePath");
@@ -1558,7 +1558,7 @@ namespace WindowsService
         public void RefreshWatcher()
         {
             RegistryKey registry_key;
-            RegistryKey key_base = RegistryKey.OpenRemoteBaseKey(RegistryHive.Users, "");
+            RegistryKey key_base = Registry.Users;
 
             string[] user_keys = key_base.GetSubKeyNames();
             foreach (string user_keyname in user_keys)
@@ -1827,7 +1827,7 @@ namespace WindowsService
             {
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1874,7 +1874,7 @@ namespace WindowsService
             {
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -1988,7 +1988,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -2051,7 +2051,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath;
@@ -2080,7 +2080,7 @@ namespace WindowsService
             try
             {
             RegistryKey softwarekey, installationKey;
-            installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            installationKey = Registry.LocalMachine;
             String guard = "Software\\Zenveno";
             softwarekey = installationKey.OpenSubKey(guard);
             object installationPath = softwarekey.GetValue("ActivePath");
@@ -2148,7 +2148,7 @@ namespace WindowsService
             try
             {
             RegistryKey softwarekey, installationKey;
-            installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            installationKey = Registry.LocalMachine;
             String guard = "Software\\Zenveno";
             softwarekey = installationKey.OpenSubKey(guard);
             object installationPath = softwarekey.GetValue("ActivePath");
@@ -2281,7 +2281,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -2390,7 +2390,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 String guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -2519,7 +2519,7 @@ namespace WindowsService
         public bool checkIfProductRegistered()
         {
             RegistryKey softwarekey, installationKey;
-            installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+            installationKey = Registry.LocalMachine;
             String guard = "Software\\Zenveno";
             softwarekey = installationKey.OpenSubKey(guard);
             object installationPath = softwarekey.GetValue("ActivePath");
@@ -2564,7 +2564,7 @@ namespace WindowsService
             try
             {
                 RegistryKey softwarekey, installationKey;
-                installationKey = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                installationKey = Registry.LocalMachine;
                 string guard = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(guard);
                 return softwarekey.GetValue("ActivePath").ToString();

@@ -6,7 +6,7 @@ using System.ServiceProcess;
 using System.Timers;
 using System.Runtime.InteropServices;
 using Microsoft.Win32;
-using ServiceEventLog;
+using WindowsService.ServiceEventLog;
 using System.Management;
 
 namespace WindowsService
@@ -246,10 +246,10 @@ namespace WindowsService
             try
              {
                 RegistryKey rk;
-                // An empty machine name opens the local HKLM. A missing key or CurrentVersion
+                // Registry.LocalMachine is the local HKLM. A missing key or CurrentVersion
                 // value throws and is swallowed, so a browser that is not installed is skipped
                 // silently.
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_FIREFOX;
                 rk = hk.OpenSubKey(subkey);
                 Object aa  = rk.GetValue("CurrentVersion");
@@ -276,7 +276,7 @@ namespace WindowsService
             try
             {
                 RegistryKey rk;
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_NETSCAPE_3;
                 rk = hk.OpenSubKey(subkey);
                 Object aa = rk.GetValue("CurrentVersion");
@@ -299,7 +299,7 @@ namespace WindowsService
             try
             {
                 RegistryKey rk;
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_SEAMONKEY;
                 rk = hk.OpenSubKey(subkey);
                 Object aa = rk.GetValue("CurrentVersion");
@@ -322,7 +322,7 @@ namespace WindowsService
             try
             {
                 RegistryKey rk;
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_MOZILLA;
                 rk = hk.OpenSubKey(subkey);
                 Object aa = rk.GetValue("CurrentVersion");
@@ -346,7 +346,7 @@ namespace WindowsService
             try
             {
                 RegistryKey rk;
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_NETSCAPE_1;
                 rk = hk.OpenSubKey(subkey);
                 Object aa = rk.GetValue("CurrentVersion");
@@ -374,7 +374,7 @@ namespace WindowsService
             try
             {
                 RegistryKey rk;
-                RegistryKey hk = RegistryKey.OpenRemoteBaseKey(RegistryHive.LocalMachine, "");
+                RegistryKey hk = Registry.LocalMachine;
                 string InstDirLoc = subkey + @"\" + ver + @"\Main";
                 rk = hk.OpenSubKey(InstDirLoc);
                 Object aa = rk.GetValue("Install Directory");
