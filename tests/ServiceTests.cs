@@ -43,7 +43,7 @@ namespace Tests
             Assert.Equal(Entry("settings.bin", "isexp.dat"), Entry("isreedit.bin", "isexp.dat"));
             Assert.Equal("Default:\nAdult:\nTeen:\nChild:\nOFF:\n", Entry("isreedit.bin", "profiles.dat"));
             Assert.Equal(Entry("settings.bin", "bbl.bin"), Entry("ismode.bin", "bbl.bin"));
-            Assert.Equal("game.exe\n0a1b2c\n", Entry("ismode.bin", "ISLbapp.bin"));
+            Assert.Equal("game.exe\nGAME\n", Entry("ismode.bin", "ISLbapp.bin"));
         }
 
         [Fact]
@@ -68,7 +68,7 @@ namespace Tests
             {
                 Assert.Equal(Entry("settings.bin", name + "_child.bin"), Entry("ismode.bin", name + ".bin"));
             }
-            Assert.Equal("poker\ncasino\n", Entry("ismode.bin", "kwl.bin"));
+            Assert.Equal(Entry("settings.bin", "kwl_child.bin").ToLower(), Entry("ismode.bin", "kwl.bin"));
             Assert.Equal(Entry("settings.bin", "isl.bin"), Entry("ismode.bin", "isl.bin"));
             Assert.Matches("\"NewProfile\"\\s+type=\"string\">1<", File.ReadAllText(h.Registry + "/Users/s-1-5-21-7/software/zenveno/values.xml"));
             Assert.False(Directory.Exists(h.Registry + "/Users/s-1-5-21-8/software/zenveno"));

@@ -42,10 +42,10 @@ namespace Installer
             WriteZip(settings, "sch_default.bin", "0 0000 2359");
             WriteZip(settings, "sch_child.bin", "1 0800 2000");
             WriteZip(settings, "bapp_child.bin", "game.exe");
-            WriteZip(settings, "kwl_child.bin", "Poker", "Casino");
+            WriteZip(settings, "kwl_child.bin", "1000 0 0 r x r x Poker", "1001 0 0 x x x x Homework");
             WriteZip(settings, "isl.bin", "ON");
-            WriteZip(settings, "ISLbapp.bin", "game.exe;0a1b2c");
-            WriteZip(settings, "ISLgapp.bin", "notepad.exe;3d4e5f");
+            WriteZip(settings, "ISLbapp.bin", "game.exe; GAME; Sample game; 10.0.0.5; 2026-01-01; 10:00:00");
+            WriteZip(settings, "ISLgapp.bin", "notepad.exe; NOTEPAD; Text editor; 0.0.0.0; 2026-01-01; 10:05:00");
             WriteZip(settings, "bbl.bin", "www.blocked.example");
             WriteZip(settings, "bwl.bin", "www.allowed.example");
             WriteZip(settings, "TZIndex.bin", "85");
