@@ -19,6 +19,9 @@ namespace WindowsApplication1
         {
             this.lblProfile = new System.Windows.Forms.Label();
             this.cboProfile = new System.Windows.Forms.ComboBox();
+            this.btnKeyword = new System.Windows.Forms.Button();
+            this.btnManageSites = new System.Windows.Forms.Button();
+            this.btnProfiles = new System.Windows.Forms.Button();
             this.btnSave = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -38,6 +41,30 @@ namespace WindowsApplication1
             this.cboProfile.Size = new System.Drawing.Size(174, 21);
             this.cboProfile.TabIndex = 1;
             this.cboProfile.SelectedIndexChanged += new System.EventHandler(this.cboProfile_SelectedIndexChanged);
+            // 
+            // btnKeyword
+            // 
+            this.btnKeyword.Location = new System.Drawing.Point(12, 45);
+            this.btnKeyword.Name = "btnKeyword";
+            this.btnKeyword.Size = new System.Drawing.Size(125, 23);
+            this.btnKeyword.TabIndex = 2;
+            this.btnKeyword.Click += new System.EventHandler(this.btnKeyword_Click);
+            // 
+            // btnManageSites
+            // 
+            this.btnManageSites.Location = new System.Drawing.Point(12, 74);
+            this.btnManageSites.Name = "btnManageSites";
+            this.btnManageSites.Size = new System.Drawing.Size(125, 23);
+            this.btnManageSites.TabIndex = 3;
+            this.btnManageSites.Click += new System.EventHandler(this.btnManageSites_Click);
+            // 
+            // btnProfiles
+            // 
+            this.btnProfiles.Location = new System.Drawing.Point(12, 103);
+            this.btnProfiles.Name = "btnProfiles";
+            this.btnProfiles.Size = new System.Drawing.Size(125, 23);
+            this.btnProfiles.TabIndex = 4;
+            this.btnProfiles.Click += new System.EventHandler(this.btnProfiles_Click);
             // 
             // btnSave
             // 
@@ -60,6 +87,9 @@ namespace WindowsApplication1
             this.ClientSize = new System.Drawing.Size(284, 261);
             this.Controls.Add(this.lblProfile);
             this.Controls.Add(this.cboProfile);
+            this.Controls.Add(this.btnKeyword);
+            this.Controls.Add(this.btnManageSites);
+            this.Controls.Add(this.btnProfiles);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnClose);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
@@ -75,6 +105,9 @@ namespace WindowsApplication1
 
         private System.Windows.Forms.Label lblProfile;
         private System.Windows.Forms.ComboBox cboProfile;
+        private System.Windows.Forms.Button btnKeyword;
+        private System.Windows.Forms.Button btnManageSites;
+        private System.Windows.Forms.Button btnProfiles;
         private System.Windows.Forms.Button btnSave;
         private System.Windows.Forms.Button btnClose;
     }

@@ -31,6 +31,9 @@ namespace WindowsApplication1
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("Teen"));
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("Child"));
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("OFF"));
+            btnKeyword.Text = GlobalVariable.ResxManager.GetString("WordMon");
+            btnManageSites.Text = GlobalVariable.ResxManager.GetString("ManageSitesTitle");
+            btnProfiles.Text = GlobalVariable.ResxManager.GetString("ProfilesManagementTitle");
             btnSave.Text = GlobalVariable.ResxManager.GetString("Save");
             btnClose.Text = GlobalVariable.ResxManager.GetString("Close");
         }
@@ -44,6 +47,27 @@ namespace WindowsApplication1
         {
             GlobalVariable.profileName = profiles[cboProfile.SelectedIndex];
             akf.getDatas();
+        }
+
+        /// <summary>
+        /// frmKeyword leaves its switches in GlobalClass.US; Save writes them into the wat entry.
+        /// </summary>
+        private void btnKeyword_Click(object sender, EventArgs e)
+        {
+            frmKeyword keyword = new frmKeyword();
+            keyword.ShowDialog();
+        }
+
+        private void btnManageSites_Click(object sender, EventArgs e)
+        {
+            frmManageSites manageSites = new frmManageSites();
+            manageSites.ShowDialog();
+        }
+
+        private void btnProfiles_Click(object sender, EventArgs e)
+        {
+            frmProfiles profiles = new frmProfiles();
+            profiles.ShowDialog();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

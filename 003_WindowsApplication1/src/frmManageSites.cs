@@ -205,7 +205,7 @@ namespace WindowsApplication1
                 // The freshly written blocked list is backed up to the urlsbk folder first, then
                 // added to ismode.bin; readBlackURLs later copies that backup back and adds it to
                 // settings.bin, so the two archives receive the same content.
-                akf.PrinomexAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
+                akf.SimonAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
             }
             catch (Exception)
             {
@@ -271,7 +271,7 @@ namespace WindowsApplication1
                 File.Copy(GlobalVariable.ACTIVEPATH + "\\bwl.bin", GlobalVariable.ACTIVEPATH + "\\urlsbk\\bwl.bin", true);
                 // Same order as for the blocked list: write bwl.bin, back it up to urlsbk, then
                 // add it to ismode.bin.
-                akf.PrinomexAddToZip("bwl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
+                akf.SimonAddToZip("bwl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
             }
             catch (Exception)
             {
@@ -1175,7 +1175,7 @@ namespace WindowsApplication1
                 File.Copy(GlobalVariable.ACTIVEPATH + "\\urlsbk\\bbl.bin", GlobalVariable.ACTIVEPATH + "\\bbl.bin", true);
                 // Restores bbl.bin from the backup and adds it to settings.bin. Any failure is
                 // swallowed, so the dialog still closes.
-                akf.PrinomexAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
+                akf.SimonAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
             }
             catch (Exception)
             { }
@@ -1186,7 +1186,7 @@ namespace WindowsApplication1
             try
             {
                 File.Copy(GlobalVariable.ACTIVEPATH + "\\urlsbk\\bwl.bin", GlobalVariable.ACTIVEPATH + "\\bwl.bin", true);
-                akf.PrinomexAddToZip("bwl.bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
+                akf.SimonAddToZip("bwl.bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
                 // The backup folder is removed only after both list files have been copied out of
                 // it; if an earlier step throws, the folder stays.
                 Directory.Delete(GlobalVariable.ACTIVEPATH + "\\urlsbk",true);

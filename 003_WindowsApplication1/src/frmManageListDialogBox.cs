@@ -1,0 +1,84 @@
+using System;
+using System.Windows.Forms;
+
+namespace WindowsApplication1
+{
+    /// <summary>
+    /// The Add/Edit dialog of frmManageSites. ManageSiteButton (AddW, AddB, EditW, EditB) names
+    /// the action and the list, Edit holds the entry being edited. OK puts the site, normalised as
+    /// frmLogin.AddList does it, into WList or BList; frmManageSites redraws from those arrays
+    /// when it is activated again and saves them. Nothing is written here.
+    /// </summary>
+    public partial class frmManageListDialogBox : Form
+    {
+        public frmManageListDialogBox()
+        {
+            InitializeComponent();
+            LoadInterface();
+        }
+
+        private void LoadInterface()
+        {
+            string list = GlobalVariable.ManageSiteButton.EndsWith("B") ? "BlackList" : "WhiteList";
+            this.Text = GlobalVariable.ResxManager.GetString(GlobalVariable.ManageSiteButton.StartsWith("Edit") ? "Edit" : "Add") + " - " + GlobalVariable.ResxManager.GetString(list);
+            lblSite.Text = GlobalVariable.ResxManager.GetString("WebsiteIP");
+            btnOK.Text = GlobalVariable.ResxManager.GetString("OK");
+            btnCancel.Text = GlobalVariable.ResxManager.GetString("Cancel");
+            if (GlobalVariable.ManageSiteButton.StartsWith("Edit"))
+                txtSite.Text = GlobalVariable.Edit;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            string tmp = txtSite.Text.Trim();
+            bool edit = GlobalVariable.ManageSiteButton.StartsWith("Edit");
+
+            if (tmp.Contains("http://www."))
+                tmp = tmp.Replace("http://www.", "");
+            if (tmp.Contains("http://"))
+                tmp = tmp.Replace("http://", "");
+            if (tmp != "" && tmp.Substring(tmp.Length - 1, 1) == "/")
+            {
+                tmp = tmp.Substring(0, tmp.Length - 1);
+            }
+            if (tmp == "")
+                return;
+            // An edit that leaves the entry as it was changes nothing. The dialog ends through
+            // DialogResult: on Mono, Close() does not end it once a message box has been shown.
+            if (edit && tmp == GlobalVariable.Edit)
+            {
+                this.DialogResult = DialogResult.OK;
+                return;
+            }
+
+            // Both lists are checked, whichever one is the target, as in frmLogin.AddList.
+            for (int tr = 0; tr <= GlobalVariable.BList.Length - 1; tr++)
+            {
+                if (GlobalVariable.BList[tr] == tmp)
+                {
+                    MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedBlack"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+            }
+            for (int tr2 = 0; tr2 <= GlobalVariable.WList.Length - 1; tr2++)
+            {
+                if (GlobalVariable.WList[tr2] == tmp)
+                {
+                    MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedWhite"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return;
+                }
+            }
+
+            // frmManageSites.getlists filled the arrays from slot 0, so an add takes the first
+            // empty slot and an edit the slot of the edited entry.
+            string[] list = GlobalVariable.ManageSiteButton.EndsWith("B") ? GlobalVariable.BList : GlobalVariable.WList;
+            list[Array.IndexOf(list, edit ? GlobalVariable.Edit : null)] = tmp;
+            this.DialogResult = DialogResult.OK;
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
