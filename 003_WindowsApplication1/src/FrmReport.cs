@@ -13,8 +13,6 @@ using Microsoft.Win32;
 using System.Runtime.InteropServices;
 using System.DirectoryServices;
 
-using IdentityLibrary;
-
 namespace WindowsApplication1
 {
     public partial class frmReport : Form
@@ -341,6 +339,74 @@ namespace WindowsApplication1
             Click_OK = false;
         }
 
+        /// <summary>
+        /// Loads the reports once, after the wait screen is up, then closes it.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            if (fw == null || !fw.IsHandleCreated)
+                return;
+            timer1.Enabled = false;
+
+            getLSPReport(indexStartedWeb, indexShownWeb);
+            getScreenReport(indexStartScreen, indexEndScreen);
+            getVideoReport(indexStartVideo, indexEndVideo);
+            GetOnlineAppReport();
+
+            try
+            {
+                // frmWait was created on the wait thread, so killMe must run there through Invoke.
+                this.fw.Invoke(new EventHandler(fw.killMe));
+            }
+            catch
+            {
+            }
+        }
+
+        private void startWaitScreen()
+        {
+            this.fw = new frmWait();
+            Application.Run(this.fw);
+        }
+
+        /// <summary>
+        /// The layout needs no size fix beyond the French pie button LoadInterface moves.
+        /// </summary>
+        private void correctSize()
+        {
+        }
+
+        /// <summary>
+        /// The user name before the first ':' of a "user:domain" line.
+        /// </summary>
+        private string removeDomain(string user)
+        {
+            if (user == null)
+                return null;
+            return user.Split(':')[0];
+        }
+
+        /// <summary>
+        /// One table row for a chat line: rows alternate their background by parity and each bad
+        /// word of arlBadWords is shown in bold red.
+        /// </summary>
+        private string checkBadWords(string line, int parity)
+        {
+            line = System.Net.WebUtility.HtmlEncode(line);
+            foreach (string word in arlBadWords)
+            {
+                if (word.Trim() != "")
+                    line = System.Text.RegularExpressions.Regex.Replace(line, System.Text.RegularExpressions.Regex.Escape(System.Net.WebUtility.HtmlEncode(word.Trim())), "<b><font color='red'>$0</font></b>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            }
+            return "<tr style='BACKGROUND-COLOR: " + (parity == 0 ? "#FFFFFF" : "#EEF3FA") + "'><td>" + line + "</td></tr>";
+        }
+
+        private void btnCompleteSummary_Click(object sender, EventArgs e)
+        {
+            frmCateReportSummary summary = new frmCateReportSummary();
+            summary.ShowDialog();
+        }
+
         private void GetOnlineAppReport()
         {
             char[] delimiterChar = { ';' };
@@ -361,7 +427,7 @@ namespace WindowsApplication1
                 FileInfo[] myFileList = myDir.GetFiles();
                 foreach (FileInfo fileName in myFileList)
                 {
-                    FileStream fileStream = new FileStream(logPath + fileName, FileMode.Open, FileAccess.Read);
+                    FileStream fileStream = new FileStream(logPath + fileName.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStreamHandler = new ZipInputStream(fileStream);
                     StreamReader sr = new StreamReader(zipStreamHandler, System.Text.Encoding.Default);
                     // The password must be set before the first GetNextEntry call, because the
@@ -413,14 +479,15 @@ namespace WindowsApplication1
                                     catch { }
 
                                     // The order of values must match the dgvIntApp columns: user,
-                                    // date and time, program, description, destination, then the
-                                    // archive path.
+                                    // date and time, program, description, destination, status,
+                                    // then the archive path.
                                     dgvIntApp.Rows.Add(words2[0],
                                         words[1],
                                         words[2],
                                         words[3],
                                         words[4],
-                                        logPath + fileName);
+                                        Blocked_Allowed,
+                                        logPath + fileName.Name);
                                 }
                             }
                         }
@@ -448,6 +515,16 @@ namespace WindowsApplication1
             catch (Exception ex)
             {
             }
+        }
+
+        private void btnClear_App_Click(object sender, EventArgs e)
+        {
+            deleteReports(dgvIntApp, 6, false);
+        }
+
+        private void btnClearAll_App_Click(object sender, EventArgs e)
+        {
+            deleteReports(dgvIntApp, 6, true);
         }
 
         /// <summary>
@@ -489,7 +566,7 @@ namespace WindowsApplication1
 
                 foreach (FileInfo fileName in myFileList)
                 {
-                    FileStream fileStream = new FileStream(webReportPath + fileName, FileMode.Open, FileAccess.Read);
+                    FileStream fileStream = new FileStream(webReportPath + fileName.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStreamHandler = new ZipInputStream(fileStream);
                     StreamReader sr = new StreamReader(zipStreamHandler);
                     BufferedStream ReadStream = new BufferedStream(zipStreamHandler);
@@ -588,7 +665,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        fileStream = new FileStream(lspReportPath + myFileList[p], FileMode.Open, FileAccess.Read);
+                        fileStream = new FileStream(lspReportPath + myFileList[p].Name, FileMode.Open, FileAccess.Read);
                         zipStreamHandler = new ZipInputStream(fileStream);
                         StreamReader sr = new StreamReader(zipStreamHandler, System.Text.Encoding.Default);
                         BufferedStream ReadStream = new BufferedStream(zipStreamHandler);

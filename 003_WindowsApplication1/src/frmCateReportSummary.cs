@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.IO; 
+using System.Drawing;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Security.Cryptography;
 
@@ -199,7 +200,7 @@ namespace WindowsApplication1
 
             // The path is rebuilt on every call so earlier appends of a folder name do not
             // accumulate.
-            AppPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\";
+            AppPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
 
             // Write position into the global array. It carries on across all files and entries of
             // one call, so records from later archives follow earlier ones.
@@ -219,9 +220,9 @@ namespace WindowsApplication1
 
                 foreach (FileInfo File in files)
                 {
-                    // File.ToString() yields the file name here, so it is re-joined with AppPath
+                    // File.Name is the bare file name, so it is re-joined with AppPath
                     // to get the full path.
-                    FileStream istr = new FileStream(AppPath + File.ToString(), FileMode.Open, FileAccess.Read);
+                    FileStream istr = new FileStream(AppPath + File.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream istr1 = new ZipInputStream(istr);
                     StreamReader file1 = new StreamReader(istr1, System.Text.Encoding.Default);
                     // Each archive is decrypted with this password. A wrong password surfaces as a
@@ -977,7 +978,7 @@ namespace WindowsApplication1
                 // timer2 is stopped first, so no refresh redisplays the old counts while they are
                 // being cleared.
                 timer2.Enabled = false;
-                AppPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\";
+                AppPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
 
 
 
@@ -1448,7 +1449,7 @@ namespace WindowsApplication1
         /// </summary>
         private void LoadValues()
         {
-            AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\";
+            AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
             DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(AppPath + CategoryFolder);
             // A missing category folder throws here, and the worker then ends with an error.
             if (hdDirectoryInWhichToSearch.GetFiles().Length < 1)
@@ -1588,7 +1589,7 @@ namespace WindowsApplication1
                 // empty-folder checks below are skipped.
                 Icon myNewnIcon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
                 Icon = myNewnIcon;
-                AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\";
+                AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
                 bool isHTEmpty = isDirectoryEmpty(AppPath + HistoryFolder);
                 bool isWDEmpty = isDirectoryEmpty(AppPath + WebFolder);
                 bool isCDEmpty = isDirectoryEmpty(AppPath + CategoryFolder);

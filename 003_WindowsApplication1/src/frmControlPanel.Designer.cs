@@ -19,6 +19,7 @@ namespace WindowsApplication1
         {
             this.lblProfile = new System.Windows.Forms.Label();
             this.cboProfile = new System.Windows.Forms.ComboBox();
+            this.btnReports = new System.Windows.Forms.Button();
             this.btnKeyword = new System.Windows.Forms.Button();
             this.btnManageSites = new System.Windows.Forms.Button();
             this.btnProfiles = new System.Windows.Forms.Button();
@@ -66,6 +67,14 @@ namespace WindowsApplication1
             this.btnProfiles.TabIndex = 4;
             this.btnProfiles.Click += new System.EventHandler(this.btnProfiles_Click);
             // 
+            // btnReports
+            // 
+            this.btnReports.Location = new System.Drawing.Point(147, 45);
+            this.btnReports.Name = "btnReports";
+            this.btnReports.Size = new System.Drawing.Size(125, 23);
+            this.btnReports.TabIndex = 10;
+            this.btnReports.Click += new System.EventHandler(this.btnReports_Click);
+            // 
             // btnSave
             // 
             this.btnSave.Location = new System.Drawing.Point(116, 226);
@@ -87,6 +96,7 @@ namespace WindowsApplication1
             this.ClientSize = new System.Drawing.Size(284, 261);
             this.Controls.Add(this.lblProfile);
             this.Controls.Add(this.cboProfile);
+            this.Controls.Add(this.btnReports);
             this.Controls.Add(this.btnKeyword);
             this.Controls.Add(this.btnManageSites);
             this.Controls.Add(this.btnProfiles);
@@ -105,6 +115,7 @@ namespace WindowsApplication1
 
         private System.Windows.Forms.Label lblProfile;
         private System.Windows.Forms.ComboBox cboProfile;
+        private System.Windows.Forms.Button btnReports;
         private System.Windows.Forms.Button btnKeyword;
         private System.Windows.Forms.Button btnManageSites;
         private System.Windows.Forms.Button btnProfiles;

@@ -31,6 +31,7 @@ namespace WindowsApplication1
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("Teen"));
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("Child"));
             cboProfile.Items.Add(GlobalVariable.ResxManager.GetString("OFF"));
+            btnReports.Text = GlobalVariable.ResxManager.GetString("Report");
             btnKeyword.Text = GlobalVariable.ResxManager.GetString("WordMon");
             btnManageSites.Text = GlobalVariable.ResxManager.GetString("ManageSitesTitle");
             btnProfiles.Text = GlobalVariable.ResxManager.GetString("ProfilesManagementTitle");
@@ -68,6 +69,12 @@ namespace WindowsApplication1
         {
             frmProfiles profiles = new frmProfiles();
             profiles.ShowDialog();
+        }
+
+        private void btnReports_Click(object sender, EventArgs e)
+        {
+            frmReport report = new frmReport();
+            report.ShowDialog();
         }
 
         private void btnSave_Click(object sender, EventArgs e)

@@ -106,7 +106,7 @@ namespace WindowsApplication1
 
                 foreach (FileInfo filename in files)
                 {
-                    FileStream filestream = new FileStream(categoryReportPath + filename.ToString(), FileMode.Open, FileAccess.Read);
+                    FileStream filestream = new FileStream(categoryReportPath + filename.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
@@ -294,7 +294,7 @@ namespace WindowsApplication1
                 }
                 for (int ii = indexStartVideo; ii < indexEndVideo; ii++)
                 {
-                    FileStream filestream = new FileStream(videoReportPath + files[ii].ToString(), FileMode.Open, FileAccess.Read);
+                    FileStream filestream = new FileStream(videoReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader chatstreamReader = new StreamReader(zipstream);
@@ -390,7 +390,7 @@ namespace WindowsApplication1
                 }
                 for (int ii = indexStartScreen; ii < indexEndScreen; ii++)
                 {
-                    FileStream filestream = new FileStream(screenReportPath + files[ii].ToString(), FileMode.Open, FileAccess.Read);
+                    FileStream filestream = new FileStream(screenReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader chatstreamReader = new StreamReader(zipstream);
@@ -511,6 +511,8 @@ namespace WindowsApplication1
         private void dataGridView2_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
             String data4 = dataGridView2.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
+            // Mono's Rows.Add enters the new row before its values are set.
+            if (data4 == "") return;
             FileStream filestream = new FileStream(data4, FileMode.Open, FileAccess.Read);
             ZipInputStream zipstream = new ZipInputStream(filestream);
             ZipEntry theEntry;
@@ -558,6 +560,46 @@ namespace WindowsApplication1
             }
             catch (System.ArgumentOutOfRangeException ex)
             {
+            }
+        }
+
+        private void btnClearScreen_Click(object sender, EventArgs e)
+        {
+            deleteReports(dataGridView2, 4, false);
+        }
+
+        private void btnClearAllScreen_Click(object sender, EventArgs e)
+        {
+            if (deleteReports(dataGridView2, 4, true))
+                pictureBox1.Image = null;
+        }
+
+        /// <summary>
+        /// After confirmation deletes the archive named in column pathColumn of the selected row
+        /// (or of every row) and removes the row(s), as the web tab's Clear and Clear All do.
+        /// </summary>
+        private bool deleteReports(DataGridView grid, int pathColumn, bool all)
+        {
+            try
+            {
+                string content = GlobalVariable.ResxManager.GetString(all ? "DeleteAllReportLog" : "SureDelete");
+                if (grid.Rows.Count <= 0 || MessageBox.Show(this, content, GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                    return false;
+
+                int selected = grid.CurrentCell.RowIndex;
+                for (int i = grid.Rows.Count - 1; i >= 0; i--)
+                {
+                    if (all || i == selected)
+                    {
+                        File.Delete(grid.Rows[i].Cells[pathColumn].FormattedValue.ToString());
+                        grid.Rows.RemoveAt(i);
+                    }
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
             }
         }
 

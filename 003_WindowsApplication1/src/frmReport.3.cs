@@ -12,19 +12,19 @@ namespace WindowsApplication1
         /// Each report path is CommonApplicationData plus a fixed subfolder and ends with a
         /// backslash, so a file name can be appended directly.
         /// </summary>
-        private static string webReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\Q\";       
-        private static string lspReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\C\";
+        private static string webReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\Q\";       
+        private static string lspReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\C\";
         /// <summary>
         /// Same folder as lspReportPath, so files written for either report type land together in
         /// the C folder.
         /// </summary>
-        private static string categoryReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\C\";
-        private static string screenReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\M\";
-        private static string videoReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\P\";
-        private static string KeyStrokeReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\H\";        
-        private static string ProductivityReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\L\";
-        private static string DocumentScanReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\I\";
-        private static string PPIReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Guardware\iShieldPlus\Reports\T\";
+        private static string categoryReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\C\";
+        private static string screenReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\M\";
+        private static string videoReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\P\";
+        private static string KeyStrokeReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\H\";        
+        private static string ProductivityReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\L\";
+        private static string DocumentScanReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\I\";
+        private static string PPIReportPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\T\";
 
         /// <summary>
         /// Holds only a folder name, not a full path like the fields above.

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using WindowsApplication1;
+using Xunit;
+
+namespace Tests
+{
+    // The report screens on the installer stand-in's sample reports (data folder Reports\...).
+    public class ReportTests
+    {
+        static readonly string Reports = Harness.DataPath + "Reports/";
+
+        static void Until(Func<bool> done)
+        {
+            for (int i = 0; i < 400 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(25);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>
+        /// Shows the report screen and waits until timer1 has loaded the reports.
+        /// </summary>
+        static frmReport Open()
+        {
+            frmReport report = new frmReport();
+            report.Show();
+            Until(() => !((System.Windows.Forms.Timer)Ui.Get(report, "timer1")).Enabled);
+            return report;
+        }
+
+        static DataGridView Grid(object form, string name)
+        {
+            return (DataGridView)Ui.Get(form, name);
+        }
+
+        static string[] Column(DataGridView grid, int column)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToArray();
+        }
+
+        /// <summary>
+        /// Runs action, answering Yes to each confirmation it asks; returns the questions.
+        /// </summary>
+        static List<string> Yes(Action action)
+        {
+            List<string> asked = new List<string>();
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    asked.Add((string)Ui.Get(form, "msgbox_text"));
+                    form.Controls.OfType<Button>().First(b => b.Text.Replace("&", "") == "Yes").PerformClick();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            return asked;
+        }
+
+        [Fact]
+        public void ReportsButtonOpensTheReportScreen()
+        {
+            Ui.Install();
+            Form shown = null;
+            Ui.Run(() => Ui.Click(new frmControlPanel(), "btnReports_Click"), form =>
+            {
+                if (form is frmReport)
+                {
+                    shown = form;
+                    Until(() => !((System.Windows.Forms.Timer)Ui.Get(form, "timer1")).Enabled);
+                    form.Close();
+                }
+            });
+            Assert.Equal(GlobalVariable.ResxManager.GetString("WebSceenVideoTab"), ((TabControl)Ui.Get(shown, "tabControl1")).TabPages[0].Text);
+        }
+
+        [Fact]
+        public void WebIncidentsShowCategoriesOpenAndClear()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            DataGridView grid = Grid(report, "dataGridView1");
+            string[] urls = Column(grid, 2);
+            int adult = Array.IndexOf(urls, "http://adult.example/page");
+            Assert.Equal(new[] { "kid", "14-03-2026 10:30:00", GlobalVariable.ResxManager.GetString("CatePorn") }, new[] { 0, 1, 3 }.Select(c => grid.Rows[adult].Cells[c].Value.ToString()));
+            Assert.Contains(GlobalVariable.ResxManager.GetString("Cate3"), Column(grid, 3));
+
+            Ui.Run(() => Ui.Click(report, "button2_Click_1"));
+            Assert.StartsWith(GlobalVariable.ResxManager.GetString("FileCantOpen1"), Ui.Messages.Single());
+
+            grid.CurrentCell = grid.Rows[adult].Cells[0];
+            Assert.Equal(new[] { GlobalVariable.ResxManager.GetString("SureDelete") }, Yes(() => Ui.Click(report, "button3_Click")));
+            Assert.False(File.Exists(Reports + "C/web1.zip"));
+            Assert.DoesNotContain("http://adult.example/page", Column(grid, 2));
+            Assert.Equal(3, Directory.GetFiles(Reports + "C").Length);
+
+            Yes(() => Ui.Click(report, "button2_Click"));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Empty(Directory.GetFiles(Reports + "C"));
+            report.Close();
+        }
+
+        [Fact]
+        public void CapturesShowThumbnailAndFullImageAndClear()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            DataGridView grid = Grid(report, "dataGridView2");
+            Assert.Equal(new[] { "Notepad - homework.txt", "Browser - poker.example", "Media Player - clip.avi" }.OrderBy(s => s), Column(grid, 2).OrderBy(s => s));
+            Assert.Single(Column(grid, 3), GlobalVariable.ResxManager.GetString("VideoCapture"));
+
+            grid.CurrentCell = grid.Rows[1].Cells[0];
+            Assert.Equal(160, ((PictureBox)Ui.Get(report, "pictureBox1")).Image.Width);
+            int full = 0;
+            Ui.Run(() => Ui.Click(report, "button5_Click_1"), form =>
+            {
+                if (form is frmBmpView)
+                {
+                    full = ((PictureBox)Ui.Get(form, "pictureBox1")).Image.Width;
+                    form.Close();
+                }
+            });
+            Assert.Equal(800, full);
+
+            string archive = grid.Rows[1].Cells[4].Value.ToString();
+            Yes(() => Ui.Click(report, "btnClearScreen_Click"));
+            Assert.False(File.Exists(archive));
+            Assert.Equal(2, grid.Rows.Count);
+
+            Yes(() => Ui.Click(report, "btnClearAllScreen_Click"));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Empty(Directory.GetFiles(Reports + "M").Concat(Directory.GetFiles(Reports + "P")));
+            report.Close();
+        }
+
+        [Fact]
+        public void OnlineApplicationsShowStatusAndClear()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            DataGridView grid = Grid(report, "dgvIntApp");
+            int p2p = Array.IndexOf(Column(grid, 2), "p2p.exe");
+            Assert.Equal(new[] { "teen", "15-03-2026 17:02", "p2p.exe", "File sharing", "10.0.0.9", GlobalVariable.ResxManager.GetString("Blocked") },
+                Enumerable.Range(0, 6).Select(c => grid.Rows[p2p].Cells[c].Value.ToString()));
+            Assert.Contains(GlobalVariable.ResxManager.GetString("Allowed"), Column(grid, 5));
+            Assert.True(((Button)Ui.Get(report, "btnClear_App")).Enabled);
+
+            grid.CurrentCell = grid.Rows[p2p].Cells[0];
+            Yes(() => Ui.Click(report, "btnClear_App_Click"));
+            Assert.Equal(new[] { "app1.zip" }, Directory.GetFiles(Reports + "S").Select(Path.GetFileName));
+            Assert.Equal(2, grid.Rows.Count);
+
+            Yes(() => Ui.Click(report, "btnClearAll_App_Click"));
+            Assert.Equal(0, grid.Rows.Count);
+            Assert.Empty(Directory.GetFiles(Reports + "S"));
+            report.Close();
+        }
+
+        [Fact]
+        public void SummaryCountsCategoriesOpensSortedDetailAndClearsAll()
+        {
+            Ui.Install();
+            frmCateReportSummary summary = new frmCateReportSummary();
+            summary.Show();
+            Until(() => ((LinkLabel)Ui.Get(summary, "llbTotalVal")).Text == "4");
+            Assert.Equal(new[] { "1", "2", "1" }, new[] { "llbPornVal", "llbGambleVal", "llbDrugVal" }.Select(l => ((LinkLabel)Ui.Get(summary, l)).Text));
+
+            string[] users = null;
+            Ui.Run(() => Ui.Click(summary, "llbGambleVal_Click"), form =>
+            {
+                if (!(form is frmReportDetail))
+                    return;
+                ListView list = (ListView)Ui.Get(form, "lstDetail");
+                Ui.Call(form, "lstDetail_ColumnClick", list, new ColumnClickEventArgs(1));
+                users = list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray();
+                form.Close();
+            });
+            // Another column sorts descending: the later date first.
+            Assert.Equal(new[] { "teen http://poker.example/", "kid http://casino.example/" }, users);
+
+            Assert.Equal(new[] { GlobalVariable.ResxManager.GetString("DeleteAllWebIncident") }, Yes(() => Ui.Click(summary, "btnClearAll_Click")));
+            Assert.Empty(Directory.GetFiles(Reports + "C"));
+            Assert.Equal("0", ((LinkLabel)Ui.Get(summary, "llbTotalVal")).Text);
+            summary.Close();
+        }
+    }
+}
