@@ -67,6 +67,31 @@ namespace Tests
             return asked;
         }
 
+        /// <summary>
+        /// Runs action and hands the first window of type T it shows to handle, then closes it
+        /// (the report screen shows the same detail and pie windows again and again).
+        /// </summary>
+        static void Show<T>(Action action, Action<T> handle) where T : Form
+        {
+            bool shown = false;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (form != null && !shown)
+                {
+                    shown = true;
+                    handle(form);
+                    form.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Stop();
+            Assert.True(shown);
+        }
+
         [Fact]
         public void ReportsButtonOpensTheReportScreen()
         {
@@ -192,6 +217,69 @@ namespace Tests
             Assert.Empty(Directory.GetFiles(Reports + "C"));
             Assert.Equal("0", ((LinkLabel)Ui.Get(summary, "llbTotalVal")).Text);
             summary.Close();
+        }
+    
+        [Fact]
+        public void ChatTreeSessionsMarkedBadWordsAndClear()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            ((TabControl)Ui.Get(report, "tabControl1")).SelectedIndex = 1;
+            TreeView tree = (TreeView)Ui.Get(report, "tvFolder");
+            TreeNode msn = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "MSN (3)");
+            Assert.Equal("kid / kid@mail.example (3)", msn.Nodes[0].Text);
+            tree.SelectedNode = msn.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "2026-03-14 friend (1)");
+            ListBox sessions = (ListBox)Ui.Get(report, "lbSession");
+            Assert.Equal(new[] { "2026-03-14 10:30 (1)", "2026-03-14 18:05" }, sessions.Items.Cast<string>());
+            string clog = Harness.DataPath + "clog";
+            Assert.Contains("homework is <b><font color='red'>stupid</font></b></td></tr><tr", File.ReadAllText(clog));
+            Assert.Contains("see you tomorrow", File.ReadAllText(clog));
+
+            // A session shows only its own lines (FilterLog matches its DATETIME: line).
+            sessions.SelectedIndex = 1;
+            Assert.Contains("see you tomorrow", File.ReadAllText(clog));
+            Assert.DoesNotContain("homework", File.ReadAllText(clog));
+
+            Yes(() => Ui.Click(report, "btnClear_Click"));
+            Assert.False(File.Exists(Reports + "D/MSN/kid~40mail~2Eexample/2026-03/2026-03-14~20friend"));
+            Assert.Contains("MSN (2)", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            report.Close();
+        }
+
+        [Fact]
+        public void ProductivitySearchPieAndProgramDetail()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            ((DateTimePicker)Ui.Get(report, "dateTimePickerFrom")).Value = new DateTime(2026, 3, 14);
+            ((DateTimePicker)Ui.Get(report, "dateTimePickerTo")).Value = new DateTime(2026, 3, 16);
+            ComboBox users = (ComboBox)Ui.Get(report, "cboUsers");
+            users.SelectedItem = "kid";
+            Ui.Click(report, "btnSearch_Click");
+            DataGridView grid = Grid(report, "dGridViewDisplay");
+            Assert.Equal(new[] { "kid game.exe Online game 01:00:00 60.00", "kid notepad.exe Text editor 00:40:00 40.00" },
+                grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).OrderBy(t => t));
+
+            users.SelectedIndex = 0;
+            Ui.Click(report, "btnSearch_Click");
+            Assert.Equal(new[] { "21.05", "31.58", "47.37" }, Column(grid, 4).OrderBy(t => t));
+            string[] pie = null;
+            Show<frmPieChart>(() => Ui.Click(report, "btnGeneratePie_Click"), form => pie = GlobalVariable.CpPieInfo);
+            Assert.Equal("teen - browser.exe", pie[Array.IndexOf(pie, "47.37") - 1]);
+
+            string[] detail = null;
+            Action<frmProDetail> read = form =>
+            {
+                ListView list = (ListView)Ui.Get(form, "listProDetail");
+                Ui.Call(form, "listProDetail_ColumnClick", list, new ColumnClickEventArgs(2));
+                detail = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[3].Text).ToArray();
+            };
+            Show(() => Ui.Call(report, "dGridViewDisplay_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, Array.IndexOf(Column(grid, 1), "notepad.exe"))), read);
+            // Another column sorts descending: the later start first.
+            Assert.Equal(new[] { "2026-03-14 11:00:00 00:10:00", "2026-03-14 09:00:00 00:30:00" }, detail);
+            Show(() => Ui.Call(report, "dGridViewDisplay_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, Array.IndexOf(Column(grid, 1), "game.exe"))), read);
+            Assert.Equal(new[] { "2026-03-14 10:00:00 01:00:00" }, detail);
+            report.Close();
         }
     }
 }

@@ -352,6 +352,8 @@ namespace WindowsApplication1
             getScreenReport(indexStartScreen, indexEndScreen);
             getVideoReport(indexStartVideo, indexEndVideo);
             GetOnlineAppReport();
+            loadChatTree();
+            getProductivityReport();
 
             try
             {
@@ -387,17 +389,21 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// One table row for a chat line: rows alternate their background by parity and each bad
-        /// word of arlBadWords is shown in bold red.
+        /// One table row for a chat line: rows alternate their background by parity and the bad
+        /// words of arlBadWords (which collects repeats) are shown in bold red.
         /// </summary>
         private string checkBadWords(string line, int parity)
         {
-            line = System.Net.WebUtility.HtmlEncode(line);
+            ArrayList words = new ArrayList();
             foreach (string word in arlBadWords)
             {
-                if (word.Trim() != "")
-                    line = System.Text.RegularExpressions.Regex.Replace(line, System.Text.RegularExpressions.Regex.Escape(System.Net.WebUtility.HtmlEncode(word.Trim())), "<b><font color='red'>$0</font></b>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                string pattern = System.Text.RegularExpressions.Regex.Escape(System.Net.WebUtility.HtmlEncode(word.Trim()));
+                if (pattern != "" && !words.Contains(pattern))
+                    words.Add(pattern);
             }
+            line = System.Net.WebUtility.HtmlEncode(line);
+            if (words.Count > 0)
+                line = System.Text.RegularExpressions.Regex.Replace(line, String.Join("|", (string[])words.ToArray(typeof(string))), "<b><font color='red'>$0</font></b>", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             return "<tr style='BACKGROUND-COLOR: " + (parity == 0 ? "#FFFFFF" : "#EEF3FA") + "'><td>" + line + "</td></tr>";
         }
 

@@ -60,6 +60,8 @@ namespace WindowsApplication1
 			// The records shown are filtered on GlobalVariable.PcUser and GlobalVariable.ProgName,
 			// so both must be set before the form is shown.
 			label1.Text = GlobalVariable.PcUser;
+			// frmReport shows one shared instance again and again: the last program's rows go.
+			listProDetail.Items.Clear();
 			Display();
 		}
 

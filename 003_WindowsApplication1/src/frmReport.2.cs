@@ -756,7 +756,7 @@ namespace WindowsApplication1
                     asciiEncoding.GetChars(asciiBytes, 0, asciiBytes.Length, asciiChar, 0);
                     String result = new String(asciiChar);
 
-                    if (line.Equals(session))
+                    if (line.Equals("DATETIME:" + session))
                     {
                         observation = true;
                     }
@@ -995,6 +995,97 @@ namespace WindowsApplication1
             chat.Dispose();
 
             try   { File.Delete(chatPathName); } catch { }            
+        }
+
+        /// <summary>
+        /// Fills tvFolder from the chat folder (messenger\user\parent folder\log): each log shows
+        /// its violations, the folders above it their sums, and a user node reads "computer user /
+        /// messenger user".
+        /// </summary>
+        private void loadChatTree()
+        {
+            tvFolder.Nodes.Clear();
+            try
+            {
+                foreach (DirectoryInfo im in new DirectoryInfo(chatPath).GetDirectories())
+                {
+                    TreeNode imNode = tvFolder.Nodes.Add(im.Name);
+                    foreach (DirectoryInfo user in im.GetDirectories())
+                    {
+                        TreeNode userNode = imNode.Nodes.Add("");
+                        int userViolation = 0;
+                        foreach (DirectoryInfo parent in user.GetDirectories())
+                        {
+                            TreeNode parentNode = userNode.Nodes.Add(parent.Name);
+                            foreach (FileInfo log in parent.GetFiles())
+                            {
+                                try
+                                {
+                                    int violation = FetchLog(log.Name, parent.FullName);
+                                    parentNode.Nodes.Add(addNumber(decodeName(log.Name, ""), violation));
+                                    parentNode.Text = addNumber(parentNode.Text, violation);
+                                    userViolation += violation;
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+                        userNode.Text = addNumber(compUserName + " / " + decodeName(user.Name, ""), userViolation);
+                        imNode.Text = addNumber(imNode.Text, userViolation);
+                    }
+                }
+                tvFolder.ExpandAll();
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private void tvFolder_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            node = e.Node;
+            if (node.Level == 3)
+                FetchLog(node.Text, node.Parent.Text, node.Parent.Parent.Text, node.Parent.Parent.Parent.Text);
+        }
+
+        private void lbSession_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (lbSession.SelectedIndex >= 0 && node != null && node.Level == 3)
+                FilterLog(node.Text, node.Parent.Text, node.Parent.Parent.Text, node.Parent.Parent.Parent.Text, lbSession.SelectedItem.ToString());
+        }
+
+        private void btnClear_Click(object sender, EventArgs e)
+        {
+            if (node == null || node.Level != 3 || MessageBox.Show(this, GlobalVariable.ResxManager.GetString("SureDelete"), GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                File.Delete(chatPath + "\\" + removeBracket(node.Parent.Parent.Parent.Text) + "\\" + encodeName(removeBracket(node.Parent.Parent.Text), "") + "\\" + removeBracket(node.Parent.Text) + "\\" + encodeName(removeBracket(node.Text), ""));
+            }
+            catch (Exception)
+            {
+            }
+            node = null;
+            lbSession.Items.Clear();
+            loadChatTree();
+        }
+
+        private void btnClearAll_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(this, GlobalVariable.ResxManager.GetString("DeleteAllReportLog"), GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                foreach (DirectoryInfo im in new DirectoryInfo(chatPath).GetDirectories())
+                    im.Delete(true);
+            }
+            catch (Exception)
+            {
+            }
+            node = null;
+            lbSession.Items.Clear();
+            loadChatTree();
         }
         #endregion
     }

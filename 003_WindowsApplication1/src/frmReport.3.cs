@@ -3,6 +3,8 @@ using System.Windows.Forms;
 using System.Collections;
 using System.Data.SqlClient;
 using System.DirectoryServices;
+using System.IO;
+using ICSharpCode.SharpZipLib.Zip;
 
 namespace WindowsApplication1
 {
@@ -82,5 +84,171 @@ namespace WindowsApplication1
         /// </summary>
         private static DateTime fromDate = new DateTime();
         private static DateTime toDate = new DateTime();
+
+        /// <summary>
+        /// Reads every productivity report (password zips, lines of nine ';'-separated fields:
+        /// user:domain, date and time, usage in seconds, end date and time, program, internal
+        /// name, window title, description, path) into AllData, nine entries a record, with the
+        /// archive of each record in TempArray, and offers the users found in cboUsers.
+        /// </summary>
+        private void getProductivityReport()
+        {
+            AllData.Clear();
+            TempArray.Clear();
+            try
+            {
+                foreach (FileInfo file in new DirectoryInfo(ProductivityReportPath).GetFiles())
+                {
+                    FileStream fileStream = new FileStream(ProductivityReportPath + file.Name, FileMode.Open, FileAccess.Read);
+                    ZipInputStream zipStreamHandler = new ZipInputStream(fileStream);
+                    StreamReader sr = new StreamReader(zipStreamHandler, System.Text.Encoding.Default);
+                    zipStreamHandler.Password = GlobalClass.getNameofUser;
+                    String line;
+                    try
+                    {
+                        while (zipStreamHandler.GetNextEntry() != null)
+                        {
+                            while ((line = sr.ReadLine()) != null)
+                            {
+                                // frmProDetail reads nine entries a record: other lines are skipped.
+                                String[] fields = line.Split(';');
+                                if (fields.Length != 9)
+                                    continue;
+                                fields[0] = removeDomain(fields[0]);
+                                AllData.AddRange(fields);
+                                TempArray.Add(fileStream.Name);
+                            }
+                        }
+                    }
+                    catch (ICSharpCode.SharpZipLib.SharpZipBaseException) { }
+                    zipStreamHandler.Close();
+                }
+            }
+            catch (Exception) { }
+
+            String chosen = cboUsers.Text;
+            cboUsers.Items.Clear();
+            cboUsers.Items.Add(GlobalVariable.ResxManager.GetString("AllUsers"));
+            for (int i = 0; i < AllData.Count; i += 9)
+            {
+                if (!cboUsers.Items.Contains(AllData[i]))
+                    cboUsers.Items.Add(AllData[i]);
+            }
+            cboUsers.SelectedIndex = Math.Max(0, cboUsers.Items.IndexOf(chosen));
+        }
+
+        /// <summary>
+        /// Keeps the records of the chosen user (or all users) between the two dates in
+        /// EachUserInfo (or AllUserInfo), their archives in ArrGridView, and shows one row per user
+        /// and program: usage (hh:mm:ss) and its share of the total.
+        /// </summary>
+        private void btnSearch_Click(object sender, EventArgs e)
+        {
+            fromDate = dateTimePickerFrom.Value.Date;
+            toDate = dateTimePickerTo.Value.Date;
+            SelectedUser = cboUsers.SelectedIndex > 0 ? cboUsers.Text : "";
+            GlobalVariable.SearchBy = SelectedUser == "" ? "all_users" : "each_user";
+            GlobalVariable.CpAllData = AllData;
+            GlobalVariable.CpAllUserInfo = AllUserInfo;
+            GlobalVariable.CpEachUserInfo = EachUserInfo;
+            ArrayList found = SelectedUser == "" ? AllUserInfo : EachUserInfo;
+            AllUserInfo.Clear();
+            EachUserInfo.Clear();
+            ArrGridView.Clear();
+            for (int i = 0; i < AllData.Count; i += 9)
+            {
+                DateTime day;
+                if (!DateTime.TryParse(AllData[i + 1].ToString(), out day) || day.Date < fromDate || day.Date > toDate || (SelectedUser != "" && AllData[i].ToString() != SelectedUser))
+                    continue;
+                found.AddRange(AllData.GetRange(i, 9));
+                ArrGridView.Add(TempArray[i / 9]);
+            }
+
+            NoDuplicateExe.Clear();
+            DuplicateExe.Clear();
+            ArrayList usages = new ArrayList();
+            int total = 0;
+            for (int i = 0; i < found.Count; i += 9)
+            {
+                int usage = 0;
+                int.TryParse(found[i + 2].ToString(), out usage);
+                String key = found[i] + ";" + found[i + 4];
+                if (!NoDuplicateExe.Contains(key))
+                {
+                    NoDuplicateExe.Add(key);
+                    DuplicateExe.Add(found[i + 7]);
+                    usages.Add(0);
+                }
+                usages[NoDuplicateExe.IndexOf(key)] = (int)usages[NoDuplicateExe.IndexOf(key)] + usage;
+                total += usage;
+            }
+
+            dGridViewDisplay.Rows.Clear();
+            for (int r = 0; r < NoDuplicateExe.Count; r++)
+            {
+                String[] userExe = NoDuplicateExe[r].ToString().Split(';');
+                int usage = (int)usages[r];
+                dGridViewDisplay.Rows.Add(userExe[0], userExe[1], DuplicateExe[r],
+                    String.Format("{0:00}:{1:00}:{2:00}", usage / 3600, usage / 60 % 60, usage % 60),
+                    (total == 0 ? 0 : usage * 100.0 / total).ToString("0.00"));
+            }
+        }
+
+        /// <summary>
+        /// The pie shows the first ten rows: PieInfo holds name and share pairs.
+        /// </summary>
+        private void btnGeneratePie_Click(object sender, EventArgs e)
+        {
+            PieInfo = new String[20];
+            for (int r = 0; r < dGridViewDisplay.Rows.Count && r < 10; r++)
+            {
+                PieInfo[r * 2] = dGridViewDisplay.Rows[r].Cells[0].Value + " - " + dGridViewDisplay.Rows[r].Cells[1].Value;
+                PieInfo[r * 2 + 1] = dGridViewDisplay.Rows[r].Cells[4].Value.ToString();
+            }
+            GlobalVariable.CpPieInfo = PieInfo;
+            frmPie.ShowDialog();
+        }
+
+        private void dGridViewDisplay_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+                return;
+            GlobalVariable.PcUser = dGridViewDisplay.Rows[e.RowIndex].Cells[0].Value.ToString();
+            GlobalVariable.ProgName = dGridViewDisplay.Rows[e.RowIndex].Cells[1].Value.ToString();
+            frmDetail.ShowDialog();
+        }
+
+        /// <summary>
+        /// Deletes, after confirmation, the archives holding the selected row's records, then
+        /// searches again.
+        /// </summary>
+        private void btnCLearProd_Click(object sender, EventArgs e)
+        {
+            if (dGridViewDisplay.CurrentCell == null || MessageBox.Show(this, GlobalVariable.ResxManager.GetString("SureDelete"), GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            DataGridViewRow row = dGridViewDisplay.Rows[dGridViewDisplay.CurrentCell.RowIndex];
+            ArrayList found = SelectedUser == "" ? AllUserInfo : EachUserInfo;
+            for (int i = 0; i < found.Count; i += 9)
+            {
+                if (found[i].Equals(row.Cells[0].Value) && found[i + 4].Equals(row.Cells[1].Value))
+                    File.Delete(ArrGridView[i / 9].ToString());
+            }
+            getProductivityReport();
+            btnSearch_Click(sender, e);
+        }
+
+        private void btnClearAllProd_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show(this, GlobalVariable.ResxManager.GetString("DeleteAllReportLog"), GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            try
+            {
+                foreach (FileInfo file in new DirectoryInfo(ProductivityReportPath).GetFiles())
+                    file.Delete();
+            }
+            catch (Exception) { }
+            getProductivityReport();
+            btnSearch_Click(sender, e);
+        }
     }
 }

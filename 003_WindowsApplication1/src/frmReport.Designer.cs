@@ -416,6 +416,7 @@ namespace WindowsApplication1
             this.tvFolder.Name = "tvFolder";
             this.tvFolder.Size = new System.Drawing.Size(238, 404);
             this.tvFolder.TabIndex = 0;
+            this.tvFolder.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvFolder_AfterSelect);
             // 
             // btnClear
             // 
@@ -424,6 +425,7 @@ namespace WindowsApplication1
             this.btnClear.Size = new System.Drawing.Size(75, 25);
             this.btnClear.TabIndex = 1;
             this.btnClear.UseVisualStyleBackColor = true;
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // btnClearAll
             // 
@@ -432,6 +434,7 @@ namespace WindowsApplication1
             this.btnClearAll.Size = new System.Drawing.Size(75, 25);
             this.btnClearAll.TabIndex = 2;
             this.btnClearAll.UseVisualStyleBackColor = true;
+            this.btnClearAll.Click += new System.EventHandler(this.btnClearAll_Click);
             // 
             // groupBox5
             // 
@@ -448,6 +451,7 @@ namespace WindowsApplication1
             this.lbSession.Name = "lbSession";
             this.lbSession.Size = new System.Drawing.Size(488, 95);
             this.lbSession.TabIndex = 0;
+            this.lbSession.SelectedIndexChanged += new System.EventHandler(this.lbSession_SelectedIndexChanged);
             // 
             // groupBox4
             // 
@@ -557,6 +561,7 @@ namespace WindowsApplication1
             this.btnSearch.Size = new System.Drawing.Size(90, 25);
             this.btnSearch.TabIndex = 2;
             this.btnSearch.UseVisualStyleBackColor = true;
+            this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
             // gBoxUsage
             // 
@@ -588,6 +593,7 @@ namespace WindowsApplication1
             this.dGridViewDisplay.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dGridViewDisplay.Size = new System.Drawing.Size(744, 310);
             this.dGridViewDisplay.TabIndex = 0;
+            this.dGridViewDisplay.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dGridViewDisplay_CellDoubleClick);
             // 
             // Columns_User
             // 
@@ -630,6 +636,7 @@ namespace WindowsApplication1
             this.btnGeneratePie.Size = new System.Drawing.Size(94, 25);
             this.btnGeneratePie.TabIndex = 1;
             this.btnGeneratePie.UseVisualStyleBackColor = true;
+            this.btnGeneratePie.Click += new System.EventHandler(this.btnGeneratePie_Click);
             // 
             // btnCLearProd
             // 
@@ -638,6 +645,7 @@ namespace WindowsApplication1
             this.btnCLearProd.Size = new System.Drawing.Size(75, 25);
             this.btnCLearProd.TabIndex = 2;
             this.btnCLearProd.UseVisualStyleBackColor = true;
+            this.btnCLearProd.Click += new System.EventHandler(this.btnCLearProd_Click);
             // 
             // btnClearAllProd
             // 
@@ -646,6 +654,7 @@ namespace WindowsApplication1
             this.btnClearAllProd.Size = new System.Drawing.Size(75, 25);
             this.btnClearAllProd.TabIndex = 3;
             this.btnClearAllProd.UseVisualStyleBackColor = true;
+            this.btnClearAllProd.Click += new System.EventHandler(this.btnClearAllProd_Click);
             // 
             // OnlineApp
             // 
