@@ -16,7 +16,6 @@ namespace WindowsApplication1
         {
             InitializeComponent();
             fields = input.Split(new string[] { "; " }, StringSplitOptions.None);
-            Array.Resize(ref fields, 6);
             LoadInterface();
         }
 

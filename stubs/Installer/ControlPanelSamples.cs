@@ -45,12 +45,16 @@ namespace Installer
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "iscpimg.ico"), installPath + "\\iscpimg.dat", true);
         }
 
+        /// <summary>
+        /// isexp.dat in isreedit.bin and its copy in settings.bin (AKFunc.retrieveOldISEXP).
+        /// </summary>
         public static void WriteIsexp(string installPath, string keyCode, string remainDays)
         {
-            WriteZip(installPath + "\\isreedit.bin", "isexp.dat",
-                "KEYCODE: " + keyCode, "KEYCODE2: ", "PCID: PC0001", "EMAIL: parent@mail.example",
+            string[] isexp = { "KEYCODE: " + keyCode, "KEYCODE2: ", "PCID: PC0001", "EMAIL: parent@mail.example",
                 "PASSWORD: " + ControlPanelPassword, "PRODUCT: iShieldPlus", "REGDATE: 2026-01-01",
-                "EXPDATE: 2027-07-01", "REMAINDAYS: " + remainDays);
+                "EXPDATE: 2027-07-01", "REMAINDAYS: " + remainDays };
+            WriteZip(installPath + "\\isreedit.bin", "isexp.dat", isexp);
+            WriteZip(installPath + "\\settings.bin", "isexp.dat", isexp);
         }
 
         /// <summary>

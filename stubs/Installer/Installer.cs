@@ -34,14 +34,10 @@ namespace Installer
             key.Close();
 
             WriteLines(dataPath + "AP", "ver: 1.0");
-            foreach (System.Reflection.MethodInfo samples in typeof(Program).GetMethods())
-            {
-                // Each part's samples: a method named Write...Samples(installPath, dataPath).
-                if (samples.Name.StartsWith("Write") && samples.Name.EndsWith("Samples"))
-                {
-                    samples.Invoke(null, new object[] { installPath, dataPath });
-                }
-            }
+            WriteControlPanelSamples(installPath, dataPath);
+            WriteSettingsSamples(installPath, dataPath);
+            WriteReportSamples(installPath, dataPath);
+            WriteServiceSamples(installPath, dataPath);
             Console.WriteLine("installed " + installPath + ", data folder " + dataPath);
         }
 
