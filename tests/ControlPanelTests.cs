@@ -45,9 +45,10 @@ namespace Tests
             Enter(login, Installer.Program.ControlPanelPassword, form =>
             {
                 panelOpened = form is frmControlPanel;
-                form.Hide();
+                form.Close();
             });
             Assert.True(panelOpened);
+            Assert.False(File.Exists(Harness.DataPath + "is"));
             string report = Ui.Messages.Single();
             Assert.Contains("1.  guess1", report);
             Assert.Contains("3.  guess3", report);
@@ -90,6 +91,7 @@ namespace Tests
             Ui.Install("AddBlack_http://www.newsite.example/");
             LogIn();
             Assert.Contains("newsite.example", Ui.Entry("ismode.bin", "bbl.bin"));
+            Assert.False(File.Exists(Harness.DataPath + "is"));
             Assert.False(Directory.Exists(Path.Combine(Ui.InstallPath, "ismode")));
 
             Ui.Install("AddWhite_http://newsite.example");
@@ -149,6 +151,8 @@ namespace Tests
             Assert.Equal(95, wat.Length);
             Assert.Equal("SCREENMODE: ON", wat[2]);
             Assert.Equal("VIDEOMODE: OFF", wat[5]);
+            Assert.Equal("BROWSERREDIRECTURL: about:blank", wat[52]);
+            Assert.Equal(new[] { "1 a", "2 a" }, Ui.Entry("settings.bin", "bcl_child.bin"));
             panel.Hide();
             panel.Dispose();
         }

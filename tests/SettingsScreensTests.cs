@@ -91,14 +91,19 @@ namespace Tests
             Assert.Equal(new[] { GlobalVariable.ResxManager.GetString("EmptyString"), "Casino" + GlobalVariable.ResxManager.GetString("DefinedInBlock") }, Ui.Messages);
             Assert.Equal(new[] { "1000 0 0 x x x r casino", "1001 0 0 x x x r gambling", "1002 0 0 x x x x homework", "1003 0 0 x x x x maths" },
                 Ui.Entry("settings.bin", "kwl_default.bin"));
-            Assert.Equal(new[] { "1", "1" }, File.ReadAllLines(Path.Combine(Ui.InstallPath, "bapp_s_default.bin")));
-            string[] bappLines = File.ReadAllLines(Path.Combine(Ui.InstallPath, "bapp_default.bin"));
+            Assert.Equal(new[] { "1", "1" }, Ui.Entry("settings.bin", "bapp_s_default.bin"));
+            string[] bappLines = Ui.Entry("settings.bin", "bapp_default.bin");
             Assert.Equal(88 + 46, bappLines.Length);
             Assert.Equal(new[] { bapp.p2p01, bapp.im46 }, new[] { bappLines.First(), bappLines.Last() });
 
             Ui.Run(() => Ui.Click(panel, "btnSave_Click"));
             string[] wat = Ui.Entry("settings.bin", "wat_default.bin");
             Assert.Equal(new[] { "CHATMODE: OFF", "WORDMODE: OFF", "BADAPPMODE: BLOCK", "KEYSTROKEMODE: OFF" }, new[] { wat[10], wat[11], wat[13], wat[68] });
+            Assert.Equal(new[] { "1 a", "2 a", "14 a" }, Ui.Entry("settings.bin", "bcl_default.bin"));
+            // Reopened after Save, the screen shows the web-page and IM switches as stored.
+            bool[] shown = null;
+            Keywords(panel, k => shown = new[] { ((CheckBox)Ui.Get(k, "checkBox1")).Checked, ((CheckBox)Ui.Get(k, "chkBlockIM")).Checked });
+            Assert.Equal(new[] { true, true }, shown);
             panel.Hide();
             panel.Dispose();
         }
@@ -134,21 +139,14 @@ namespace Tests
             Action<Form> sites = On<frmManageSites>(f =>
             {
                 ListView white = (ListView)Ui.Get(f, "lstWhite"), black = (ListView)Ui.Get(f, "lstBlack");
-                // Windows activates the screen again when the dialog closes; Mono without a
-                // window manager raises no Activated, so the tests raise it.
-                Action dialogClosed = () => Ui.Call(f, "frmManageSites_Activated", f, EventArgs.Empty);
                 Ui.Click(f, "btnAddW_Click_1");
-                dialogClosed();
                 Ui.Click(f, "btnAddB_Click");
-                dialogClosed();
                 white.FocusedItem = white.Items.Cast<ListViewItem>().First(i => i.Text == "goodsite.example");
                 white.FocusedItem.Selected = true;
                 Ui.Click(f, "btnEditW_Click");
-                dialogClosed();
                 black.FocusedItem = black.Items.Cast<ListViewItem>().First(i => i.Text == "badsite.example");
                 black.FocusedItem.Selected = true;
                 Ui.Click(f, "btnEditB_Click");
-                dialogClosed();
                 ((TextBox)Ui.Get(f, "textBox2")).Text = "casino";
                 Ui.Click(f, "btnSearchB_Click");
                 found = Items(black);

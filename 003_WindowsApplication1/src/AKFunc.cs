@@ -239,6 +239,7 @@ namespace WindowsApplication1
 	public void getDatas()
 	{		
 		string strankSetting;
+		ArrayList bcl = new ArrayList();
 		string mele = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
 		DirectoryInfo Di = new DirectoryInfo(mele);
 		FileInfo[] binFile = Di.GetFiles("settings.bin");
@@ -260,13 +261,33 @@ namespace WindowsApplication1
 					{
 						
 						strankSetting = streamReaderSetting.ReadLine();
-						string[] resultSetting = strankSetting.Split(dt);
+						string[] resultSetting = strankSetting.Split(dt, 2);
 						GlobalClass.US[i] = resultSetting[1].Trim();
 					}		
+				}
+				if (entrySetting.Name.ToString() == "bcl_"+GlobalVariable.profileName.Trim()+".bin")
+				{
+					streamReaderSetting.DiscardBufferedData();
+					while ((strankSetting = streamReaderSetting.ReadLine()) != null)
+						bcl.Add(strankSetting.Trim());
 				}
 			}
 			streamReaderSetting.Close();
 		}
+		GlobalVariable.bCat1 = bcl.Contains("1 a");
+		GlobalVariable.bCat2 = bcl.Contains("2 a");
+		GlobalVariable.bCat3 = bcl.Contains("3 a");
+		GlobalVariable.bCat4 = bcl.Contains("4 a");
+		GlobalVariable.bCat5 = bcl.Contains("5 a");
+		GlobalVariable.bCat6 = bcl.Contains("6 a");
+		GlobalVariable.bCat7 = bcl.Contains("7 a");
+		GlobalVariable.bCat8 = bcl.Contains("8 a");
+		GlobalVariable.bCat9 = bcl.Contains("9 a");
+		GlobalVariable.bCat10 = bcl.Contains("10 a");
+		GlobalVariable.bCat11 = bcl.Contains("11 a");
+		GlobalVariable.bCat12 = bcl.Contains("12 a");
+		GlobalVariable.bCat13 = bcl.Contains("13 a");
+		GlobalVariable.UserDefinedCategory = bcl.Contains("14 a");
 	}
 
 	public void getisp()

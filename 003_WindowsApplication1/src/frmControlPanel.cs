@@ -81,6 +81,7 @@ namespace WindowsApplication1
         {
             akf.SaveSettings(GlobalVariable.profileName, 0);
             akf.saveCategories(0);
+            akf.getDatas();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -90,6 +91,7 @@ namespace WindowsApplication1
 
         private void frmControlPanel_FormClosed(object sender, FormClosedEventArgs e)
         {
+            System.IO.File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is");
             Application.Exit();
         }
     }

@@ -541,6 +541,7 @@ namespace WindowsApplication1
             {
             }
             sw_s.Close();
+            new AKFunc().SimonAddToZip("bapp_s_" + GlobalVariable.profileName + ".bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
 
      
 
@@ -616,6 +617,7 @@ namespace WindowsApplication1
                 i++;
             }
             sw_m.Close();
+            new AKFunc().SimonAddToZip("bapp_" + GlobalVariable.profileName + ".bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
 
             FileStream fss = null;
 

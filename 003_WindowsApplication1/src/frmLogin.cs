@@ -523,7 +523,7 @@ namespace WindowsApplication1
                     if (GlobalVariable.iscpTask != "ViewScanForm")
                     {
                         iscpTask();
-                        if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
+                        if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
                         {
                             try
                             {

@@ -7,7 +7,7 @@ namespace WindowsApplication1
     /// The Add/Edit dialog of frmManageSites. ManageSiteButton (AddW, AddB, EditW, EditB) names
     /// the action and the list, Edit holds the entry being edited. OK puts the site, normalised as
     /// frmLogin.AddList does it, into WList or BList; frmManageSites redraws from those arrays
-    /// when it is activated again and saves them. Nothing is written here.
+    /// when this dialog closes and saves them. Nothing is written here.
     /// </summary>
     public partial class frmManageListDialogBox : Form
     {

@@ -622,6 +622,7 @@ namespace WindowsApplication1
                 GlobalVariable.FirstTime = "N";
                 frmManageListDialogBox objfrm = new frmManageListDialogBox();
                 objfrm.ShowDialog();
+                frmManageSites_Activated(this, EventArgs.Empty);
                 btnEditW.Enabled = false;
                 btnRemoveW.Enabled = false;
             }
@@ -642,6 +643,7 @@ namespace WindowsApplication1
                 GlobalVariable.FirstTime = "N";
                 frmManageListDialogBox objfrm = new frmManageListDialogBox();
                 objfrm.ShowDialog();
+                frmManageSites_Activated(this, EventArgs.Empty);
                 btnEditB.Enabled = false;
                 btnRemoveB.Enabled = false;
             }
@@ -780,6 +782,7 @@ namespace WindowsApplication1
                 GlobalVariable.FirstTime = "N";
                 frmManageListDialogBox objfrm = new frmManageListDialogBox();
                 objfrm.ShowDialog();
+                frmManageSites_Activated(this, EventArgs.Empty);
                 btnEditW.Enabled = false;
                 btnRemoveW.Enabled = false;
             }
@@ -800,6 +803,7 @@ namespace WindowsApplication1
                 GlobalVariable.FirstTime = "N";
                 frmManageListDialogBox objfrm = new frmManageListDialogBox();
                 objfrm.ShowDialog();
+                frmManageSites_Activated(this, EventArgs.Empty);
                 btnEditB.Enabled = false;
                 btnRemoveB.Enabled = false;
             }
@@ -870,7 +874,7 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Runs each time the form is activated, including when the add/edit dialog closes.
+        /// Runs each time the form is activated, and is called when the add/edit dialog closes.
         /// FirstTime is set to "N" before that dialog opens, so the lists are rebuilt from the
         /// arrays that dialog may have changed. When it is "Y" the views are left as they are.
         /// </summary>

@@ -88,7 +88,7 @@ namespace Installer
                 else if (keys[i].EndsWith("BUTTON")) value = "OK";
                 else if (keys[i].EndsWith("TITLE")) value = "ALERT!";
                 else if (keys[i].EndsWith("DURATION")) value = "5";
-                else if (keys[i] == "BROWSERREDIRECTURL") value = "about.blank";
+                else if (keys[i] == "BROWSERREDIRECTURL") value = "about:blank";
                 else if (keys[i] == "LOCKPASSWORD") value = "NULL";
                 else if (keys[i].EndsWith("IFIDLEMODE") || keys[i] == "USBMONITORMODE") value = "OFF";
                 lines.Add(keys[i] + ": " + value);
