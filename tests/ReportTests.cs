@@ -113,8 +113,12 @@ namespace Tests
         public void WebIncidentsShowCategoriesOpenAndClear()
         {
             Ui.Install();
+            // 31 archives: the first page lists 20, the next one the other 11.
+            for (int n = 5; n <= 31; n++)
+                File.Copy(Reports + "C/web2.zip", Reports + "C/web" + n + ".zip");
             frmReport report = Open();
             DataGridView grid = Grid(report, "dataGridView1");
+            Assert.Equal(31, grid.Rows.Count);
             string[] urls = Column(grid, 2);
             int adult = Array.IndexOf(urls, "http://adult.example/page");
             Assert.Equal(new[] { "kid", "14-03-2026 10:30:00", GlobalVariable.ResxManager.GetString("CatePorn") }, new[] { 0, 1, 3 }.Select(c => grid.Rows[adult].Cells[c].Value.ToString()));
@@ -127,7 +131,7 @@ namespace Tests
             Assert.Equal(new[] { GlobalVariable.ResxManager.GetString("SureDelete") }, Yes(() => Ui.Click(report, "button3_Click")));
             Assert.False(File.Exists(Reports + "C/web1.zip"));
             Assert.DoesNotContain("http://adult.example/page", Column(grid, 2));
-            Assert.Equal(3, Directory.GetFiles(Reports + "C").Length);
+            Assert.Equal(30, Directory.GetFiles(Reports + "C").Length);
 
             Yes(() => Ui.Click(report, "button2_Click"));
             Assert.Equal(0, grid.Rows.Count);
@@ -180,10 +184,11 @@ namespace Tests
             Assert.Contains(GlobalVariable.ResxManager.GetString("Allowed"), Column(grid, 5));
             Assert.True(((Button)Ui.Get(report, "btnClear_App")).Enabled);
 
-            grid.CurrentCell = grid.Rows[p2p].Cells[0];
+            // Both rows of app1 leave the list with its archive.
+            grid.CurrentCell = grid.Rows[Array.IndexOf(Column(grid, 2), "chat.exe")].Cells[0];
             Yes(() => Ui.Click(report, "btnClear_App_Click"));
-            Assert.Equal(new[] { "app1.zip" }, Directory.GetFiles(Reports + "S").Select(Path.GetFileName));
-            Assert.Equal(2, grid.Rows.Count);
+            Assert.Equal(new[] { "app2.zip" }, Directory.GetFiles(Reports + "S").Select(Path.GetFileName));
+            Assert.Equal(new[] { "p2p.exe" }, Column(grid, 2));
 
             Yes(() => Ui.Click(report, "btnClearAll_App_Click"));
             Assert.Equal(0, grid.Rows.Count);
@@ -200,18 +205,35 @@ namespace Tests
             Until(() => ((LinkLabel)Ui.Get(summary, "llbTotalVal")).Text == "4");
             Assert.Equal(new[] { "1", "2", "1" }, new[] { "llbPornVal", "llbGambleVal", "llbDrugVal" }.Select(l => ((LinkLabel)Ui.Get(summary, l)).Text));
 
-            string[] users = null;
-            Ui.Run(() => Ui.Click(summary, "llbGambleVal_Click"), form =>
+            string[] users = null, again = null;
+            int details = 0;
+            LinkLabel gamble = (LinkLabel)Ui.Get(summary, "llbGambleVal");
+            // A click on a count raises Click, then LinkClicked: one detail window.
+            Ui.Run(() => { Ui.Call(gamble, "OnClick", EventArgs.Empty); Ui.Call(gamble, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(gamble.Links[0])); }, form =>
             {
                 if (!(form is frmReportDetail))
                     return;
+                details++;
                 ListView list = (ListView)Ui.Get(form, "lstDetail");
                 Ui.Call(form, "lstDetail_ColumnClick", list, new ColumnClickEventArgs(1));
                 users = list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray();
+                Ui.Call(form, "lstDetail_ColumnClick", list, new ColumnClickEventArgs(1));
+                again = list.Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[2].Text).ToArray();
                 form.Close();
             });
-            // Another column sorts descending: the later date first.
+            Assert.Equal(1, details);
+            // Another column sorts descending: the later date first; a second click reverses it.
             Assert.Equal(new[] { "teen http://poker.example/", "kid http://casino.example/" }, users);
+            Assert.Equal(Enumerable.Reverse(users), again);
+
+            // Reopened after two incidents are gone, it counts only the archives there now.
+            summary.Close();
+            File.Delete(Reports + "C/web3.zip");
+            File.Delete(Reports + "C/web4.zip");
+            summary = new frmCateReportSummary();
+            summary.Show();
+            Until(() => ((LinkLabel)Ui.Get(summary, "llbTotalVal")).Text == "2");
+            Assert.Equal(new[] { "1", "1", "0" }, new[] { "llbPornVal", "llbGambleVal", "llbDrugVal" }.Select(l => ((LinkLabel)Ui.Get(summary, l)).Text));
 
             Assert.Equal(new[] { GlobalVariable.ResxManager.GetString("DeleteAllWebIncident") }, Yes(() => Ui.Click(summary, "btnClearAll_Click")));
             Assert.Empty(Directory.GetFiles(Reports + "C"));
@@ -223,6 +245,8 @@ namespace Tests
         public void ChatTreeSessionsMarkedBadWordsAndClear()
         {
             Ui.Install();
+            // A user folder without a readable log.
+            Directory.CreateDirectory(Reports + "D/Yahoo/nolog~40x");
             frmReport report = Open();
             ((TabControl)Ui.Get(report, "tabControl1")).SelectedIndex = 1;
             TreeView tree = (TreeView)Ui.Get(report, "tvFolder");
@@ -243,6 +267,14 @@ namespace Tests
             Yes(() => Ui.Click(report, "btnClear_Click"));
             Assert.False(File.Exists(Reports + "D/MSN/kid~40mail~2Eexample/2026-03/2026-03-14~20friend"));
             Assert.Contains("MSN (2)", tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+            // Each user node names its own computer user; a clean log marks no word of the log before.
+            TreeNode yahoo = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "Yahoo");
+            Assert.Equal(new[] { "nolog@x", "teen / teen_01" }, yahoo.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            tree.SelectedNode = yahoo.Nodes.Cast<TreeNode>().Single(n => n.Text == "teen / teen_01").Nodes[0].Nodes[0];
+            Assert.Contains("the quiz was not stupid", File.ReadAllText(clog));
+            Assert.DoesNotContain("<font", File.ReadAllText(clog));
+            Directory.Delete(Reports + "D/Yahoo/nolog~40x");
             report.Close();
         }
 
@@ -267,16 +299,19 @@ namespace Tests
             Show<frmPieChart>(() => Ui.Click(report, "btnGeneratePie_Click"), form => pie = GlobalVariable.CpPieInfo);
             Assert.Equal("teen - browser.exe", pie[Array.IndexOf(pie, "47.37") - 1]);
 
-            string[] detail = null;
+            string[] detail = null, again = null;
             Action<frmProDetail> read = form =>
             {
                 ListView list = (ListView)Ui.Get(form, "listProDetail");
                 Ui.Call(form, "listProDetail_ColumnClick", list, new ColumnClickEventArgs(2));
                 detail = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[3].Text).ToArray();
+                Ui.Call(form, "listProDetail_ColumnClick", list, new ColumnClickEventArgs(2));
+                again = list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + " " + i.SubItems[3].Text).ToArray();
             };
             Show(() => Ui.Call(report, "dGridViewDisplay_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, Array.IndexOf(Column(grid, 1), "notepad.exe"))), read);
-            // Another column sorts descending: the later start first.
+            // Another column sorts descending: the later start first; a second click reverses it.
             Assert.Equal(new[] { "2026-03-14 11:00:00 00:10:00", "2026-03-14 09:00:00 00:30:00" }, detail);
+            Assert.Equal(Enumerable.Reverse(detail), again);
             Show(() => Ui.Call(report, "dGridViewDisplay_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, Array.IndexOf(Column(grid, 1), "game.exe"))), read);
             Assert.Equal(new[] { "2026-03-14 10:00:00 01:00:00" }, detail);
             report.Close();

@@ -340,7 +340,8 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Loads the reports once, after the wait screen is up, then closes it.
+        /// Loads the reports after the wait screen is up, then closes it. The paging loaders are
+        /// called again until a call advances none of them, so every page is listed.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -348,9 +349,14 @@ namespace WindowsApplication1
                 return;
             timer1.Enabled = false;
 
-            getLSPReport(indexStartedWeb, indexShownWeb);
-            getScreenReport(indexStartScreen, indexEndScreen);
-            getVideoReport(indexStartVideo, indexEndVideo);
+            int started;
+            do
+            {
+                started = indexStartedWeb + indexStartScreen + indexStartVideo;
+                getLSPReport(indexStartedWeb, indexShownWeb);
+                getScreenReport(indexStartScreen, indexEndScreen);
+                getVideoReport(indexStartVideo, indexEndVideo);
+            } while (indexStartedWeb + indexStartScreen + indexStartVideo != started);
             GetOnlineAppReport();
             loadChatTree();
             getProductivityReport();

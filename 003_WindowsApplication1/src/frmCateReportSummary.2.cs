@@ -154,7 +154,6 @@ namespace WindowsApplication1
             this.llbTotalVal.Name = "llbTotalVal";
             this.llbTotalVal.TabStop = true;
             this.llbTotalVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbTotalVal_LinkClicked);
-            this.llbTotalVal.Click += new System.EventHandler(this.llbTotalVal_Click);
             // 
             // panel2
             // 
@@ -221,7 +220,6 @@ namespace WindowsApplication1
             this.llbWhiteVal.Name = "llbWhiteVal";
             this.llbWhiteVal.TabStop = true;
             this.llbWhiteVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbWhiteVal_LinkClicked);
-            this.llbWhiteVal.Click += new System.EventHandler(this.llbWhiteVal_Click);
             // 
             // panel1
             // 
@@ -261,7 +259,6 @@ namespace WindowsApplication1
             this.llbHackingVal.Name = "llbHackingVal";
             this.llbHackingVal.TabStop = true;
             this.llbHackingVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbHackingVal_LinkClicked);
-            this.llbHackingVal.Click += new System.EventHandler(this.llbHackingVal_Click);
             // 
             // pnlTobaccoA
             // 
@@ -295,7 +292,6 @@ namespace WindowsApplication1
             this.llbTobaccoAVal.Name = "llbTobaccoAVal";
             this.llbTobaccoAVal.TabStop = true;
             this.llbTobaccoAVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbTobaccoAVal_LinkClicked);
-            this.llbTobaccoAVal.Click += new System.EventHandler(this.llbTobaccoAVal_Click);
             // 
             // pnlVulgarity
             // 
@@ -329,7 +325,6 @@ namespace WindowsApplication1
             this.llbVulgarityVal.Name = "llbVulgarityVal";
             this.llbVulgarityVal.TabStop = true;
             this.llbVulgarityVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbVulgarityVal_LinkClicked);
-            this.llbVulgarityVal.Click += new System.EventHandler(this.llbVulgarityVal_Click);
             // 
             // pnlWeapon
             // 
@@ -363,7 +358,6 @@ namespace WindowsApplication1
             this.llbWeaponryVal.Name = "llbWeaponryVal";
             this.llbWeaponryVal.TabStop = true;
             this.llbWeaponryVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbWeaponryVal_LinkClicked);
-            this.llbWeaponryVal.Click += new System.EventHandler(this.llbWeaponryVal_Click);
             // 
             // pnlMurderS
             // 
@@ -397,7 +391,6 @@ namespace WindowsApplication1
             this.llbMurderSVal.Name = "llbMurderSVal";
             this.llbMurderSVal.TabStop = true;
             this.llbMurderSVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbMurderSVal_LinkClicked);
-            this.llbMurderSVal.Click += new System.EventHandler(this.llbMurderSVal_Click);
             // 
             // pnlDating
             // 
@@ -431,7 +424,6 @@ namespace WindowsApplication1
             this.llbDatingVal.Name = "llbDatingVal";
             this.llbDatingVal.TabStop = true;
             this.llbDatingVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbDatingVal_LinkClicked);
-            this.llbDatingVal.Click += new System.EventHandler(this.llbDatingVal_Click);
             // 
             // pnlGamble
             // 
@@ -472,7 +464,6 @@ namespace WindowsApplication1
             this.llbGambleVal.Name = "llbGambleVal";
             this.llbGambleVal.TabStop = true;
             this.llbGambleVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbGambleVal_LinkClicked);
-            this.llbGambleVal.Click += new System.EventHandler(this.llbGambleVal_Click);
             // 
             // pnlLingerie
             // 
@@ -506,7 +497,6 @@ namespace WindowsApplication1
             this.llbLingerieVal.Name = "llbLingerieVal";
             this.llbLingerieVal.TabStop = true;
             this.llbLingerieVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbLingerieVal_LinkClicked);
-            this.llbLingerieVal.Click += new System.EventHandler(this.llbLingerieVal_Click);
             // 
             // pnlDrug
             // 
@@ -540,7 +530,6 @@ namespace WindowsApplication1
             this.llbDrugVal.Name = "llbDrugVal";
             this.llbDrugVal.TabStop = true;
             this.llbDrugVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbDrugVal_LinkClicked);
-            this.llbDrugVal.Click += new System.EventHandler(this.llbDrugVal_Click);
             // 
             // pnlPorn
             // 
@@ -574,7 +563,6 @@ namespace WindowsApplication1
             this.llbPornVal.Name = "llbPornVal";
             this.llbPornVal.TabStop = true;
             this.llbPornVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbPornVal_LinkClicked);
-            this.llbPornVal.Click += new System.EventHandler(this.llbPornVal_Click);
             // 
             // pnlHateD
             // 
@@ -608,7 +596,6 @@ namespace WindowsApplication1
             this.llbHateDVal.Name = "llbHateDVal";
             this.llbHateDVal.TabStop = true;
             this.llbHateDVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbHateDVal_LinkClicked);
-            this.llbHateDVal.Click += new System.EventHandler(this.llbHateDVal_Click);
             // 
             // pnlNonPorn
             // 
@@ -641,7 +628,6 @@ namespace WindowsApplication1
             this.llbNonPornVal.Name = "llbNonPornVal";
             this.llbNonPornVal.TabStop = true;
             this.llbNonPornVal.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.llbNonPornVal_LinkClicked_1);
-            this.llbNonPornVal.Click += new System.EventHandler(this.llbNonPornVal_Click_1);
             // 
             // btnClose
             // 

@@ -143,14 +143,16 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// Only the category folder is read for this summary. Read errors are swallowed, so counts
-        /// stay at whatever was loaded.
+        /// Only the category folder is read for this summary, into an emptied category array, so
+        /// records of an earlier opening are not counted again. Read errors are swallowed, so
+        /// counts stay at whatever was loaded.
         /// </summary>
         private void loadValue()
         {
 
             try
             {
+                Array.Clear(GlobalVariable.category, 0, GlobalVariable.category.Length);
                 ActFunc(CategoryFolder);
             }
             catch (Exception)

@@ -264,13 +264,12 @@ namespace WindowsApplication1
 
 		private void listProDetail_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
 		{
-			// A new sorter is installed on every click, so LastSort is compared on a fresh
-			// instance and the toggle depends on whatever that instance starts with. Assigning
-			// ListViewItemSorter also makes the ListView re-sort immediately.
+			// The sorter is installed on the first click and kept, so LastSort holds the column
+			// of the last sort. Assigning ListViewItemSorter also makes the ListView re-sort
+			// immediately.
 			ListViewSorter lvwColumnSorter = new ListViewSorter();
-			this.listProDetail.ListViewItemSorter = (System.Collections.IComparer)lvwColumnSorter;
 			if (!(listProDetail.ListViewItemSorter is ListViewSorter))
-				return;
+				this.listProDetail.ListViewItemSorter = (System.Collections.IComparer)lvwColumnSorter;
 
 			lvwColumnSorter = (ListViewSorter)listProDetail.ListViewItemSorter;
 

@@ -576,7 +576,8 @@ namespace WindowsApplication1
 
         /// <summary>
         /// After confirmation deletes the archive named in column pathColumn of the selected row
-        /// (or of every row) and removes the row(s), as the web tab's Clear and Clear All do.
+        /// (or of every row) and removes every row of that archive, as the web tab's Clear and
+        /// Clear All do.
         /// </summary>
         private bool deleteReports(DataGridView grid, int pathColumn, bool all)
         {
@@ -586,10 +587,10 @@ namespace WindowsApplication1
                 if (grid.Rows.Count <= 0 || MessageBox.Show(this, content, GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                     return false;
 
-                int selected = grid.CurrentCell.RowIndex;
+                string selected = grid.Rows[grid.CurrentCell.RowIndex].Cells[pathColumn].FormattedValue.ToString();
                 for (int i = grid.Rows.Count - 1; i >= 0; i--)
                 {
-                    if (all || i == selected)
+                    if (all || grid.Rows[i].Cells[pathColumn].FormattedValue.ToString() == selected)
                     {
                         File.Delete(grid.Rows[i].Cells[pathColumn].FormattedValue.ToString());
                         grid.Rows.RemoveAt(i);
@@ -811,6 +812,7 @@ namespace WindowsApplication1
 
         void FilterLog(String logname,String logparent,String loguser,String logim, String szSession)
         {
+            arlBadWords.Clear();
             szSession = removeBracket(szSession);
             logname = removeBracket(logname);
             logparent = removeBracket(logparent);
@@ -923,6 +925,7 @@ namespace WindowsApplication1
         void FetchLog(String logname, String logparent, String loguser,String logim)
         {
             lbSession.Items.Clear();
+            arlBadWords.Clear();
             
             logname = removeBracket(logname);
             logparent = removeBracket(logparent);
@@ -1000,7 +1003,7 @@ namespace WindowsApplication1
         /// <summary>
         /// Fills tvFolder from the chat folder (messenger\user\parent folder\log): each log shows
         /// its violations, the folders above it their sums, and a user node reads "computer user /
-        /// messenger user".
+        /// messenger user" (the messenger user alone when none of its logs names one).
         /// </summary>
         private void loadChatTree()
         {
@@ -1013,6 +1016,7 @@ namespace WindowsApplication1
                     foreach (DirectoryInfo user in im.GetDirectories())
                     {
                         TreeNode userNode = imNode.Nodes.Add("");
+                        compUserName = "";
                         int userViolation = 0;
                         foreach (DirectoryInfo parent in user.GetDirectories())
                         {
@@ -1031,7 +1035,7 @@ namespace WindowsApplication1
                                 }
                             }
                         }
-                        userNode.Text = addNumber(compUserName + " / " + decodeName(user.Name, ""), userViolation);
+                        userNode.Text = addNumber((compUserName != "" ? compUserName + " / " : "") + decodeName(user.Name, ""), userViolation);
                         imNode.Text = addNumber(imNode.Text, userViolation);
                     }
                 }

@@ -327,11 +327,10 @@ namespace WindowsApplication1
             // Clicking the column already sorted flips the direction; any other column starts
             // descending.
             ListViewSorter lvwColumnSorter = new ListViewSorter();
-            lstDetail.ListViewItemSorter = lvwColumnSorter;
 
             ListViewSorter sorter = lstDetail.ListViewItemSorter as ListViewSorter;
             if (sorter == null)
-              return;
+              lstDetail.ListViewItemSorter = lvwColumnSorter;
                  // Determine if the clicked column is already the column that is being sorted.
             lvwColumnSorter = (ListViewSorter)lstDetail.ListViewItemSorter;
 

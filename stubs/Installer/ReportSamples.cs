@@ -53,7 +53,7 @@ namespace Installer
             WriteChatLog(kid, "2026-03-15 friend", "TYPE:MSN", "USER:kid", "DATETIME:2026-03-15 17:00", "USER HANDLE:kid@mail.example",
                 "HANDLE:friend@mail.example", "WORD:idiot", "SUBWORD:dumb", "friend: you idiot", "kid: that was dumb");
             WriteChatLog(dataPath + "Reports\\D\\Yahoo\\" + EncodeName("teen_01") + "\\2026-03\\", "2026-03-16 group", "TYPE:Yahoo",
-                "USER:teen", "DATETIME:2026-03-16 20:15", "USER HANDLE:teen_01", "HANDLE:group", "teen: hello all", "group: hi");
+                "USER:teen", "DATETIME:2026-03-16 20:15", "USER HANDLE:teen_01", "HANDLE:group", "teen: hello all", "group: hi, the quiz was not stupid");
 
             // Reports\L: productivity, lines of nine ';'-separated fields (user:domain, date and
             // time, usage in seconds, end, program, internal name, window title, description,
