@@ -47,6 +47,15 @@ namespace Tests
         }
 
         [Fact]
+        public void BothArchivesDeletedWhileRunningComeBackWithTheUsersProfile()
+        {
+            Start("kid");
+            File.Delete(Install("ismode.bin"));
+            File.Delete(Install("isreedit.bin"));
+            WaitFor(() => Entry("ismode.bin", "sch.bin") == Entry("settings.bin", "sch_child.bin"));
+        }
+
+        [Fact]
         public void ProfileFlagLoadsTheListedUsersProfileAndMarksLoadedHives()
         {
             Directory.CreateDirectory(h.Registry + "/Users/s-1-5-21-7/volatile environment");
@@ -77,11 +86,21 @@ namespace Tests
         [Fact]
         public void IsMarkerReleasesSettingsAndIscomAndItsAbsenceTakesThemAgain()
         {
+            // A second Components folder in comp_inst_dir.dat: both nsIShield.dll are held tick after tick.
+            Directory.CreateDirectory(Install("browser2"));
+            File.WriteAllText(Install("browser2/nsIShield.dll"), "stand-in");
+            File.AppendAllText(Install("comp_inst_dir.dat"), Install("browser2") + "\r\n");
+            string[] held = { Install("settings.bin"), Install("iscom.bin"), Install("browser/components/nsIShield.dll"), Install("browser2/nsIShield.dll") };
             Start("kid");
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.True(Array.TrueForAll(held, name => OpenFiles().Contains(name)));
+                Thread.Sleep(2500);
+            }
             File.WriteAllText(Harness.DataPath + "is", "");
-            WaitFor(() => !OpenFiles().Contains(Install("settings.bin")) && !OpenFiles().Contains(Install("iscom.bin")));
+            WaitFor(() => Array.TrueForAll(held, name => !OpenFiles().Contains(name)));
             File.Delete(Harness.DataPath + "is");
-            WaitFor(() => OpenFiles().Contains(Install("settings.bin")) && OpenFiles().Contains(Install("iscom.bin")));
+            WaitFor(() => Array.TrueForAll(held, name => OpenFiles().Contains(name)));
         }
 
         [Fact]
@@ -89,6 +108,19 @@ namespace Tests
         {
             Installer.Program.WriteZip(Install("isreedit.bin"), "profiles.dat", "Default:", "Adult:", "Teen:", "Child:kid", "OFF:");
             Start("nobody");
+            SignIn("kid");
+            WaitFor(() => File.ReadAllText(Harness.DataPath + "lastloadeduser") == "kid:PC\n");
+            Assert.Equal(Entry("settings.bin", "sch_child.bin"), Entry("ismode.bin", "sch.bin"));
+        }
+
+        [Fact]
+        public void StartWithNobodySignedInReturnsAndTheTimerLoadsWhoSignsInLater()
+        {
+            Start(null);
+            WaitFor(() => OpenFiles().Contains(Install("settings.bin")));
+            // The timer runs before anyone signs in.
+            File.WriteAllText(Harness.DataPath + "is", "");
+            WaitFor(() => !OpenFiles().Contains(Install("settings.bin")));
             SignIn("kid");
             WaitFor(() => File.ReadAllText(Harness.DataPath + "lastloadeduser") == "kid:PC\n");
             Assert.Equal(Entry("settings.bin", "sch_child.bin"), Entry("ismode.bin", "sch.bin"));
@@ -103,16 +135,17 @@ namespace Tests
             }
         }
 
-        // Signs the user in and starts the service; returns once the first profile load is done.
+        // Signs the user in (nobody for null) and starts the service; with a user, returns once the
+        // first profile load is done.
         void Start(string user)
         {
-            foreach (string name in new[] { "lastloadeduser", "SettingsUpdated", "is", "profileflag" })
+            foreach (string name in new[] { "nameFlag", "lastloadeduser", "SettingsUpdated", "is", "profileflag" })
             {
                 File.Delete(Harness.DataPath + name);
             }
-            SignIn(user);
+            if (user != null) SignIn(user);
             service = h.StartService();
-            WaitFor(() => File.Exists(Harness.DataPath + "lastloadeduser"));
+            WaitFor(() => user == null || File.Exists(Harness.DataPath + "lastloadeduser"));
         }
 
         static void SignIn(string user)

@@ -7,8 +7,8 @@ using WindowsService.ServiceEventLog;
 namespace WindowsService
 {
     /// <summary>
-    /// The service. On start it sets what ProfileHandling reads, takes the file locks, rebuilds
-    /// missing archives and loads the current user's profile; then the timer repeats the checks.
+    /// The service. On start it sets what ProfileHandling reads, takes the file locks and rebuilds
+    /// missing archives; then the timer repeats the checks and loads the current user's profile.
     /// </summary>
     public class ISService : ServiceBase
     {
@@ -40,7 +40,8 @@ namespace WindowsService
                 // read fails; CheckSecurity rebuilds it at once.
                 objProfile.CheckISMODEIfCorrupt();
                 objProfile.CheckSecurity();
-                LoadProfile();
+                // No profile is loaded yet: the timer loads the signed-in user's once lastloadeduser is missing.
+                File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + GlobalVariable.AppDataPath + "lastloadeduser");
                 timer.Elapsed += new ElapsedEventHandler(OnTimer);
                 timer.Start();
             }

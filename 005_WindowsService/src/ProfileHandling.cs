@@ -725,11 +725,14 @@ namespace WindowsService
 
         /// <summary>
         /// Compares the first line of lastloadeduser with the current user. An empty current user
-        /// always returns false. If lastloadeduser is missing or empty, this throws to the caller.
+        /// always returns false. A missing lastloadeduser counts as a different user; an empty one
+        /// throws to the caller.
         /// </summary>
         public bool isUserDifferent()
         {
             String currentUser = GetCurrentUser();
+            if (!File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + GlobalVariable.AppDataPath + "lastloadeduser"))
+                return currentUser != "";
             StreamReader lastLoadedUser = new StreamReader(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + GlobalVariable.AppDataPath + "lastloadeduser");
             String lastUser = lastLoadedUser.ReadLine();
             lastLoadedUser.Close();
@@ -743,9 +746,9 @@ namespace WindowsService
         }
 
         /// <summary>
-        /// Blocks until the nameFlag file exists and its first line is non-empty. This loop has no
-        /// delay and no timeout. The file is read as UTF-16 (Encoding.Unicode) with no
-        /// byte-order-mark detection.
+        /// Returns "" at once when there is no nameFlag file (no one signed in). While it exists,
+        /// this waits until its first line is non-empty, with no delay and no timeout. The file is
+        /// read as UTF-16 (Encoding.Unicode) with no byte-order-mark detection.
         /// </summary>
         public String GetCurrentUser()
         {
@@ -753,7 +756,7 @@ namespace WindowsService
 
             try
             {
-                while (true)
+                while (File.Exists(System.Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + GlobalVariable.AppDataPath + "nameFlag"))
                 {
                     // The existence check uses "nameFlag" and the open uses "NameFlag". Windows
                     // file names are case-insensitive, so both refer to the same file.
@@ -774,8 +777,8 @@ namespace WindowsService
                 objEventLog.WriteEventLog(method, ex.Message);
             }
 
-            // Only an exception can break out with an empty value, because the loop never ends on
-            // an empty read.
+            // Only a missing nameFlag or an exception ends with an empty value, because the loop
+            // never ends on an empty read.
             return userToReturn.Trim();
         }
 
@@ -2043,7 +2046,8 @@ namespace WindowsService
         }
 
         /// <summary>
-        /// Recreates ismode.bin and isreedit.bin when either file is missing. Files that exist are
+        /// Recreates isreedit.bin and ismode.bin when either file is missing, isreedit.bin first:
+        /// ismode.bin takes the user's profile from its profiles.dat. Files that exist are
         /// left untouched, even if their content is damaged.
         /// </summary>
         public void CheckSecurity()
@@ -2056,15 +2060,15 @@ namespace WindowsService
                 softwarekey = installationKey.OpenSubKey(guard);
                 object installationPath;
                 installationPath = softwarekey.GetValue("ActivePath");
-                if (!File.Exists(installationPath.ToString() + "\\ismode.bin"))
-                {
-                    this.objEventLog.WriteEventLog("CreateNewISMODE", "");
-                    this.CreateNewISMODE();
-                }
                 if (!File.Exists(installationPath.ToString() + "\\isreedit.bin"))
                 {                                    
                     this.objEventLog.WriteEventLog("ReplaceISREEDIT", "");
                     this.ReplaceISREEDIT();
+                }
+                if (!File.Exists(installationPath.ToString() + "\\ismode.bin"))
+                {
+                    this.objEventLog.WriteEventLog("CreateNewISMODE", "");
+                    this.CreateNewISMODE();
                 }
             }
             catch (Exception ex)

@@ -182,6 +182,8 @@ namespace WindowsService
         /// return. Closing a stream is what ends its lock.
         /// </summary>
         public FileStream Ffirefox, FMozilla, FNetscape, FNetscape9, FSeamonkey;
+        // FFLocknsIShield keeps one Ffirefox stream per Components folder here, keyed by the folder.
+        private Hashtable FfirefoxByFolder = new Hashtable();
         private static int lockMode;
         /// <summary>
         /// This mode is static, so every instance shares it. It must be set before construction,
@@ -388,9 +390,8 @@ namespace WindowsService
         }
 
         /// <summary>
-        /// Works as a toggle on the single Ffirefox stream. A new stream is opened only when none
-        /// is open or the current one can no longer be read. Otherwise the open stream is closed.
-        /// The stream is kept open after opening whatever the mode is.
+        /// Mode 1 holds the folder's stream: a new one is opened only when none is open or the
+        /// current one can no longer be read. Any other mode closes the folder's open stream.
         /// </summary>
         public void FFLocknsIShield(string FirefoxPath, int mode)
         {
@@ -398,15 +399,16 @@ namespace WindowsService
 			{
 		        try
 		        {
-                    
+                    Ffirefox = (FileStream)FfirefoxByFolder[FirefoxPath];
 			        // CanRead turns false once a stream is closed, so after a release the next
 			        // call opens the file again.
-			        if( Ffirefox == null || Ffirefox.CanRead != true)
+			        if( mode == 1 && (Ffirefox == null || Ffirefox.CanRead != true))
 			        {
                         // FileShare.Read lets other processes read the file but refuses write and
                         // delete access while this handle is open. That refusal is what prevents
                         // the DLL from being removed.
                         Ffirefox = new FileStream(FirefoxPath + "\\nsIShield.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                        FfirefoxByFolder[FirefoxPath] = Ffirefox;
                         if (mode == 1)
 				        {
 					        // In mode 1 one byte is read straight after opening. No other mode
@@ -414,7 +416,7 @@ namespace WindowsService
 					        Ffirefox.ReadByte();
 				        }
                     }
-			        else
+			        else if( mode != 1 && Ffirefox != null)
 			        {
 				        Ffirefox.Close();
 			        }
