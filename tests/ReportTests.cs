@@ -140,6 +140,21 @@ namespace Tests
         }
 
         [Fact]
+        public void WebIncidentClearWithNoRowSelectedRemovesTheCurrentRow()
+        {
+            Ui.Install();
+            frmReport report = Open();
+            DataGridView grid = Grid(report, "dataGridView1");
+            // A Ctrl+click on the selected row leaves the current row without a selection.
+            grid.CurrentCell = grid.Rows[Array.IndexOf(Column(grid, 2), "http://adult.example/page")].Cells[0];
+            grid.ClearSelection();
+            Yes(() => Ui.Click(report, "button3_Click"));
+            Assert.False(File.Exists(Reports + "C/web1.zip"));
+            Assert.Equal(new[] { "http://casino.example/", "http://drugs.example/shop", "http://poker.example/" }, Column(grid, 2).OrderBy(u => u));
+            report.Close();
+        }
+
+        [Fact]
         public void CapturesShowThumbnailAndFullImageAndClear()
         {
             Ui.Install();

@@ -711,6 +711,7 @@ namespace WindowsApplication1
                     {
                         // An archive that cannot be opened or read is skipped, and the next file
                         // is tried.
+                        if (fileStream != null) fileStream.Close();
                         continue;
                     }
                     zipStreamHandler.Close();

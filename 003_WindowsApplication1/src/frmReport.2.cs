@@ -224,7 +224,7 @@ namespace WindowsApplication1
                 {
                     String filepath = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[4].FormattedValue.ToString();
                     File.Delete(filepath);
-                    dataGridView1.Rows.RemoveAt(dataGridView1.SelectedRows[0].Index);
+                    dataGridView1.Rows.RemoveAt(dataGridView1.CurrentCell.RowIndex);
 
                 }
             }
@@ -479,14 +479,14 @@ namespace WindowsApplication1
             try
             {                
                 notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.SelectedCells[2].Value.ToString();
+                notePad.StartInfo.FileName = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
                 notePad.Start();
             }
             catch (Exception ex)
             {
                 try
                 {
-                    String filepath = dataGridView1.SelectedCells[2].Value.ToString();
+                    String filepath = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
                     if (filepath.Contains("file://"))
                     {
                         filepath = filepath.Replace("file://", "");
@@ -526,7 +526,11 @@ namespace WindowsApplication1
                 {
                     if (theEntry.Name.ToString().Contains("_t"))
                     {
-                        Bitmap bmp = new Bitmap(chatstream);    
+                        // A Bitmap reads its stream as long as it lives: the thumbnail gets a copy.
+                        MemoryStream image = new MemoryStream();
+                        chatstream.CopyTo(image);
+                        image.Position = 0;
+                        Bitmap bmp = new Bitmap(image);
                         pictureBox1.Image = bmp;
                     }
                 }
@@ -624,7 +628,7 @@ namespace WindowsApplication1
                 fileNew = logname + "-tmp.tmp";
                 string title = "";
                 sr = new StreamReader(new FileStream(fileOrig, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
-                sw = new StreamWriter(new FileStream(fileNew, FileMode.CreateNew, FileAccess.Write), Encoding.Unicode);
+                sw = new StreamWriter(new FileStream(fileNew, FileMode.Create, FileAccess.Write), Encoding.Unicode);
                 int subwordcounter = 0;
                 string read;
                 bool observation = false;
@@ -742,7 +746,7 @@ namespace WindowsApplication1
             fileNew = logname + "-tmp.tmp";
             bool observation = false;
             StreamReader sr = new StreamReader(new FileStream(fileOrig, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
-            StreamWriter sw = new StreamWriter(new FileStream(fileNew, FileMode.CreateNew, FileAccess.Write), Encoding.Unicode);
+            StreamWriter sw = new StreamWriter(new FileStream(fileNew, FileMode.Create, FileAccess.Write), Encoding.Unicode);
             
             do
             {
