@@ -172,22 +172,29 @@ namespace WindowsApplication1
             string newDateVal = dateStr.ToString();
             string[] wordsX1;
             string[] wordsX2;
-            // Everything before the first space is the date part, split on '-'. A string without a
-            // space or without two '-' throws here or on the next line.
-            wordsX1 = newDateVal.Split(' '); wordsX2 = wordsX1[0].Split('-');
+            try
+            {
+                // Everything before the first space is the date part, split on '-'. A string without a
+                // space or without two '-' throws here or on the next line.
+                wordsX1 = newDateVal.Split(' '); wordsX2 = wordsX1[0].Split('-');
 
-            // A first field shorter than 4 characters is taken as the day, so the parts are
-            // reordered year-first before parsing. For example, "05-03-2014 10:20:30" becomes
-            // "2014-03-05 10:20:30".
-            if (wordsX2[0].Length < 4) newDateStr = wordsX2[2] + "-" + wordsX2[1] + "-" + wordsX2[0] + " " + wordsX1[1].ToString();
+                // A first field shorter than 4 characters is taken as the day, so the parts are
+                // reordered year-first before parsing. For example, "05-03-2014 10:20:30" becomes
+                // "2014-03-05 10:20:30".
+                if (wordsX2[0].Length < 4) newDateStr = wordsX2[2] + "-" + wordsX2[1] + "-" + wordsX2[0] + " " + wordsX1[1].ToString();
 
-            // Parsing uses the current culture. A value it cannot read throws out to ActFunc's
-            // catch, which ends the whole read.
-            DateTime newDate1 = Convert.ToDateTime(newDateStr);
+                // Parsing uses the current culture.
+                DateTime newDate1 = Convert.ToDateTime(newDateStr);
 
-            // "yyy" prints at least three year digits, so 2014 still prints as "05-03-2014
-            // 10:20:30".
-            newDateStr = newDate1.ToString("dd-MM-yyy HH:mm:ss");
+                // "yyy" prints at least three year digits, so 2014 still prints as "05-03-2014
+                // 10:20:30".
+                newDateStr = newDate1.ToString("dd-MM-yyy HH:mm:ss");
+            }
+            catch (Exception)
+            {
+                // A date it cannot read is kept as written, and its record is still counted.
+                return dateStr;
+            }
 
             return newDateStr;
 
@@ -341,11 +348,12 @@ namespace WindowsApplication1
                     catch (ICSharpCode.SharpZipLib.SharpZipBaseException)
                     {
                     }
-
-                    // The close calls are outside the inner try, so any other exception skips them
-                    // and ends the whole call.
-                    istr1.Close();
-                    istr.Close();
+                    finally
+                    {
+                        // Any other exception ends the whole call, after the archive is closed.
+                        istr1.Close();
+                        istr.Close();
+                    }
 
                 }
 
@@ -1448,7 +1456,8 @@ namespace WindowsApplication1
                 // empty-folder checks below are skipped.
                 Icon myNewnIcon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
                 Icon = myNewnIcon;
-                AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
+                // A path of its own: the worker is building its file paths from AppPath.
+                string AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
                 bool isHTEmpty = isDirectoryEmpty(AppPath + HistoryFolder);
                 bool isWDEmpty = isDirectoryEmpty(AppPath + WebFolder);
                 bool isCDEmpty = isDirectoryEmpty(AppPath + CategoryFolder);
