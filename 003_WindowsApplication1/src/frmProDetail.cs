@@ -40,9 +40,8 @@ namespace WindowsApplication1
 				this.Text = GlobalVariable.ResxManager.GetString("ProductivityDetail");
 				listProDetail.Columns[0].Text = GlobalVariable.ResxManager.GetString("ApplicationName");
 				listProDetail.Columns[1].Text = GlobalVariable.ResxManager.GetString("ApplicationDescription");
-				// "&&" shows as a single "&" in a column header, matching the designer text "Date
-				// & Time".
-				listProDetail.Columns[2].Text = GlobalVariable.ResxManager.GetString("Date") + " && " + GlobalVariable.ResxManager.GetString("Time");
+				// A column header shows "&" as it is, matching the designer text "Date & Time".
+				listProDetail.Columns[2].Text = GlobalVariable.ResxManager.GetString("Date") + " & " + GlobalVariable.ResxManager.GetString("Time");
 				listProDetail.Columns[3].Text = GlobalVariable.ResxManager.GetString("Usage");
 				listProDetail.Columns[4].Text = GlobalVariable.ResxManager.GetString("Path");
 				btnClose.Text = GlobalVariable.ResxManager.GetString("Close");
@@ -181,12 +180,11 @@ namespace WindowsApplication1
 
 						try
 						{
-							// If the usage entry does not parse as an int, timeUsage keeps the
-							// value from the previous matching record, or stays empty for the
-							// first match.
+							// If the usage entry does not parse as an int, the usage cell stays
+							// empty.
 							timeUsage = this.getTime(int.Parse(GlobalVariable.CpEachUserInfo[i + 2].ToString()));
 						}
-						catch{}
+						catch{ timeUsage = ""; }
 
 						path = GlobalVariable.CpEachUserInfo[i + 8].ToString();
 
@@ -215,7 +213,7 @@ namespace WindowsApplication1
 						{
 							timeUsage = this.getTime(int.Parse(GlobalVariable.CpAllUserInfo[i + 2].ToString()));
 						}
-						catch{}
+						catch{ timeUsage = ""; }
 
 						path = GlobalVariable.CpAllUserInfo[i + 8].ToString();
 
@@ -245,7 +243,7 @@ namespace WindowsApplication1
 						{
 							timeUsage = this.getTime(int.Parse(GlobalVariable.CpAllData[i + 2].ToString()));
 						}
-						catch{}
+						catch{ timeUsage = ""; }
 
 						path = GlobalVariable.CpAllData[i + 8].ToString();
 
