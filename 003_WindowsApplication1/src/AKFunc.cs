@@ -330,9 +330,15 @@ namespace WindowsApplication1
 	{
 		// Read file into a stream
 		Stream stream = File.OpenRead(strFileName);
-		// Pass to overloaded Unzip function to help avoid code duplication
-		Unzip(stream, strExtractTo);
-		stream.Close();
+		try
+		{
+			// Pass to overloaded Unzip function to help avoid code duplication
+			Unzip(stream, strExtractTo);
+		}
+		finally
+		{
+			stream.Close();
+		}
 	}
 
 	/// <summary>
@@ -344,7 +350,7 @@ namespace WindowsApplication1
 	{
 		ZipInputStream objZipStream = new ZipInputStream(stream);
 		objZipStream.Password = GlobalClass.getNameofUser;
-
+		FileStream objFileStream = null;
         
 		try
 		{
@@ -363,11 +369,11 @@ namespace WindowsApplication1
 				string directoryName = Path.GetDirectoryName(entry.Name);
 				string fileName = Path.GetFileName(entry.Name);                
 				//create the directory if it doesnt exist
-				DirectoryInfo directoryInfo = Directory.CreateDirectory(strPathToExtract+directoryName);
+				DirectoryInfo directoryInfo = Directory.CreateDirectory(strPathToExtract + "\\" + directoryName);
 				if (fileName != String.Empty)
 				{
 					// Create a file stream for the new unzipped file
-					FileStream objFileStream = File.Create(targetPath);                    
+					objFileStream = File.Create(targetPath);                    
 					// This is a buffer to write data to when unzipping
 					int size = 2048;
 					// Set the buffer size - higher number equals faster unzipping
@@ -395,6 +401,10 @@ namespace WindowsApplication1
 		}
 		catch (Exception )
 	    { 
+			// The caller must not rezip what was extracted so far.
+			if (objFileStream != null)
+				objFileStream.Close();
+			throw;
 	    }
 
 	}
@@ -515,6 +525,7 @@ namespace WindowsApplication1
 
 	public void SimonAddToZip(string fileName, object path, string zipName)
 	{
+		StreamWriter wlog = null;
 		try
 		{
 			int locked = 0;
@@ -524,7 +535,7 @@ namespace WindowsApplication1
 				locked++;
 			}
 			
-			StreamWriter wlog = new StreamWriter("c:\\ispc_SimonAddToZip.txt", true);
+			wlog = new StreamWriter("c:\\ispc_SimonAddToZip.txt", true);
 
 			Directory.CreateDirectory(path + "\\temp_zip_data");
 			wlog.WriteLine("1");
@@ -545,6 +556,8 @@ namespace WindowsApplication1
 			}
 			catch(Exception )
 			{
+				// Without the new file the archive is not rebuilt.
+				throw;
 			}
 			wlog.WriteLine("5");
 			Rezip(path + "\\temp_zip_data", path + "\\settings_temp.zip");
@@ -560,6 +573,8 @@ namespace WindowsApplication1
 		}
 		catch(Exception er)
 		{
+			if (wlog != null)
+				wlog.Close();
 			MessageBox.Show(er.Message.ToString());
 		}
 	}
@@ -1088,12 +1103,15 @@ namespace WindowsApplication1
 		ZipFile zF = new ZipFile(path + "\\" + binFile); //define a file
 		zF.Password = GlobalClass.getNameofUser;
 		ZipEntry zipEntry = zF.GetEntry(fileName);
-		Stream xStream = zF.GetInputStream(zipEntry);
-		
+		// An entry not yet in the archive compares as changed.
+		if (zipEntry != null)
+		{
+			Stream xStream = zF.GetInputStream(zipEntry);
 
-		hashedBytes = MD5S.ComputeHash(xStream);
-		hashedZIP = BitConverter.ToString(hashedBytes);
-		xStream.Close();
+			hashedBytes = MD5S.ComputeHash(xStream);
+			hashedZIP = BitConverter.ToString(hashedBytes);
+			xStream.Close();
+		}
 		zF.Close();
 
 		fsOriginal.Close();

@@ -25,6 +25,8 @@ namespace WindowsApplication1
         /// </summary>
         public static bool killBadApp()
         {
+            StreamReader tr = null;
+            StreamReader tr1 = null;
             try
             {
                 // Example: profileName "office" gives "bapp_s_office.bin".
@@ -36,7 +38,7 @@ namespace WindowsApplication1
                 {
                     FileStream fs = new FileStream(GlobalVariable.ACTIVEPATH + "\\settings.bin", FileMode.Open, FileAccess.Read);
                     ZipInputStream zipIn = new ZipInputStream(fs);
-                    StreamReader tr = new StreamReader(zipIn);
+                    tr = new StreamReader(zipIn);
                     // The password is set before the first GetNextEntry call, because entries are
                     // decrypted as they are read.
                     zipIn.Password = GlobalClass.getNameofUser;
@@ -67,7 +69,7 @@ namespace WindowsApplication1
 
                 // This is also reached when the archive has no matching entry. The loose file is
                 // then absent, so the open throws and the catch returns false.
-                StreamReader tr1 = new StreamReader(GlobalVariable.ACTIVEPATH + "\\" + fileName);
+                tr1 = new StreamReader(GlobalVariable.ACTIVEPATH + "\\" + fileName);
                 P2P = tr1.ReadLine();
                 IM = tr1.ReadLine();
                 
@@ -85,6 +87,13 @@ namespace WindowsApplication1
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                if (tr != null)
+                    tr.Close();
+                if (tr1 != null)
+                    tr1.Close();
             }
         }
     }

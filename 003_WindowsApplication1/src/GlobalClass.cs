@@ -172,12 +172,12 @@ namespace WindowsApplication1
             RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\" + path);
 
             if (null != registryKey)
-                return registryKey.GetValue(subKeyName);
+                using (registryKey) return registryKey.GetValue(subKeyName);
 
             registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432node\\" + path);
 
             if (null != registryKey)
-                return registryKey.GetValue(subKeyName);
+                using (registryKey) return registryKey.GetValue(subKeyName);
 
             // Neither key could be opened. Callers must catch this exception; a null return only
             // means the value is absent.
