@@ -31,6 +31,7 @@ namespace WindowsApplication1
         private AKFunc akf = new AKFunc();
         private ArrayList GuessedPassword = new ArrayList();
         private string input = "";
+        private int taskRetries = 0;
         private System.ComponentModel.IContainer components = null;
 
         public frmLogin()
@@ -72,7 +73,15 @@ namespace WindowsApplication1
                 // ismode.bin is extracted into a working folder. AddList reads both lists from
                 // there and deletes the folder afterwards.
                 Directory.CreateDirectory(GlobalVariable.ACTIVEPATH + @"\ismode");
-                akf.Unzip(GlobalVariable.ACTIVEPATH + @"\ismode.bin", GlobalVariable.ACTIVEPATH + @"\ismode");
+                try
+                {
+                    akf.Unzip(GlobalVariable.ACTIVEPATH + @"\ismode.bin", GlobalVariable.ACTIVEPATH + @"\ismode");
+                }
+                catch (Exception exc)
+                {
+                    MessageBox.Show(exc.Message);
+                    return;
+                }
                 if (GlobalVariable.iscpTask.Contains("AddBlack_"))
                     AddList("bbl.bin");                
                 else
@@ -110,11 +119,12 @@ namespace WindowsApplication1
                     FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("settings.bin");
                     foreach (FileInfo foundFile in filesInDir)
                     {
+                        StreamReader sr = null;
                         try
                         {
                             FileStream fileStreamIn = new FileStream(foundFile.FullName, FileMode.Open, FileAccess.Read);
                             ZipInputStream zipInStream = new ZipInputStream(fileStreamIn);
-                            StreamReader sr = new StreamReader(zipInStream);
+                            sr = new StreamReader(zipInStream);
                             // settings.bin is a password-protected zip. The password must be set
                             // before the first GetNextEntry.
                             zipInStream.Password = GlobalClass.getNameofUser;
@@ -189,12 +199,15 @@ namespace WindowsApplication1
                                     break;
                                 }
                             }
+                            sr.Close();
                         }
                         catch
                         {
                             // If settings.bin cannot be read, marker files are written and the
-                            // task is retried after 5 seconds. LoginOpen is set to "0" and
-                            // PanelOpen to "1".
+                            // task is retried after 5 seconds, at most three times. LoginOpen is
+                            // set to "0" and PanelOpen to "1".
+                            if (sr != null)
+                                sr.Close();
                             try
                             {
                                 if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
@@ -211,7 +224,8 @@ namespace WindowsApplication1
                                 pOpen.WriteLine("1");
                                 pOpen.Close();
                                 System.Threading.Thread.Sleep(5000);
-                                iscpTask();
+                                if (taskRetries++ < 3)
+                                    iscpTask();
                             }
                             catch
                             { }                            
@@ -1059,7 +1073,7 @@ namespace WindowsApplication1
             FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("isreedit.bin");
             // profiles.dat has five lines. By index they are Default, Adult, Teen, Child and OFF,
             // each optionally with a type prefix and a comma-separated list of users.
-            string[] profileName = new string[5];
+            string[] profileName = { "", "", "", "", "" };
 
             foreach (FileInfo foundFile in filesInDir)
             {
@@ -1086,6 +1100,7 @@ namespace WindowsApplication1
                     catch
                     { }
                 }
+                sr.Close();
             }
 
 
@@ -1265,7 +1280,7 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    if ("isApplication".Equals(prcss.ProcessName))
+                    if ("iSApplication".Equals(prcss.ProcessName))
                     {
                         prcss.Kill();
                     }
