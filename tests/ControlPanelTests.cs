@@ -1,6 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
 using WindowsApplication1;
 using Xunit;
 
@@ -131,10 +134,121 @@ namespace Tests
             Assert.Equal(line, Ui.Entry("settings.bin", "ISLgapp.bin").Last());
             Assert.False(File.Exists(Harness.DataPath + "TMPAPP"));
         }
+
+        [Fact]
+        public void EngineTaskWithAShortProfilesListFallsBackToDefault()
+        {
+            File.Delete(Harness.DataPath + "lastloadeduser");
+            Ui.Install("DisableEngine");
+            Installer.Program.WriteZip(Path.Combine(Ui.InstallPath, "isreedit.bin"), "profiles.dat", "Default:", "Adult:parent");
+            LogIn();
+            Assert.Equal("ENGINESWITCH: DISABLE", Ui.Entry("settings.bin", "wat_default.bin")[0]);
+            Assert.Equal(new[] { "1", "Default" }, File.ReadAllLines(Harness.DataPath + "profileflag"));
+        }
+
+        [Fact]
+        public void EngineTaskGivesUpOnAnUnreadableWatEntry()
+        {
+            File.Delete(Harness.DataPath + "lastloadeduser");
+            Ui.Install("DisableEngine");
+            string settings = Path.Combine(Ui.InstallPath, "settings.bin");
+            Installer.Program.WriteZip(settings, "wat_default.bin");
+            // A task that retried for ever would end only when its next try finds another task.
+            System.Threading.Timer stop = new System.Threading.Timer(delegate { GlobalVariable.iscpTask = "none"; }, null, 45000, System.Threading.Timeout.Infinite);
+            DateTime start = DateTime.Now;
+            LogIn();
+            stop.Dispose();
+            Assert.True(DateTime.Now - start < TimeSpan.FromSeconds(45));
+            Assert.Empty(Ui.Entry("settings.bin", "wat_default.bin"));
+            Assert.False(File.Exists(Harness.DataPath + "is"));
+        }
+
+        [Fact]
+        public void AddBlackWithoutIsmodeShowsTheErrorAndEnds()
+        {
+            Ui.Install("AddBlack_newsite.example");
+            File.Delete(Path.Combine(Ui.InstallPath, "ismode.bin"));
+            LogIn();
+            Assert.Single(Ui.Messages);
+            Assert.False(File.Exists(Harness.DataPath + "is"));
+        }
     }
 
     public class ControlPanelTests
     {
+        /// <summary>
+        /// Rewrites an archive of the install folder without entry.
+        /// </summary>
+        static void Drop(string archive, string entry)
+        {
+            string path = Path.Combine(Ui.InstallPath, archive);
+            ZipInputStream zis = new ZipInputStream(File.OpenRead(path));
+            zis.Password = Installer.Program.ZipPassword;
+            List<string> names = new List<string>();
+            List<byte[]> contents = new List<byte[]>();
+            ZipEntry found;
+            while ((found = zis.GetNextEntry()) != null)
+            {
+                MemoryStream ms = new MemoryStream();
+                zis.CopyTo(ms);
+                if (found.Name != entry)
+                {
+                    names.Add(found.Name);
+                    contents.Add(ms.ToArray());
+                }
+            }
+            zis.Close();
+            ZipOutputStream zos = new ZipOutputStream(File.Create(path));
+            zos.Password = Installer.Program.ZipPassword;
+            for (int i = 0; i < names.Count; i++)
+            {
+                zos.PutNextEntry(new ZipEntry(names[i]));
+                zos.Write(contents[i], 0, contents[i].Length);
+                zos.CloseEntry();
+            }
+            zos.Close();
+        }
+
+        static void SaveChild()
+        {
+            frmControlPanel panel = new frmControlPanel();
+            panel.Show();
+            ((ComboBox)Ui.Get(panel, "cboProfile")).SelectedIndex = 3;
+            GlobalClass.US[5] = "OFF";
+            Ui.Run(() => Ui.Click(panel, "btnSave_Click"));
+            panel.Hide();
+            panel.Dispose();
+        }
+
+        [Fact]
+        public void SaveAddsAWatEntryNotYetInSettings()
+        {
+            Ui.Install();
+            Drop("settings.bin", "wat_child.bin");
+            SaveChild();
+            Assert.Equal("VIDEOMODE: OFF", Ui.Entry("settings.bin", "wat_child.bin")[5]);
+        }
+
+        [Fact]
+        public void BadAppCheckFromSettingsLeavesTheArchiveFree()
+        {
+            Ui.Install();
+            GlobalVariable.profileName = "default";
+            Assert.True(DN_checkBadApp.killBadApp());
+            File.Open(Path.Combine(Ui.InstallPath, "settings.bin"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+        }
+
+        [Fact]
+        public void BadAppCheckFromTheLooseFileLeavesItFree()
+        {
+            Ui.Install();
+            GlobalVariable.profileName = "default";
+            string loose = Path.Combine(Ui.InstallPath, "bapp_s_default.bin");
+            File.WriteAllLines(loose, new[] { "0", "0" });
+            Assert.False(DN_checkBadApp.killBadApp());
+            File.Open(loose, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+        }
+
         [Fact]
         public void ChosenProfileLoadsAndSaveWritesItsWatEntry()
         {
