@@ -330,15 +330,9 @@ namespace WindowsApplication1
 	{
 		// Read file into a stream
 		Stream stream = File.OpenRead(strFileName);
-		try
-		{
-			// Pass to overloaded Unzip function to help avoid code duplication
-			Unzip(stream, strExtractTo);
-		}
-		finally
-		{
-			stream.Close();
-		}
+		// Pass to overloaded Unzip function to help avoid code duplication
+		Unzip(stream, strExtractTo);
+		stream.Close();
 	}
 
 	/// <summary>
@@ -350,7 +344,7 @@ namespace WindowsApplication1
 	{
 		ZipInputStream objZipStream = new ZipInputStream(stream);
 		objZipStream.Password = GlobalClass.getNameofUser;
-		FileStream objFileStream = null;
+
         
 		try
 		{
@@ -373,7 +367,7 @@ namespace WindowsApplication1
 				if (fileName != String.Empty)
 				{
 					// Create a file stream for the new unzipped file
-					objFileStream = File.Create(targetPath);                    
+					FileStream objFileStream = File.Create(targetPath);                    
 					// This is a buffer to write data to when unzipping
 					int size = 2048;
 					// Set the buffer size - higher number equals faster unzipping
@@ -401,10 +395,6 @@ namespace WindowsApplication1
 		}
 		catch (Exception )
 	    { 
-			// The caller must not rezip what was extracted so far.
-			if (objFileStream != null)
-				objFileStream.Close();
-			throw;
 	    }
 
 	}
