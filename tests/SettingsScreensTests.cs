@@ -121,6 +121,21 @@ namespace Tests
         }
 
         [Fact]
+        public void KeywordsLeftInThePlainFileAreListedAsWords()
+        {
+            frmControlPanel panel = OpenPanel();
+            // A save whose settings.bin update failed leaves the plain kwl file in the install folder.
+            Installer.Program.WriteLines(Path.Combine(Ui.InstallPath, "kwl_default.bin"), "1000 0 0 r x r x dice", "1001 0 0 x x x x maths");
+            string[] loaded = null;
+            Keywords(panel, k => loaded = Items(Ui.Get(k, "lstBlockWords")).Concat(Items(Ui.Get(k, "lstAllowWords"))).ToArray());
+            Assert.Empty(Ui.Messages);
+            Assert.Equal(new[] { "dice", "maths" }, loaded);
+            Assert.Equal(new[] { "1000 0 0 r x r x dice", "1001 0 0 x x x x maths" }, Ui.Entry("settings.bin", "kwl_default.bin"));
+            panel.Hide();
+            panel.Dispose();
+        }
+
+        [Fact]
         public void SitesAreAddedEditedRefusedSearchedAndSaved()
         {
             frmControlPanel panel = OpenPanel();

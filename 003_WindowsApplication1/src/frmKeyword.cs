@@ -99,13 +99,14 @@ namespace WindowsApplication1
 
             int i = 0;
 
-            // Both arrays are cleared only up to their first null entry.
+            // Both arrays are cleared from the start up to their first null entry.
             while (GlobalVariable.im_exe[i] != null)
             {
                 GlobalVariable.im_exe[i] = null;
                 i++;
             }
 
+            i = 0;
             while (GlobalVariable.p2p_exe[i] != null)
             {
                 GlobalVariable.p2p_exe[i] = null;
@@ -137,9 +138,10 @@ namespace WindowsApplication1
 
                 foreach (FileInfo fi in fileInfo)
                 {
+                    FileStream fis = null;
                     try
                     {
-                        FileStream fis = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
+                        fis = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
                         ZipInputStream s = new ZipInputStream(fis);
                         StreamReader sr = new StreamReader(s);
                         // The archive password must be set before GetNextEntry, or the encrypted
@@ -159,7 +161,7 @@ namespace WindowsApplication1
                         }
                         fis.Dispose();
                     }
-                    catch { }
+                    catch { if (fis != null) fis.Dispose(); }
                 }
             }
 
@@ -209,13 +211,13 @@ namespace WindowsApplication1
             lstAllowWords.Items.Clear();
             string sLine;
 
-           if (File.Exists(GlobalVariable.ACTIVEPATH + "kwl_" + GlobalVariable.profileName + ".bin"))
+           if (File.Exists(GlobalVariable.ACTIVEPATH + "\\kwl_" + GlobalVariable.profileName + ".bin"))
             {
                 try
                 {
                     sLine = "";
 
-                    StreamReader sr = new StreamReader(GlobalVariable.ACTIVEPATH + "kwl_" + GlobalVariable.profileName + ".bin");
+                    StreamReader sr = new StreamReader(GlobalVariable.ACTIVEPATH + "\\kwl_" + GlobalVariable.profileName + ".bin");
 
                     while ((sLine = sr.ReadLine()) != null)
                     {
@@ -225,13 +227,13 @@ namespace WindowsApplication1
                         // characters throws, and the catch then drops the rest of the file.
                         if (sLine.Substring(9, 7) == "x x x x")
                         {
-                            sLine = sLine.Substring(2, sLine.Length - 2);
+                            sLine = sLine.Substring(17, sLine.Length - 17);
 
                             lstAllowWords.Items.Add(sLine.ToString().Trim());
                         }
                         else
                         {
-                            sLine = sLine.Substring(2, sLine.Length - 2);
+                            sLine = sLine.Substring(17, sLine.Length - 17);
 
                             lstBlockWords.Items.Add(sLine.ToString().Trim());
                         }
@@ -248,9 +250,10 @@ namespace WindowsApplication1
 
                 foreach (FileInfo fi in fileInfo)
                 {
+                    FileStream fis = null;
                     try
                     {
-                        FileStream fis = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
+                        fis = new FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
                         ZipInputStream s = new ZipInputStream(fis);
                         StreamReader sr = new StreamReader(s);
                         s.Password = GlobalClass.getNameofUser;
@@ -283,7 +286,7 @@ namespace WindowsApplication1
                         }
                         fis.Dispose();
                     }
-                    catch { }
+                    catch { if (fis != null) fis.Dispose(); }
                 }
             }
         }
@@ -482,6 +485,8 @@ namespace WindowsApplication1
             }
             catch (Exception ex) 
             {
+                MessageBox.Show(ex.Message);
+                return;
                 }
 
 
@@ -880,12 +885,14 @@ namespace WindowsApplication1
             try
             {
                 // frmWait was created on the wait thread, so killMe must run there through Invoke.
-                // If the wait screen was never started, fw is null and the exception is swallowed.
+                // If the wait screen was never started, fw is null and the exception is swallowed;
+                // a wait thread that has not yet made fw is ended all the same.
                 this.fw.Invoke(new EventHandler(fw.killMe));
                 this.waitThread.Abort();
             }
             catch
             {
+                if (this.waitThread != null) this.waitThread.Abort();
             }
         }
         private void startWaitScreen()
