@@ -179,6 +179,53 @@ namespace Tests
         }
 
         [Fact]
+        public void SitesSaveReportsALockedBackupAndSavesAgain()
+        {
+            frmControlPanel panel = OpenPanel();
+            bool openAfterFailure = false;
+            Ui.Run(() => Ui.Click(panel, "btnManageSites_Click"), On<frmManageSites>(f =>
+            {
+                Directory.CreateDirectory(Path.Combine(Ui.InstallPath, "urlsbk"));
+                FileStream held = new FileStream(Path.Combine(Ui.InstallPath, "urlsbk", "bbl.bin"), FileMode.Create, FileAccess.Write, FileShare.None);
+                Ui.Click(f, "button1_Click");
+                openAfterFailure = f.Visible;
+                held.Close();
+                Ui.Click(f, "button1_Click");
+            }));
+            Assert.True(openAfterFailure);
+            Assert.Single(Ui.Messages);
+            Assert.Equal(new[] { "badsite.example" }, Ui.Entry("settings.bin", "bbl.bin"));
+            Assert.Equal(new[] { "goodsite.example" }, Ui.Entry("settings.bin", "bwl.bin"));
+            panel.Hide();
+            panel.Dispose();
+        }
+
+        [Fact]
+        public void AFullBlockedListTakesItsLastSite()
+        {
+            frmControlPanel panel = OpenPanel();
+            Installer.Program.WriteZip(Path.Combine(Ui.InstallPath, "ismode.bin"), "bbl.bin",
+                Enumerable.Range(0, GlobalVariable.BList.Length - 1).Select(n => "site" + n.ToString("D4") + ".example").ToArray());
+            Action<Form> dialog = On<frmManageListDialogBox>(d =>
+            {
+                ((TextBox)Ui.Get(d, "txtSite")).Text = "zzz.example";
+                Ui.Click(d, "btnOK_Click");
+            });
+            Action<Form> sites = On<frmManageSites>(f =>
+            {
+                Ui.Click(f, "btnAddB_Click");
+                Ui.Click(f, "button1_Click");
+            });
+            Ui.Run(() => Ui.Click(panel, "btnManageSites_Click"), form => { dialog(form); sites(form); });
+            Assert.Empty(Ui.Messages);
+            string[] saved = Ui.Entry("ismode.bin", "bbl.bin");
+            Assert.Equal(GlobalVariable.BList.Length, saved.Length);
+            Assert.Equal("zzz.example", saved.Last());
+            panel.Hide();
+            panel.Dispose();
+        }
+
+        [Fact]
         public void ProfilesLoadAndSaveTheFiveProfileLines()
         {
             frmControlPanel panel = OpenPanel();

@@ -207,11 +207,12 @@ namespace WindowsApplication1
                 // settings.bin, so the two archives receive the same content.
                 akf.SimonAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
             }
-            catch (Exception)
+            catch (Exception er)
             {
-                // If the copy or the archive update throws, the whole save handler runs again from
-                // the start, rewriting both list files before retrying.
-                button1_Click(this, e);
+                // If the copy throws, the error is shown and the form stays open, so Save can be
+                // pressed again.
+                MessageBox.Show(er.Message);
+                return;
             }
 
             // The blocked file is written a second time after archiving, so bbl.bin on disk
@@ -273,9 +274,10 @@ namespace WindowsApplication1
                 // add it to ismode.bin.
                 akf.SimonAddToZip("bwl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
             }
-            catch (Exception)
+            catch (Exception er)
             {
-                button1_Click(this, e);
+                MessageBox.Show(er.Message);
+                return;
             }
 
             using (StreamWriter sw = new StreamWriter(GlobalVariable.ACTIVEPATH + "\\bwl.bin"))
@@ -412,6 +414,10 @@ namespace WindowsApplication1
 
                 }
             }
+            catch (ICSharpCode.SharpZipLib.SharpZipBaseException zipEx)
+            {
+                MessageBox.Show(zipEx.ToString());
+            }
             catch (Exception)
             {
             }
@@ -513,7 +519,7 @@ namespace WindowsApplication1
                 {
                     if (GlobalVariable.BList[ccount] != null)
                     {
-                        if (GlobalVariable.BList[ccount] == GlobalVariable.BList[ccount + 1])
+                        if (ccount + 1 < GlobalVariable.BList.Length && GlobalVariable.BList[ccount] == GlobalVariable.BList[ccount + 1])
                         {
                         }
                         else
@@ -530,7 +536,7 @@ namespace WindowsApplication1
                 {
                     if (GlobalVariable.WList[ccount] != null)
                     {
-                        if (GlobalVariable.WList[ccount] == GlobalVariable.WList[ccount + 1])
+                        if (ccount + 1 < GlobalVariable.WList.Length && GlobalVariable.WList[ccount] == GlobalVariable.WList[ccount + 1])
                         { }
                         else
                         {
@@ -634,9 +640,9 @@ namespace WindowsApplication1
         private void btnAddB_Click(object sender, EventArgs e)
         {
             this.textBox2.Text = "";
-            // Add is allowed only while the first item of the blocked context menu is enabled.
-            // That item's state is set only in BlackMenuStrip_Opening.
-            if (BlackMenuStrip.Items[0].Enabled == true)
+            // The Add button always adds; from the blocked context menu, Add is allowed only while
+            // its first item is enabled. That item's state is set only in BlackMenuStrip_Opening.
+            if (sender == btnAddB || BlackMenuStrip.Items[0].Enabled == true)
             {
                 this.getlists();
                 GlobalVariable.ManageSiteButton = "AddB";
@@ -1178,11 +1184,11 @@ namespace WindowsApplication1
             {
                 File.Copy(GlobalVariable.ACTIVEPATH + "\\urlsbk\\bbl.bin", GlobalVariable.ACTIVEPATH + "\\bbl.bin", true);
                 // Restores bbl.bin from the backup and adds it to settings.bin. Any failure is
-                // swallowed, so the dialog still closes.
+                // shown, and the dialog still closes.
                 akf.SimonAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\settings.bin");
             }
-            catch (Exception)
-            { }
+            catch (Exception er)
+            { MessageBox.Show(er.Message); }
         }
 
         private void readWhiteURLs()
@@ -1195,8 +1201,8 @@ namespace WindowsApplication1
                 // it; if an earlier step throws, the folder stays.
                 Directory.Delete(GlobalVariable.ACTIVEPATH + "\\urlsbk",true);
             }
-            catch (Exception)
-            {  }
+            catch (Exception er)
+            { MessageBox.Show(er.Message); }
         }
 
         private void textBox1_Leave(object sender, EventArgs e)
