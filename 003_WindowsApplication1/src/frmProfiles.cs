@@ -176,6 +176,7 @@ namespace WindowsApplication1
                 string[] aline, name1;
 
                 string linefile = profileLines[i];
+                if (linefile == null) continue;
 
                 char[] cc = {':'};
                 aline = linefile.Split(cc);
@@ -236,6 +237,8 @@ namespace WindowsApplication1
                 // they are read.
                 s.Password = GlobalClass.getNameofUser;
                 ZipEntry theEntry;
+                try
+                {
                 while ((theEntry = s.GetNextEntry()) != null)
                 {
 
@@ -256,9 +259,14 @@ namespace WindowsApplication1
                             break;
                         }
                     }
-                    catch { 
-                        ;}
+                    catch (Exception ex) { 
+                        MessageBox.Show(ex.Message); }
                         
+                }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
                 }
                 sr.Close();
             }
@@ -337,8 +345,8 @@ namespace WindowsApplication1
                         string line = sr.ReadLine();
                         String[] aline = new string[2];
                         aline = line.Split(':');
-                        arlProfileValue.Add(aline[0]);
                         arlProfileName.Add(aline[1].Trim());
+                        arlProfileValue.Add(aline[0]);
                         cboProfile.Items.Add(aline[1].Trim());
                         profileCount++;
                     }
@@ -533,6 +541,7 @@ namespace WindowsApplication1
                     do
                     {
                         string line = sr.ReadLine();
+                        if (!line.Contains(":")) continue;
                         String[] aline = line.Split(':');
                         String[] name = aline[1].Split(',');
                         for (int j = 0; j <= name.GetUpperBound(0); j++)
@@ -568,15 +577,17 @@ namespace WindowsApplication1
         public string getUsersProfile(string value)
         {
             string activepath = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
+            StreamReader sr = null;
             try
             {
-                StreamReader sr = new StreamReader(activepath + "\\userprofile.dat");
+                sr = new StreamReader(activepath + "\\userprofile.dat");
                 do
                 {
                     string line = sr.ReadLine();
                     if (line.Contains(value))
                     {
                         string[] aline = line.Split(':');
+                        sr.Close();
                         return (aline[0].Trim());
 
                     }
@@ -586,6 +597,7 @@ namespace WindowsApplication1
             }
             catch (Exception)
             {
+                if (sr != null) sr.Close();
                 return "";
             }
         }
