@@ -126,6 +126,16 @@ namespace Tests
             Assert.Equal(Entry("settings.bin", "sch_child.bin"), Entry("ismode.bin", "sch.bin"));
         }
 
+        [Fact]
+        public void DecryptGivesBackTheEncryptedText()
+        {
+            // AES.cs is built into iscp.exe too, so the service's copy is taken by reflection.
+            Type aes = typeof(WindowsService.ProfileHandling).Assembly.GetType("WindowsService.AES");
+            object des = Activator.CreateInstance(aes);
+            object sealedText = aes.GetMethod("encrypt3des").Invoke(des, new object[] { "parent1", "seed" });
+            Assert.Equal("parent1", (string)aes.GetMethod("decrypt3des").Invoke(des, new object[] { sealedText, "seed" }));
+        }
+
         public void Dispose()
         {
             if (service != null)

@@ -16,7 +16,7 @@ namespace WindowsService
             try
             {
                 String Key24Bytes = MD5SUM(ASCIIEncoding.ASCII.GetBytes(key_seed)).Substring(0, 24);
-                ASCIIEncoding objUTF8 = new ASCIIEncoding();
+                UTF8Encoding objUTF8 = new UTF8Encoding();
 
                 TripleDES des = TripleDES.Create();
                 des.Padding = PaddingMode.Zeros;
@@ -68,7 +68,7 @@ namespace WindowsService
                 // Read the decrypted bytes from the decrypting stream
                 // and place them in a string.
                 StreamReader objStreamReader = new StreamReader(cryptoStream);
-                return objStreamReader.ReadToEnd().ToString(); ;
+                return objStreamReader.ReadToEnd().ToString().TrimEnd('\0'); ;
             }
             catch (CryptographicException ce)
             {
