@@ -120,7 +120,7 @@ namespace WindowsService
         public static FileStream FDllTest;
         public static FileStream FCSharpZip;
         public static FileStream FnsIShieldFF;
-        public static FileStream FnsIShieldISMOZ18;
+        public static FileStream FnsIShieldISMOZ18, FnsIShieldISMOZ19, FnsIShieldISMOZ191;
         public static FileStream FnsIShieldNS;
         public static FileStream FCYcsDecrypt;
         public static FileStream FInteropActiveDs;
@@ -415,13 +415,13 @@ namespace WindowsService
                 }
                 if (File.Exists(installationPath.ToString() + "\\ismoz19\\nsIShield.dll"))
                 {
-                    FnsIShieldISMOZ18 = new FileStream(installationPath.ToString() + "\\ismoz19\\nsIShield.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
-                    FnsIShieldISMOZ18.ReadByte();
+                    FnsIShieldISMOZ19 = new FileStream(installationPath.ToString() + "\\ismoz19\\nsIShield.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    FnsIShieldISMOZ19.ReadByte();
                 }
                 if (File.Exists(installationPath.ToString() + "\\ismoz191\\nsIShield.dll"))
                 {
-                    FnsIShieldISMOZ18 = new FileStream(installationPath.ToString() + "\\ismoz191\\nsIShield.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
-                    FnsIShieldISMOZ18.ReadByte();
+                    FnsIShieldISMOZ191 = new FileStream(installationPath.ToString() + "\\ismoz191\\nsIShield.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    FnsIShieldISMOZ191.ReadByte();
                 }
                 if (File.Exists(installationPath.ToString() + "\\isns\\nsIShield.dll"))
                 {
@@ -526,7 +526,7 @@ namespace WindowsService
                     UpdateServiceExe = new FileStream(installationPath.ToString() + "\\isupdsvc.exe", FileMode.Open, FileAccess.Read, FileShare.Read);
                     UpdateServiceExe.ReadByte();
                 }
-                // These files are looked up in the Windows system folder instead of the
+                // These two files are looked up in the Windows system folder instead of the
                 // installation folder.
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll"))
                 {
@@ -538,7 +538,7 @@ namespace WindowsService
                     SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
-                if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll"))
+                if (File.Exists(installationPath.ToString() + "\\SSIEEdit.dll"))
                 {
                     SystemDllStream = new FileStream(installationPath.ToString() + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
@@ -649,8 +649,9 @@ namespace WindowsService
                                 Fiscom.ReadByte();
                             }
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            objEventLog.WriteEventLog("Fiscom.ReadByte()", ex.Message);
                         }
 
                     System.Console.Read();
@@ -844,13 +845,14 @@ namespace WindowsService
                 // "Alice:1" is matched as "alice".
                 strArray2 = currentUserReal.Split(':');
                 String currentUser = strArray2[0].ToLower().Trim();
+                    FileStream zippedFilesStream = null;
                     try
                     {
                         DirectoryInfo sourceDirectory = new DirectoryInfo(installationPath.ToString());
                         FileInfo[] sourceFiles = sourceDirectory.GetFiles("isreedit.bin");
                         foreach (FileInfo sourceFile in sourceFiles)
                         {
-                            FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
+                            zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                             ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                             StreamReader readZipStream = new StreamReader(zipStream);
                             zipStream.Password = Settings.Default.nameofuser.ToString();
@@ -886,6 +888,7 @@ namespace WindowsService
                     }
                     catch (Exception ex)
                     {
+                        if (zippedFilesStream != null) zippedFilesStream.Dispose();
                         String abc = ex.Message.ToString();
                         objEventLog.WriteEventLog(currentUser, profileName);
                         return "default";
@@ -1214,7 +1217,7 @@ namespace WindowsService
                 objEventLog.WriteEventLog("PasteBin File", "before write to watBinTemp");
                 for (int i = 0; i <= TOTALLINES_IN_WATBIN - 1; i++)
                 {
-                    if (watBinTemp[i].Contains("LOCKPASSWORD"))
+                    if (watBinTemp[i] != null && watBinTemp[i].Contains("LOCKPASSWORD"))
                     {
                         // The whole line is rewritten, so any text after the LOCKPASSWORD marker
                         // in the profile copy is replaced.
@@ -1616,8 +1619,7 @@ namespace WindowsService
             File.Move(fileToBeReplaced, path + "\\temp_" + tmpName + "_data\\" + fileName); // moving the new file to the extracted folder
 
             String sourcePath = path + "\\temp_" + tmpName + "_data";
-            // Rezip logs nothing on failure. If the temporary zip was not created, the Move below
-            // throws after the old archive has already been deleted.
+            // A Rezip failure throws here, before the old archive is deleted.
             Rezip(sourcePath, path + "\\" + tmpName + "_temp.zip"); // rezipping the file
             File.Delete(path + zipName); // deleting the old zip file
             File.Move(path + "\\" + tmpName + "_temp.zip", path + zipName); // renaming the tmp zip file to the zip file name
@@ -1649,8 +1651,8 @@ namespace WindowsService
         /// <param name="strPathToExtract">The name of the folder where the files are unzipped to</param>
         public void Unzip(Stream stream, string strPathToExtract)
         {
-            // Any failure while reading entries deletes ismode.bin in the installation folder.
-            // This happens whichever archive was being extracted.
+            // Any failure while reading entries deletes ismode.bin in the installation folder and
+            // is thrown to the caller. This happens whichever archive was being extracted.
             try
             {
                 ZipInputStream zipStream = new ZipInputStream(stream);
@@ -1698,6 +1700,7 @@ namespace WindowsService
                             catch (Exception)
                             {
                                 fileStreamWrite.Close();
+                                throw;
                             }
                         }
                     }
@@ -1714,7 +1717,7 @@ namespace WindowsService
                     {
                         File.Delete(pathToProgramFiles + "\\ismode.bin");
                     }
-                    
+                    throw;
                 }
             }
             catch (Exception)
@@ -1730,16 +1733,19 @@ namespace WindowsService
                 {
                     File.Delete(pathToProgramFiles + "\\ismode.bin");
                 }
+                throw;
             }
         }
 
         /// <summary>
         /// Zips every file under Path into outPath at compression level 9, using the shared
-        /// password. Entry names are made relative to Path. Any error is swallowed, which can leave
-        /// outPath missing or incomplete.
+        /// password. Entry names are made relative to Path. Any error closes both streams and is
+        /// thrown to the caller.
         /// </summary>
         public void Rezip(string Path, string outPath)
         {
+            FileStream sourceStream = null;
+            ZipOutputStream zipStream = null;
             try
             {
                 //this is to auto gen the files to write
@@ -1750,9 +1756,7 @@ namespace WindowsService
                 int TrimLength = Path.ToString().Length;
                 TrimLength += 1; //remove '\'
 
-                FileStream sourceStream;
-
-                ZipOutputStream zipStream = new ZipOutputStream(File.Create(outPath));
+                zipStream = new ZipOutputStream(File.Create(outPath));
                 {
                     zipStream.SetLevel(9); //maximum compression
                     zipStream.Password = Settings.Default.nameofuser.ToString();
@@ -1784,6 +1788,9 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
+                if (sourceStream != null) sourceStream.Close();
+                if (zipStream != null) zipStream.Close();
+                throw;
             }
 
         }
@@ -2197,13 +2204,12 @@ namespace WindowsService
                     {
                         // When a line holds LOCKPASSWORD or FIREWALLMODE, that line is skipped and
                         // the comparison moves to the next one, since those values may differ from
-                        // the profile. If such a line is the last slot, the index runs past the
-                        // array and goes down the delete path.
-                        if (currentWat[i].Contains("LOCKPASSWORD") || currentWat[i].Contains("FIREWALLMODE"))
-                            i++;
+                        // the profile.
+                        if (currentWat[i] != null && (currentWat[i].Contains("LOCKPASSWORD") || currentWat[i].Contains("FIREWALLMODE")))
+                            continue;
                         // A null slot, from a wat.bin or profile entry with fewer than 95 lines,
-                        // throws here and also ends in deletion.
-                        if (!currentWat[i].Equals(watToBeLoaded[i]))
+                        // matches only a null slot on the other side.
+                        if (!String.Equals(currentWat[i], watToBeLoaded[i]))
                         {
                             isDifferent = true;
                             objEventLog.WriteEventLog("Different " + currentWat[i], watToBeLoaded[i]);
@@ -2607,6 +2613,8 @@ namespace WindowsService
                             {
                                 if ("WORDMODE: OFF".Equals(readZipStream.ReadLine().Trim()))
                                 {
+                                    readZipStream.Close();
+                                    zippedFilesStream.Dispose();
                                     return true;
                                 }
 
