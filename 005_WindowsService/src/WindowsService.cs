@@ -421,7 +421,7 @@ namespace WindowsService
 				        Ffirefox.Close();
 			        }
 			        System.Console.Read();
-                    GlobalVariable.isFirefoxDLLLocked = true;
+                    GlobalVariable.isFirefoxDLLLocked = mode == 1;
 					
 		        }
 		        catch( Exception )
@@ -453,7 +453,7 @@ namespace WindowsService
 				        FMozilla.Close();
 			        }
 			        System.Console.Read();
-			        GlobalVariable.isMozillaDLLLocked = true;			
+			        GlobalVariable.isMozillaDLLLocked = mode == 1;			
 					
 		        }
 		        catch( Exception )
@@ -482,7 +482,7 @@ namespace WindowsService
 				        FNetscape.Close();
 			        }
 			        System.Console.Read();
-			        GlobalVariable.isNetscapeDLLLocked = true;					
+			        GlobalVariable.isNetscapeDLLLocked = mode == 1;					
 		        }
 		        catch( Exception )
 		        {
