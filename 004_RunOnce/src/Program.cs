@@ -137,10 +137,11 @@ namespace RunOnce
                     File.Move(activeProdPath + "\\dump\\iscom.bin", activeProdPath + "\\iscom.bin");
                 }   
                 {
-                // The first existing language folder wins, checked in the order en-US, tr, fr.
+                // The first existing language folder wins, checked in the order en-US, tr, fr;
+                // with none of them the file goes into the install folder itself.
                 if (File.Exists(activeProdPath + "\\dump\\isUpd.resources.dll"))
                 {
-                    string isUpdTrStr = "";
+                    string isUpdTrStr = activeProdPath;
                     if (Directory.Exists(activeProdPath + "\\en-US"))
                     {
                         isUpdTrStr = activeProdPath + "\\en-US";
