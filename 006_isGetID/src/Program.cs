@@ -23,6 +23,7 @@ namespace isGetID
             string systemTmp = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 
             systemTmp = systemTmp + "\\Zenveno\\iShieldPlus\\";
+            StreamWriter sw = null;
 
             try
             {
@@ -44,7 +45,7 @@ namespace isGetID
 
                 // Output is written only after WMI is up, since the native calls run next. The
                 // file is overwritten, and the folder must already exist.
-                StreamWriter sw = new StreamWriter(systemTmp + "ID");
+                sw = new StreamWriter(systemTmp + "ID");
                 sw.WriteLine("ID: " + GetIdNew());
                 sw.WriteLine("CAT: " + GetCatVal());
                 sw.Close();
@@ -53,8 +54,9 @@ namespace isGetID
             catch (Exception e)
             {
                 // Any failure, including service start or native call errors, replaces the file
-                // with the exception text.
-                StreamWriter sw = new StreamWriter(systemTmp + "ID");
+                // with the exception text; a writer left open by the failure is closed first.
+                if (sw != null) sw.Close();
+                sw = new StreamWriter(systemTmp + "ID");
                 sw.WriteLine("ERROR: " + e.ToString());
                 sw.Close();
             }
