@@ -526,7 +526,7 @@ namespace WindowsService
                     UpdateServiceExe = new FileStream(installationPath.ToString() + "\\isupdsvc.exe", FileMode.Open, FileAccess.Read, FileShare.Read);
                     UpdateServiceExe.ReadByte();
                 }
-                // These two files are looked up in the Windows system folder instead of the
+                // These files are looked up in the Windows system folder instead of the
                 // installation folder.
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll"))
                 {
@@ -538,9 +538,9 @@ namespace WindowsService
                     SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
-                if (File.Exists(installationPath.ToString() + "\\SSIEEdit.dll"))
+                if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll"))
                 {
-                    SystemDllStream = new FileStream(installationPath.ToString() + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(installationPath.ToString() + "\\fface.xml"))
