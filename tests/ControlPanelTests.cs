@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -176,41 +175,15 @@ namespace Tests
 
     public class ControlPanelTests
     {
-        /// <summary>
-        /// Rewrites an archive of the install folder without entry.
-        /// </summary>
-        static void Drop(string archive, string entry)
+        [Fact]
+        public void SaveAddsAWatEntryNotYetInSettings()
         {
-            string path = Path.Combine(Ui.InstallPath, archive);
-            ZipInputStream zis = new ZipInputStream(File.OpenRead(path));
-            zis.Password = Installer.Program.ZipPassword;
-            List<string> names = new List<string>();
-            List<byte[]> contents = new List<byte[]>();
-            ZipEntry found;
-            while ((found = zis.GetNextEntry()) != null)
-            {
-                MemoryStream ms = new MemoryStream();
-                zis.CopyTo(ms);
-                if (found.Name != entry)
-                {
-                    names.Add(found.Name);
-                    contents.Add(ms.ToArray());
-                }
-            }
-            zis.Close();
-            ZipOutputStream zos = new ZipOutputStream(File.Create(path));
-            zos.Password = Installer.Program.ZipPassword;
-            for (int i = 0; i < names.Count; i++)
-            {
-                zos.PutNextEntry(new ZipEntry(names[i]));
-                zos.Write(contents[i], 0, contents[i].Length);
-                zos.CloseEntry();
-            }
-            zos.Close();
-        }
-
-        static void SaveChild()
-        {
+            Ui.Install();
+            ZipFile settings = new ZipFile(Path.Combine(Ui.InstallPath, "settings.bin"));
+            settings.BeginUpdate();
+            settings.Delete("wat_child.bin");
+            settings.CommitUpdate();
+            settings.Close();
             frmControlPanel panel = new frmControlPanel();
             panel.Show();
             ((ComboBox)Ui.Get(panel, "cboProfile")).SelectedIndex = 3;
@@ -218,14 +191,6 @@ namespace Tests
             Ui.Run(() => Ui.Click(panel, "btnSave_Click"));
             panel.Hide();
             panel.Dispose();
-        }
-
-        [Fact]
-        public void SaveAddsAWatEntryNotYetInSettings()
-        {
-            Ui.Install();
-            Drop("settings.bin", "wat_child.bin");
-            SaveChild();
             Assert.Equal("VIDEOMODE: OFF", Ui.Entry("settings.bin", "wat_child.bin")[5]);
         }
 
