@@ -5,10 +5,6 @@ namespace AppErrors
 	[Serializable]
 	public class ApplicationFailure : ApplicationException
 	{
-		static ApplicationFailure()
-		{
-		}
-
 		/// <summary>
 		/// Deserialization calls this constructor when the exception crosses processes or app
 		/// domains; without it, rebuilding fails.
