@@ -19,7 +19,7 @@ namespace RunOnce
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            string dumpPath, comPath;
+            string line, comPath;
             // readRegistry throws when neither registry key exists, and ToString throws when the
             // value is missing. Both happen before the try block, so those errors are not shown in
             // the message box.
@@ -27,20 +27,19 @@ namespace RunOnce
             // The shared data folder is CommonApplicationData\Zenveno\ followed by the
             // ActiveProduct value.
             comPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Zenveno\\";
-            string windowsPath = Environment.GetFolderPath(Environment.SpecialFolder.System);
-            string instPath = readRegistry("Zenveno", "ActiveProduct").ToString();
-            comPath += instPath;
+            string productName = readRegistry("Zenveno", "ActiveProduct").ToString();
+            comPath += productName;
 
             try
             {
                 Process[] procs = Process.GetProcesses();
                 string serviceName = "ISService";
-                string ISPrg = "isUpd";
+                string updaterName = "isUpd";
                 // The service and updater are killed first because a running executable stays
                 // locked and cannot be deleted or replaced below.
                 foreach (Process proc in procs)
                 {
-                    if (serviceName == proc.ProcessName || ISPrg == proc.ProcessName)
+                    if (serviceName == proc.ProcessName || updaterName == proc.ProcessName)
                     {
                         try
                         {
@@ -73,9 +72,9 @@ namespace RunOnce
                         // The live settings file in the shared data folder is the source, so lines
                         // other than the version are kept unchanged.
                         sr = new StreamReader(comPath + "\\AP");
-                        while ((dumpPath = sr.ReadLine()) != null)
+                        while ((line = sr.ReadLine()) != null)
                         {
-                            readArr.Add(dumpPath);
+                            readArr.Add(line);
                         }
                         sr.Close();
                         sr.Dispose();
@@ -84,10 +83,6 @@ namespace RunOnce
                         {
                             if (readArr[i].ToString().Contains("ver: "))
                             {
-                                char[] delimiter = { ':' };
-                                delimiter = new char[] { ':' };
-                                string[] split = readArr[i].ToString().Split(delimiter);
-                                split[1] = verVal;
                                 readArr[i] = "ver: " + verVal;
                             }
                         }
@@ -136,26 +131,25 @@ namespace RunOnce
                     File.Delete(activeProdPath + "\\iscom.bin");
                     File.Move(activeProdPath + "\\dump\\iscom.bin", activeProdPath + "\\iscom.bin");
                 }   
-                {
                 // The first existing language folder wins, checked in the order en-US, tr, fr;
                 // with none of them the file goes into the install folder itself.
                 if (File.Exists(activeProdPath + "\\dump\\isUpd.resources.dll"))
                 {
-                    string isUpdTrStr = activeProdPath;
+                    string resourceFolder = activeProdPath;
                     if (Directory.Exists(activeProdPath + "\\en-US"))
                     {
-                        isUpdTrStr = activeProdPath + "\\en-US";
+                        resourceFolder = activeProdPath + "\\en-US";
                     }
                     else if (Directory.Exists(activeProdPath + "\\tr"))
                     {
-                        isUpdTrStr = activeProdPath + "\\tr";
+                        resourceFolder = activeProdPath + "\\tr";
                     }
                     else if (Directory.Exists(activeProdPath + "\\fr"))
                     {
-                        isUpdTrStr = activeProdPath + "\\fr";
+                        resourceFolder = activeProdPath + "\\fr";
                     }
-                    File.Delete(isUpdTrStr + "\\isUpd.resources.dll");
-                    File.Move(activeProdPath + "\\dump\\isUpd.resources.dll", isUpdTrStr + "\\isUpd.resources.dll");
+                    File.Delete(resourceFolder + "\\isUpd.resources.dll");
+                    File.Move(activeProdPath + "\\dump\\isUpd.resources.dll", resourceFolder + "\\isUpd.resources.dll");
                 }
                 // This is the AP produced by the version update above.
                 if (File.Exists(activeProdPath + "\\dump\\AP"))
@@ -175,7 +169,6 @@ namespace RunOnce
                 {
                     File.Delete(comPath + "\\AP");
                     File.Move(activeProdPath + "\\dump\\AP.bin", comPath + "\\AP");
-                }
                 }
             }
             catch (Exception e)
@@ -197,15 +190,13 @@ namespace RunOnce
             RegistryKey reader = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\" + path);
             if (reader != null)
             {
-                object isInstallPath = reader.GetValue(subKeyName);
-                return isInstallPath;
+                return reader.GetValue(subKeyName);
             }
 
             RegistryKey readerWow = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432node\" + path);
             if (readerWow != null)
             {
-                object isInstallPath = readerWow.GetValue(subKeyName);
-                return isInstallPath;
+                return readerWow.GetValue(subKeyName);
             }
             throw new NullReferenceException();
         }
