@@ -185,18 +185,18 @@ namespace RunOnce
         /// This checks the native key first, then the Wow6432node view. It returns null when the
         /// key exists but the value does not, and throws only when neither key exists.
         /// </summary>
-        public static object readRegistry(string path, string subKeyName)
+        public static object readRegistry(string path, string valueName)
         {
             RegistryKey reader = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\" + path);
             if (reader != null)
             {
-                return reader.GetValue(subKeyName);
+                return reader.GetValue(valueName);
             }
 
             RegistryKey readerWow = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432node\" + path);
             if (readerWow != null)
             {
-                return readerWow.GetValue(subKeyName);
+                return readerWow.GetValue(valueName);
             }
             throw new NullReferenceException();
         }
@@ -205,19 +205,19 @@ namespace RunOnce
         /// Writing to HKLM needs a key opened for write. If neither key exists, nothing is written
         /// and no error is raised.
         /// </summary>
-        public static void writeRegistry(string path, string subKeyName, string value)
+        public static void writeRegistry(string path, string valueName, string value)
         {
             RegistryKey writer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\" + path, true);
             if (writer != null)
             {
-                writer.SetValue(subKeyName, value);
+                writer.SetValue(valueName, value);
                 return;
             }
 
             RegistryKey writerWow = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432node\" + path, true);
             if (writerWow != null)
             {
-                writerWow.SetValue(subKeyName, value);
+                writerWow.SetValue(valueName, value);
                 return;
             }
         }
