@@ -20,9 +20,9 @@ namespace isGetID
             // Check if this program is running, if true just exit
             checkrunning();
 
-            string systemTmp = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            string dataPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
 
-            systemTmp = systemTmp + "\\Zenveno\\iShieldPlus\\";
+            dataPath = dataPath + "\\Zenveno\\iShieldPlus\\";
             StreamWriter sw = null;
 
             try
@@ -45,7 +45,7 @@ namespace isGetID
 
                 // Output is written only after WMI is up, since the native calls run next. The
                 // file is overwritten, and the folder must already exist.
-                sw = new StreamWriter(systemTmp + "ID");
+                sw = new StreamWriter(dataPath + "ID");
                 sw.WriteLine("ID: " + GetIdNew());
                 sw.WriteLine("CAT: " + GetCatVal());
                 sw.Close();
@@ -56,7 +56,7 @@ namespace isGetID
                 // Any failure, including service start or native call errors, replaces the file
                 // with the exception text; a writer left open by the failure is closed first.
                 if (sw != null) sw.Close();
-                sw = new StreamWriter(systemTmp + "ID");
+                sw = new StreamWriter(dataPath + "ID");
                 sw.WriteLine("ERROR: " + e.ToString());
                 sw.Close();
             }
@@ -68,13 +68,10 @@ namespace isGetID
         {
             int TimesRunning = 0;
             Process[] ProcessArray = Process.GetProcesses();
-            string ProcessName = "";
 
             foreach (Process pr in ProcessArray)
             {
-                ProcessName = pr.ProcessName;
-
-                if (ProcessName == "isGetID")
+                if (pr.ProcessName == "isGetID")
                 {
                     TimesRunning++;
                 }
@@ -82,9 +79,9 @@ namespace isGetID
 
             // The count includes this process itself, so more than one means another copy is
             // running.
-            if (TimesRunning > (1))
+            if (TimesRunning > 1)
             {
-                Environment.Exit(int.Parse(2147480000.ToString()));
+                Environment.Exit(2147480000);
             }
         }
 
