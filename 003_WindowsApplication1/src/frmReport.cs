@@ -329,8 +329,7 @@ namespace WindowsApplication1
 
             try
             {
-                Icon ip = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = ip;
+                this.Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception ex) { }
 
@@ -427,7 +426,7 @@ namespace WindowsApplication1
             string[] words;
             string[] words2, words_Min;
             string Blocked_Allowed;
-            String Time = "";
+            String line = "";
 
             // Each file in this folder is a password-protected zip whose entries hold
             // ';'-separated lines.
@@ -453,11 +452,11 @@ namespace WindowsApplication1
                         {
                             // The reader is built over the zip stream itself, so this loop reads
                             // the current entry's text line by line until that entry ends.
-                            while ((Time = sr.ReadLine()) != null)
+                            while ((line = sr.ReadLine()) != null)
                             {
-                                if (Time != null)
+                                if (line != null)
                                 {
-                                    words = Time.Split(delimiterChar);
+                                    words = line.Split(delimiterChar);
                                     words_Min = words[0].Split(delimiterChar2);
                                     // The User column takes words2[0], the part of field 0 before
                                     // its first ':'. words_Min is split but not used.
@@ -630,8 +629,6 @@ namespace WindowsApplication1
                 }
 
                 i = 0;
-
-                i = 0;
                 // This condition is equivalent to i < arlData.Count. It relies on arlData1,
                 // arlData3 and arlData4 having grown in step with arlData.
                 for (i = 0; !(i > arlData.Count - 1); i++)
@@ -722,7 +719,6 @@ namespace WindowsApplication1
                 // rather than reloading this one.
                 indexStartedWeb = indexShownWeb;
                 indexShownWeb = indexShownWeb + 10;
-                int u = 0;
 
                 i = 0;
                 for (i = 0; i < arlDataWeb.Count; i++)
