@@ -91,7 +91,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(categoryReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 ArrayList arlData = new ArrayList();
                 ArrayList arlData1 = new ArrayList();
                 ArrayList arlData2 = new ArrayList();
@@ -109,8 +108,8 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(categoryReportPath + filename.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream, Encoding.Default);
+                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
                     try
                     {
@@ -118,14 +117,13 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString().Contains("_d"))
                             {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlData.Add(line);
-                                arlData1.Add(chatstreamReader.ReadLine());
-                                arlData2.Add(chatstreamReader.ReadLine());
-                                arlData3.Add(chatstreamReader.ReadLine());
+                                arlData1.Add(reader.ReadLine());
+                                arlData2.Add(reader.ReadLine());
+                                arlData3.Add(reader.ReadLine());
                                 arlData4.Add(filestream.Name.ToString());
-                                xx++;
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -136,8 +134,6 @@ namespace WindowsApplication1
                     filestream.Close();
                 }
 
-                int xchat = 0;
-                xx = 0;
                 for (int ii = 0; ii <= arlData.Count - 1; ii++)
                 {
                     string categoryName = "";
@@ -148,7 +144,7 @@ namespace WindowsApplication1
                     {
                         FileStream filestream = new FileStream(filename.FullName, FileMode.Open, FileAccess.Read);
                         ZipInputStream zipstream = new ZipInputStream(filestream);
-                        StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
+                        StreamReader reader = new StreamReader(zipstream, Encoding.Default);
                         zipstream.Password = GlobalClass.getNameofUser;
 
                         ZipEntry theEntry;
@@ -157,7 +153,7 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString() == "cate.bin")
                             {
-                                read = chatstreamReader.ReadLine();
+                                read = reader.ReadLine();
                                 while (read != null)
                                 {
                                     String[] values = read.Split(':');
@@ -167,7 +163,7 @@ namespace WindowsApplication1
                                         categoryName = values[1].Trim();
                                         break;
                                     }
-                                    read = chatstreamReader.ReadLine();
+                                    read = reader.ReadLine();
                                 }
                             }
                         }
@@ -190,9 +186,9 @@ namespace WindowsApplication1
         {
             if (e.RowIndex <0)
                 return;
-                Process notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-                notePad.Start();
+                Process process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
+                process.Start();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -282,7 +278,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(videoReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 this.arlDataVideo.Clear();
                 this.arlData1Video.Clear();
                 this.arlData2Video.Clear();
@@ -297,8 +292,8 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(videoReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream);
+                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
                     
                     try
@@ -307,14 +302,13 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString().Contains("_d"))
                             {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlDataVideo.Add(line);
-                                arlData1Video.Add(chatstreamReader.ReadLine());
-                                arlData2Video.Add(chatstreamReader.ReadLine());
-                                arlData3Video.Add(chatstreamReader.ReadLine());
+                                arlData1Video.Add(reader.ReadLine());
+                                arlData2Video.Add(reader.ReadLine());
+                                arlData3Video.Add(reader.ReadLine());
                                 arlData4Video.Add(filestream.Name.ToString());
-                                xx++;
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -326,7 +320,6 @@ namespace WindowsApplication1
                 }
                 indexStartVideo = indexEndVideo;
                 indexEndVideo += 10;
-                xx = 0;
                 for (int ii = 0; ii <= arlDataVideo.Count - 1; ii++)
                 {
                     ListViewItem dataRow = new ListViewItem(removeDomain(arlDataVideo[ii].ToString()), 0);                    
@@ -378,7 +371,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(screenReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 this.arlDataScreen.Clear();
                 this.arlData1Screen.Clear();
                 this.arlData2Screen.Clear();
@@ -393,8 +385,8 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(screenReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream);
+                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
 
                     try
@@ -402,13 +394,13 @@ namespace WindowsApplication1
                         while ((theEntry = zipstream.GetNextEntry()) != null)
                         {
                             if (theEntry.Name.ToString().Contains("_d")) {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlDataScreen.Add(removeDomain(line));
-                                arlData1Screen.Add(chatstreamReader.ReadLine());
-                                arlData2Screen.Add(chatstreamReader.ReadLine());
-                                arlData3Screen.Add(chatstreamReader.ReadLine());
+                                arlData1Screen.Add(reader.ReadLine());
+                                arlData2Screen.Add(reader.ReadLine());
+                                arlData3Screen.Add(reader.ReadLine());
                                 arlData4Screen.Add(filestream.Name.ToString());
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -420,8 +412,6 @@ namespace WindowsApplication1
                 }
                 indexStartScreen = indexEndScreen;
                 indexEndScreen += 10;
-                int xlink = 0;
-                xx = 0;
                 for (int ii = 0; ii <= arlDataScreen.Count - 1; ii++)
                 {
                     try
@@ -440,12 +430,12 @@ namespace WindowsApplication1
 
         private void dataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            Process notePad;
+            Process process;
             try
             {
-                notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-                notePad.Start();
+                process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
+                process.Start();
             }
             catch (Exception) 
             {
@@ -460,10 +450,9 @@ namespace WindowsApplication1
                     {
                         filepath = filepath.Replace("%20", " ");
                     }
-                    notePad = new Process();
-                    notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-                    notePad.StartInfo.FileName = filepath;
-                    notePad.Start();
+                    process = new Process();
+                    process.StartInfo.FileName = filepath;
+                    process.Start();
                 }
                 catch (Exception ex) 
                 {                                                             
@@ -475,12 +464,12 @@ namespace WindowsApplication1
         {
             if (dataGridView1.Rows.Count <= 0) {return;}
 
-            Process notePad;
+            Process process;
             try
             {                
-                notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
-                notePad.Start();
+                process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
+                process.Start();
             }
             catch (Exception ex)
             {
@@ -495,9 +484,9 @@ namespace WindowsApplication1
                     {
                         filepath = filepath.Replace("%20", " ");
                     }
-                    notePad = new Process();
-                    notePad.StartInfo.FileName = filepath;
-                    notePad.Start();
+                    process = new Process();
+                    process.StartInfo.FileName = filepath;
+                    process.Start();
                 }
                 catch (Exception exe)
                 {
@@ -510,14 +499,14 @@ namespace WindowsApplication1
 
         private void dataGridView2_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            String data4 = dataGridView2.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
+            String archivePath = dataGridView2.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
             // Mono's Rows.Add enters the new row before its values are set.
-            if (data4 == "") return;
-            FileStream filestream = new FileStream(data4, FileMode.Open, FileAccess.Read);
+            if (archivePath == "") return;
+            FileStream filestream = new FileStream(archivePath, FileMode.Open, FileAccess.Read);
             ZipInputStream zipstream = new ZipInputStream(filestream);
             ZipEntry theEntry;
-            StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
-            BufferedStream chatstream = new BufferedStream(zipstream);
+            StreamReader reader = new StreamReader(zipstream, Encoding.Default);
+            BufferedStream bufferedStream = new BufferedStream(zipstream);
             zipstream.Password = GlobalClass.getNameofUser;
 
             try
@@ -528,7 +517,7 @@ namespace WindowsApplication1
                     {
                         // A Bitmap reads its stream as long as it lives: the thumbnail gets a copy.
                         MemoryStream image = new MemoryStream();
-                        chatstream.CopyTo(image);
+                        bufferedStream.CopyTo(image);
                         image.Position = 0;
                         Bitmap bmp = new Bitmap(image);
                         pictureBox1.Image = bmp;
