@@ -811,15 +811,15 @@ namespace WindowsApplication1
             logparent = removeBracket(logparent);
             loguser =removeBracket(loguser);
             logim = removeBracket(logim);
-            String logimo = "";
-            logimo = encodeName(logim, logimo);        
+            String encodedIm = "";
+            encodedIm = encodeName(logim, encodedIm);        
             String logpathname;
             logpathname = "";
             logpathname = encodeName(loguser, logpathname);
             
             String logDirectory;
             logDirectory = "";
-            logDirectory = chatPath + "\\" + logimo + "\\" + logpathname + "\\" + logparent + "\\";
+            logDirectory = chatPath + "\\" + encodedIm + "\\" + logpathname + "\\" + logparent + "\\";
             logpathname = "";
             logpathname = encodeName(logname, logpathname);
             String chatPathName = logDirectory+logpathname;
@@ -830,31 +830,31 @@ namespace WindowsApplication1
 
             StreamReader chat = new StreamReader(new FileStream(chatPathName, FileMode.Open, FileAccess.Read, FileShare.Read),Encoding.Unicode);
             txtLog.Text = "";
-            String chatName;
-            chatName = "";
+            String chatText;
+            chatText = "";
             String displayLog = "<html><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/plain; charset=utf-8\">\n<body>";            
             displayLog += "<table id='BodyTable1' style='TABLE-LAYOUT: auto; FONT-SIZE: 67%; VERTICAL-ALIGN: top; FONT-FAMILY: Verdana; TEXT-ALIGN: left' cellSpacing='0' width='100%'>";
             displayLog += "<thead> </thead> <tbody style='VERTICAL-ALIGN: top'>";
-            int xx = 0;
+            int shownRows = 0;
             while (!chat.EndOfStream)
             {
-                chatName = chat.ReadToEnd();
-                txtLog.Text = txtLog.Text + chatName + Environment.NewLine;
+                chatText = chat.ReadToEnd();
+                txtLog.Text = txtLog.Text + chatText + Environment.NewLine;
             }
-            String[] tok = chatName.Split(Environment.NewLine.ToCharArray());
-            for (int goo = 0; goo <= tok.GetUpperBound(0); goo++)
+            String[] tok = chatText.Split(Environment.NewLine.ToCharArray());
+            for (int lineIndex = 0; lineIndex <= tok.GetUpperBound(0); lineIndex++)
             {
-                if (tok[goo].Contains("Bad Word Detected: ")) continue;
-                if (tok[goo].Trim() != "")
+                if (tok[lineIndex].Contains("Bad Word Detected: ")) continue;
+                if (tok[lineIndex].Trim() != "")
                 {
-                    if (xx%2==0)
+                    if (shownRows%2==0)
                     {
-                         displayLog +=checkBadWords(tok[goo],0);
+                         displayLog +=checkBadWords(tok[lineIndex],0);
                     } else
                     {
-                        displayLog +=checkBadWords(tok[goo],1);
+                        displayLog +=checkBadWords(tok[lineIndex],1);
                     }
-                    xx = xx + 1;
+                    shownRows = shownRows + 1;
                 }
 
             }
@@ -886,22 +886,20 @@ namespace WindowsApplication1
             path = logPath + "\\" + logName + ".tmp";
             chat = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
             txtLog.Text = "";
-            
-            String chatName = "";
             while (!chat.EndOfStream)
             {
 
                 try
                 {
-                    String getInfo;
-                    getInfo = chat.ReadLine();
-                    if (getInfo.StartsWith("WORD:") || getInfo.StartsWith("SUBWORD:"))
+                    String line;
+                    line = chat.ReadLine();
+                    if (line.StartsWith("WORD:") || line.StartsWith("SUBWORD:"))
                     {
                         violation++;
                     }
-                    if (getInfo.StartsWith("USER:"))
+                    if (line.StartsWith("USER:"))
                     {
-                        compUserName = getInfo.Substring(5);
+                        compUserName = line.Substring(5);
                     }
                 }
                 catch
@@ -944,40 +942,40 @@ namespace WindowsApplication1
 
             StreamReader chat = new StreamReader(new FileStream(chatPathName, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
             txtLog.Text = "";
-            String chatName;
-            chatName = "";
+            String chatText;
+            chatText = "";
 
             String displayLog = "<html><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/plain; charset=utf-8\">\n<body>";
             displayLog += "<table id='BodyTable1' style='TABLE-LAYOUT: auto; FONT-SIZE: 67%; VERTICAL-ALIGN: top; FONT-FAMILY: Verdana; TEXT-ALIGN: left' cellSpacing='0' width='100%'>";
             displayLog += "<thead> </thead> <tbody style='VERTICAL-ALIGN: top'>";
-            int xx = 0;
+            int shownRows = 0;
             try 
             {
                 while (!chat.EndOfStream)
                 {
-                    chatName = chat.ReadToEnd();
-                    txtLog.Text = txtLog.Text + chatName + Environment.NewLine;
+                    chatText = chat.ReadToEnd();
+                    txtLog.Text = txtLog.Text + chatText + Environment.NewLine;
                 }
             } catch
             { 
             }
-            String[] tok = chatName.Split(Environment.NewLine.ToCharArray());
+            String[] tok = chatText.Split(Environment.NewLine.ToCharArray());
         
 
-            for (int goo = 0; goo <= tok.GetUpperBound(0); goo++)
+            for (int lineIndex = 0; lineIndex <= tok.GetUpperBound(0); lineIndex++)
             {
-                if (tok[goo].Contains("Bad Word Detected: ")) continue;
-                if (tok[goo].Trim() != "")
+                if (tok[lineIndex].Contains("Bad Word Detected: ")) continue;
+                if (tok[lineIndex].Trim() != "")
                 {
-                    if (xx % 2 == 0)
+                    if (shownRows % 2 == 0)
                     {
-                        displayLog += checkBadWords(tok[goo], 0);
+                        displayLog += checkBadWords(tok[lineIndex], 0);
                     }
                     else
                     {
-                        displayLog += checkBadWords(tok[goo], 1);
+                        displayLog += checkBadWords(tok[lineIndex], 1);
                     }
-                    xx = xx + 1;
+                    shownRows = shownRows + 1;
                 }
 
             }
