@@ -742,14 +742,6 @@ namespace WindowsApplication1
                 try 
                 {
                     line = sr.ReadLine();
-                    Encoding asciiEncoding = Encoding.ASCII;
-                    Encoding unicodeEncoding = Encoding.Unicode;
-                    byte[] unicodeBytes = unicodeEncoding.GetBytes(line);
-                    byte[] asciiBytes = Encoding.Convert(unicodeEncoding, asciiEncoding, unicodeBytes);
-                    char[] asciiChar = new char[asciiEncoding.GetCharCount(asciiBytes, 0, asciiBytes.Length)];
-                    asciiEncoding.GetChars(asciiBytes, 0, asciiBytes.Length, asciiChar, 0);
-                    String result = new String(asciiChar);
-
                     if (line.Equals("DATETIME:" + session))
                     {
                         observation = true;
