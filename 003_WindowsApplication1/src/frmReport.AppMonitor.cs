@@ -50,14 +50,14 @@ namespace WindowsApplication1
  
         private static ArrayList DuplicateUser = new ArrayList();
         private static ArrayList NoDuplicateUser = new ArrayList();
-        private static ArrayList DuplicateExe = new ArrayList();
-        private static ArrayList NoDuplicateExe = new ArrayList();
+        private static ArrayList ExeDescriptions = new ArrayList();
+        private static ArrayList UserExeKeys = new ArrayList();
 
         private static ArrayList AllUserInfo = new ArrayList();
         private static ArrayList EachUserInfo = new ArrayList();
-        private static ArrayList ArrGridView = new ArrayList();
+        private static ArrayList FoundArchives = new ArrayList();
 
-        private static ArrayList TempArray = new ArrayList();
+        private static ArrayList RecordArchives = new ArrayList();
 
         private static String pc_user1 = null;
         private static String pc_user2 = null;
@@ -89,12 +89,12 @@ namespace WindowsApplication1
         /// Reads every productivity report (password zips, lines of nine ';'-separated fields:
         /// user:domain, date and time, usage in seconds, end date and time, program, internal
         /// name, window title, description, path) into AllData, nine entries a record, with the
-        /// archive of each record in TempArray, and offers the users found in cboUsers.
+        /// archive of each record in RecordArchives, and offers the users found in cboUsers.
         /// </summary>
         private void getProductivityReport()
         {
             AllData.Clear();
-            TempArray.Clear();
+            RecordArchives.Clear();
             try
             {
                 foreach (FileInfo file in new DirectoryInfo(ProductivityReportPath).GetFiles())
@@ -116,7 +116,7 @@ namespace WindowsApplication1
                                     continue;
                                 fields[0] = removeDomain(fields[0]);
                                 AllData.AddRange(fields);
-                                TempArray.Add(fileStream.Name);
+                                RecordArchives.Add(fileStream.Name);
                             }
                         }
                     }
@@ -139,7 +139,7 @@ namespace WindowsApplication1
 
         /// <summary>
         /// Keeps the records of the chosen user (or all users) between the two dates in
-        /// EachUserInfo (or AllUserInfo), their archives in ArrGridView, and shows one row per user
+        /// EachUserInfo (or AllUserInfo), their archives in FoundArchives, and shows one row per user
         /// and program: usage (hh:mm:ss) and its share of the total.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
@@ -154,18 +154,18 @@ namespace WindowsApplication1
             ArrayList found = SelectedUser == "" ? AllUserInfo : EachUserInfo;
             AllUserInfo.Clear();
             EachUserInfo.Clear();
-            ArrGridView.Clear();
+            FoundArchives.Clear();
             for (int i = 0; i < AllData.Count; i += 9)
             {
                 DateTime day;
                 if (!DateTime.TryParse(AllData[i + 1].ToString(), out day) || day.Date < fromDate || day.Date > toDate || (SelectedUser != "" && AllData[i].ToString() != SelectedUser))
                     continue;
                 found.AddRange(AllData.GetRange(i, 9));
-                ArrGridView.Add(TempArray[i / 9]);
+                FoundArchives.Add(RecordArchives[i / 9]);
             }
 
-            NoDuplicateExe.Clear();
-            DuplicateExe.Clear();
+            UserExeKeys.Clear();
+            ExeDescriptions.Clear();
             ArrayList usages = new ArrayList();
             int total = 0;
             for (int i = 0; i < found.Count; i += 9)
@@ -173,22 +173,22 @@ namespace WindowsApplication1
                 int usage = 0;
                 int.TryParse(found[i + 2].ToString(), out usage);
                 String key = found[i] + ";" + found[i + 4];
-                if (!NoDuplicateExe.Contains(key))
+                if (!UserExeKeys.Contains(key))
                 {
-                    NoDuplicateExe.Add(key);
-                    DuplicateExe.Add(found[i + 7]);
+                    UserExeKeys.Add(key);
+                    ExeDescriptions.Add(found[i + 7]);
                     usages.Add(0);
                 }
-                usages[NoDuplicateExe.IndexOf(key)] = (int)usages[NoDuplicateExe.IndexOf(key)] + usage;
+                usages[UserExeKeys.IndexOf(key)] = (int)usages[UserExeKeys.IndexOf(key)] + usage;
                 total += usage;
             }
 
             dGridViewDisplay.Rows.Clear();
-            for (int r = 0; r < NoDuplicateExe.Count; r++)
+            for (int r = 0; r < UserExeKeys.Count; r++)
             {
-                String[] userExe = NoDuplicateExe[r].ToString().Split(';');
+                String[] userExe = UserExeKeys[r].ToString().Split(';');
                 int usage = (int)usages[r];
-                dGridViewDisplay.Rows.Add(userExe[0], userExe[1], DuplicateExe[r],
+                dGridViewDisplay.Rows.Add(userExe[0], userExe[1], ExeDescriptions[r],
                     String.Format("{0:00}:{1:00}:{2:00}", usage / 3600, usage / 60 % 60, usage % 60),
                     (total == 0 ? 0 : usage * 100.0 / total).ToString("0.00"));
             }
@@ -231,7 +231,7 @@ namespace WindowsApplication1
             for (int i = 0; i < found.Count; i += 9)
             {
                 if (found[i].Equals(row.Cells[0].Value) && found[i + 4].Equals(row.Cells[1].Value))
-                    File.Delete(ArrGridView[i / 9].ToString());
+                    File.Delete(FoundArchives[i / 9].ToString());
             }
             getProductivityReport();
             btnSearch_Click(sender, e);
