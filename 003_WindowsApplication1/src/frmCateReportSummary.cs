@@ -47,7 +47,7 @@ namespace WindowsApplication1
         int subTotalC;
         int subTotalW;
         /// <summary>
-        /// Number of archives found by the last ActFunc call, counted before any of them is opened.
+        /// Number of archives found by the last readReportFolder call, counted before any of them is opened.
         /// </summary>
         int totalFiles = 0;
         /// <summary>
@@ -153,7 +153,7 @@ namespace WindowsApplication1
             try
             {
                 Array.Clear(GlobalVariable.category, 0, GlobalVariable.category.Length);
-                ActFunc(CategoryFolder);
+                readReportFolder(CategoryFolder);
             }
             catch (Exception)
             {
@@ -204,7 +204,7 @@ namespace WindowsApplication1
         /// Reads every archive in one report folder into the matching global array as four-line
         /// records. Which array is used depends on folderName.
         /// </summary>
-        private void ActFunc(string folderName)
+        private void readReportFolder(string folderName)
         {
 
             // The path is rebuilt on every call so earlier appends of a folder name do not
@@ -213,7 +213,7 @@ namespace WindowsApplication1
 
             // Write position into the global array. It carries on across all files and entries of
             // one call, so records from later archives follow earlier ones.
-            int charCount = 0;
+            int writeIndex = 0;
 
             // Half-second pause before the folder is listed.
             System.Threading.Thread.Sleep(500);
@@ -227,31 +227,31 @@ namespace WindowsApplication1
                 // Counts every file in the folder, including ones that later fail to open.
                 totalFiles = files.Length;
 
-                foreach (FileInfo File in files)
+                foreach (FileInfo file in files)
                 {
-                    // File.Name is the bare file name, so it is re-joined with AppPath
+                    // file.Name is the bare file name, so it is re-joined with AppPath
                     // to get the full path.
-                    FileStream istr = new FileStream(AppPath + File.Name, FileMode.Open, FileAccess.Read);
-                    ZipInputStream istr1 = new ZipInputStream(istr);
-                    StreamReader file1 = new StreamReader(istr1, System.Text.Encoding.Default);
+                    FileStream fileStream = new FileStream(AppPath + file.Name, FileMode.Open, FileAccess.Read);
+                    ZipInputStream zipStream = new ZipInputStream(fileStream);
+                    StreamReader reader = new StreamReader(zipStream, System.Text.Encoding.Default);
                     // Each archive is decrypted with this password. A wrong password surfaces as a
                     // SharpZipLib exception, which the catch below absorbs.
-                    istr1.Password = GlobalClass.getNameofUser;
+                    zipStream.Password = GlobalClass.getNameofUser;
 
                     try
                     {
-                        ZipEntry ostr;
+                        ZipEntry entry;
 
                         // Each entry in the archive is walked in turn. The reader shares the zip
                         // stream, so it reads the current entry's text.
-                        while ((ostr = istr1.GetNextEntry()) != null)
+                        while ((entry = zipStream.GetNextEntry()) != null)
                         {
 
                             // Each branch stores at most one record per entry. The loop takes the
                             // first line plus the next three, then breaks.
                             if (folderName == HistoryFolder)
                             {
-                                while ((data = file1.ReadLine()) != null)
+                                while ((data = reader.ReadLine()) != null)
                                 {
                                     data = data.Replace("\n", "").Trim();
                                     // After Trim the value is never null, so the first line read
@@ -261,14 +261,14 @@ namespace WindowsApplication1
                                         // Record layout: four consecutive slots per record, each
                                         // slot holding one line. A missing line stores null, and
                                         // the later stride-4 scans stop at that null.
-                                        GlobalVariable.history[charCount] = data;
-                                        charCount++;
-                                        GlobalVariable.history[charCount] = file1.ReadLine();
-                                        charCount++;
-                                        GlobalVariable.history[charCount] = file1.ReadLine();
-                                        charCount++;
-                                        GlobalVariable.history[charCount] = file1.ReadLine();
-                                        charCount++;
+                                        GlobalVariable.history[writeIndex] = data;
+                                        writeIndex++;
+                                        GlobalVariable.history[writeIndex] = reader.ReadLine();
+                                        writeIndex++;
+                                        GlobalVariable.history[writeIndex] = reader.ReadLine();
+                                        writeIndex++;
+                                        GlobalVariable.history[writeIndex] = reader.ReadLine();
+                                        writeIndex++;
                                         break;
                                     }
 
@@ -276,69 +276,69 @@ namespace WindowsApplication1
 
                                 // Total slots written so far, which is four times the record
                                 // count.
-                                subTotalH = charCount;
+                                subTotalH = writeIndex;
                             }
                             else if (folderName == CategoryFolder)
                             {
-                                while ((data = file1.ReadLine()) != null)
+                                while ((data = reader.ReadLine()) != null)
                                 {
                                     data = data.Replace("\n", "").Trim();
                                     if (data != null)
                                     {
-                                        GlobalVariable.category[charCount] = data;
-                                        charCount++;
+                                        GlobalVariable.category[writeIndex] = data;
+                                        writeIndex++;
                                         // The second line of a category record is the date. It is
                                         // normalized so that every stored date shares one format.
-                                        GlobalVariable.category[charCount] = formatDate(file1.ReadLine());
-                                        charCount++;
+                                        GlobalVariable.category[writeIndex] = formatDate(reader.ReadLine());
+                                        writeIndex++;
                                         // The third slot holds the category code that calculation
                                         // counts.
-                                        GlobalVariable.category[charCount] = file1.ReadLine();
-                                        charCount++;
-                                        GlobalVariable.category[charCount] = file1.ReadLine();
-                                        charCount++;
+                                        GlobalVariable.category[writeIndex] = reader.ReadLine();
+                                        writeIndex++;
+                                        GlobalVariable.category[writeIndex] = reader.ReadLine();
+                                        writeIndex++;
                                         break;
                                     }
 
                                 }
-                                subTotalC = charCount;
+                                subTotalC = writeIndex;
                             }
                             else
                             {
 
-                                while ((data = file1.ReadLine()) != null)
+                                while ((data = reader.ReadLine()) != null)
                                 {
                                     data = data.Replace("\n", "").Trim();
                                     if (data != null)
                                     {
                                         // In the remaining folder only entries whose name contains
                                         // "_d" yield a record.
-                                        if (ostr.Name.ToString().Contains("_d"))
+                                        if (entry.Name.ToString().Contains("_d"))
                                         {
                                             // A leading non-letter/non-digit character is dropped
                                             // from the first line. An empty line throws here.
                                             if (char.IsLetterOrDigit(data, 0))
                                             {
-                                                GlobalVariable.web[charCount] = data;
+                                                GlobalVariable.web[writeIndex] = data;
                                             }
                                             else
                                             {
-                                                GlobalVariable.web[charCount] = data.Substring(1, data.Length - 1);
+                                                GlobalVariable.web[writeIndex] = data.Substring(1, data.Length - 1);
                                             }
-                                            charCount++;
-                                            GlobalVariable.web[charCount] = file1.ReadLine();
-                                            charCount++;
-                                            GlobalVariable.web[charCount] = file1.ReadLine();
-                                            charCount++;
-                                            GlobalVariable.web[charCount] = file1.ReadLine();
-                                            charCount++;
+                                            writeIndex++;
+                                            GlobalVariable.web[writeIndex] = reader.ReadLine();
+                                            writeIndex++;
+                                            GlobalVariable.web[writeIndex] = reader.ReadLine();
+                                            writeIndex++;
+                                            GlobalVariable.web[writeIndex] = reader.ReadLine();
+                                            writeIndex++;
                                             break;
                                         }
 
                                     }
                                     // This assignment sits inside the read loop, so it also runs
                                     // for entries that store nothing.
-                                    subTotalW = charCount;
+                                    subTotalW = writeIndex;
                                 }
                             }
 
@@ -351,8 +351,8 @@ namespace WindowsApplication1
                     finally
                     {
                         // Any other exception ends the whole call, after the archive is closed.
-                        istr1.Close();
-                        istr.Close();
+                        zipStream.Close();
+                        fileStream.Close();
                     }
 
                 }
@@ -1454,8 +1454,7 @@ namespace WindowsApplication1
             {
                 // The icon file comes from GlobalVariable paths. If it fails to load, the
                 // empty-folder checks below are skipped.
-                Icon myNewnIcon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                Icon = myNewnIcon;
+                Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
                 // A path of its own: the worker is building its file paths from AppPath.
                 string AppPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\Reports\";
                 bool isHTEmpty = isDirectoryEmpty(AppPath + HistoryFolder);
@@ -1485,7 +1484,7 @@ namespace WindowsApplication1
             if ((PornVal + LingerieVal + HateDVal + DrugVal + GambleVal + DatingVal + MurderSVal +
                 WeaponVal + VulgarityVal + TobaccoAVal + HackingVal + SexHealthVal + BlackVal + WhiteVal + UserDefineCatVal) != (TotalVal - NonPornVal))
             {
-                restartAll();
+                refreshForm();
             }
 
             displayValue();
@@ -1515,11 +1514,11 @@ namespace WindowsApplication1
             if ((PornVal + LingerieVal + HateDVal + DrugVal + GambleVal + DatingVal + MurderSVal +
                  WeaponVal + VulgarityVal + TobaccoAVal + HackingVal + SexHealthVal + BlackVal + WhiteVal + UserDefineCatVal) != (TotalVal - NonPornVal))
             {
-                restartAll();
+                refreshForm();
             }
         }
 
-        private void restartAll()
+        private void refreshForm()
         {
             this.Refresh();
         }
