@@ -35,7 +35,7 @@ namespace WindowsApplication1
         private void LoadInterface(string TAG)
         {
             this.tag = TAG;
-            Text = GlobalVariable.ResxManager.GetString("DetailOf") + defineIndex(tag).ToLower();
+            Text = GlobalVariable.ResxManager.GetString("DetailOf") + categoryName(tag).ToLower();
             lstDetail.Columns.Add(GlobalVariable.ResxManager.GetString("User"), 82);
             lstDetail.Columns.Add(GlobalVariable.ResxManager.GetString("Date") + " / " + GlobalVariable.ResxManager.GetString("Time"), 130);
             lstDetail.Columns.Add(GlobalVariable.ResxManager.GetString("URLs"), 498);
@@ -56,8 +56,7 @@ namespace WindowsApplication1
             {
                 // The icon file is optional. If it is missing or unreadable, the default icon
                 // stays.
-                Icon icn = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = icn;
+                this.Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception) { }//skip icon if file is not loaded
 
@@ -79,7 +78,7 @@ namespace WindowsApplication1
             Close();
         }
         /// <summary>
-        /// Tags not listed here, such as "20" or "88", leave the list empty even though defineIndex
+        /// Tags not listed here, such as "20" or "88", leave the list empty even though categoryName
         /// names them.
         /// </summary>
         private void checkTag(string tag)
@@ -207,7 +206,7 @@ namespace WindowsApplication1
             int i = 0;
             while (GlobalVariable.category[i] != null)
             {
-                string[] row = { GlobalVariable.category[i], GlobalVariable.category[i + 1], GlobalVariable.category[i + 3], defineIndex(GlobalVariable.category[i + 2]) };
+                string[] row = { GlobalVariable.category[i], GlobalVariable.category[i + 1], GlobalVariable.category[i + 3], categoryName(GlobalVariable.category[i + 2]) };
                 ListViewItem lvi = new ListViewItem(row);
                 lstDetail.Items.Add(lvi);
                 
@@ -227,7 +226,7 @@ namespace WindowsApplication1
             while (GlobalVariable.history[i] != null)
             {
                
-                string[] row = { GlobalVariable.history[i], GlobalVariable.history[i + 1],  GlobalVariable.history[i + 3], defineIndex(GlobalVariable.history[i + 2]) };
+                string[] row = { GlobalVariable.history[i], GlobalVariable.history[i + 1],  GlobalVariable.history[i + 3], categoryName(GlobalVariable.history[i + 2]) };
                 ListViewItem lvi = new ListViewItem(row);
                 lstDetail.Items.Add(lvi);
                 
@@ -241,7 +240,7 @@ namespace WindowsApplication1
         /// Cate2000, and "20" and "88" share Cate88. Unlisted codes give the untranslated
         /// "Unknown".
         /// </summary>
-        private string defineIndex(string tag)
+        private string categoryName(string tag)
         {
             switch (tag)
             {
