@@ -71,7 +71,7 @@ namespace WindowsApplication1
 		/// <returns> formatted variable</returns>
 		private string getTime(int usage)
 		{
-			string return_name = "";
+			string formatted = "";
 
 			string x = "";
 			string y = "";
@@ -88,10 +88,10 @@ namespace WindowsApplication1
 			if(usage < 60)
 			{
 				if(usage > 9)
-					return_name = "00:00:" + usage;
+					formatted = "00:00:" + usage;
 
 				else
-					return_name = "00:00:0" + usage;
+					formatted = "00:00:0" + usage;
 			}
 
 			else if((usage >= 60) && (usage < 3600))
@@ -113,7 +113,7 @@ namespace WindowsApplication1
 				else
 					y = "0" + two_digit_mod;
 
-				return_name = ("00:"+ y + ":" + x );
+				formatted = ("00:"+ y + ":" + x );
 			}
 
 			else if(usage >= 3600)
@@ -148,10 +148,10 @@ namespace WindowsApplication1
 				else
 					z = "0" + hours;
 
-				return_name = z + ":" + y + ":" + x;
+				formatted = z + ":" + y + ":" + x;
 			}
 
-			return return_name;
+			return formatted;
 		}
 
 		/// <summary>
@@ -267,7 +267,7 @@ namespace WindowsApplication1
 			// immediately.
 			ListViewSorter lvwColumnSorter = new ListViewSorter();
 			if (!(listProDetail.ListViewItemSorter is ListViewSorter))
-				this.listProDetail.ListViewItemSorter = (System.Collections.IComparer)lvwColumnSorter;
+				this.listProDetail.ListViewItemSorter = lvwColumnSorter;
 
 			lvwColumnSorter = (ListViewSorter)listProDetail.ListViewItemSorter;
 
