@@ -109,7 +109,6 @@ namespace WindowsApplication1
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader reader = new StreamReader(zipstream, Encoding.Default);
-                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
                     try
                     {
@@ -293,7 +292,6 @@ namespace WindowsApplication1
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader reader = new StreamReader(zipstream);
-                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
                     
                     try
@@ -386,7 +384,6 @@ namespace WindowsApplication1
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
                     StreamReader reader = new StreamReader(zipstream);
-                    BufferedStream bufferedStream = new BufferedStream(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
 
                     try

@@ -580,7 +580,6 @@ namespace WindowsApplication1
                     FileStream fileStream = new FileStream(webReportPath + fileName.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStreamHandler = new ZipInputStream(fileStream);
                     StreamReader sr = new StreamReader(zipStreamHandler);
-                    BufferedStream ReadStream = new BufferedStream(zipStreamHandler);
                     zipStreamHandler.Password = GlobalClass.getNameofUser;
 
                     ZipEntry theEntry;
@@ -677,7 +676,6 @@ namespace WindowsApplication1
                         fileStream = new FileStream(lspReportPath + myFileList[p].Name, FileMode.Open, FileAccess.Read);
                         zipStreamHandler = new ZipInputStream(fileStream);
                         StreamReader sr = new StreamReader(zipStreamHandler, System.Text.Encoding.Default);
-                        BufferedStream ReadStream = new BufferedStream(zipStreamHandler);
                         zipStreamHandler.Password = GlobalClass.getNameofUser;
 
                         ZipEntry theEntry;
