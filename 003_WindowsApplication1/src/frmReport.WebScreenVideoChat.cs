@@ -91,7 +91,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(categoryReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 ArrayList arlData = new ArrayList();
                 ArrayList arlData1 = new ArrayList();
                 ArrayList arlData2 = new ArrayList();
@@ -109,8 +108,7 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(categoryReportPath + filename.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream, Encoding.Default);
                     zipstream.Password = GlobalClass.getNameofUser;
                     try
                     {
@@ -118,14 +116,13 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString().Contains("_d"))
                             {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlData.Add(line);
-                                arlData1.Add(chatstreamReader.ReadLine());
-                                arlData2.Add(chatstreamReader.ReadLine());
-                                arlData3.Add(chatstreamReader.ReadLine());
+                                arlData1.Add(reader.ReadLine());
+                                arlData2.Add(reader.ReadLine());
+                                arlData3.Add(reader.ReadLine());
                                 arlData4.Add(filestream.Name.ToString());
-                                xx++;
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -136,8 +133,6 @@ namespace WindowsApplication1
                     filestream.Close();
                 }
 
-                int xchat = 0;
-                xx = 0;
                 for (int ii = 0; ii <= arlData.Count - 1; ii++)
                 {
                     string categoryName = "";
@@ -148,7 +143,7 @@ namespace WindowsApplication1
                     {
                         FileStream filestream = new FileStream(filename.FullName, FileMode.Open, FileAccess.Read);
                         ZipInputStream zipstream = new ZipInputStream(filestream);
-                        StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
+                        StreamReader reader = new StreamReader(zipstream, Encoding.Default);
                         zipstream.Password = GlobalClass.getNameofUser;
 
                         ZipEntry theEntry;
@@ -157,7 +152,7 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString() == "cate.bin")
                             {
-                                read = chatstreamReader.ReadLine();
+                                read = reader.ReadLine();
                                 while (read != null)
                                 {
                                     String[] values = read.Split(':');
@@ -167,7 +162,7 @@ namespace WindowsApplication1
                                         categoryName = values[1].Trim();
                                         break;
                                     }
-                                    read = chatstreamReader.ReadLine();
+                                    read = reader.ReadLine();
                                 }
                             }
                         }
@@ -190,9 +185,9 @@ namespace WindowsApplication1
         {
             if (e.RowIndex <0)
                 return;
-                Process notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
-                notePad.Start();
+                Process process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[0].FormattedValue.ToString();
+                process.Start();
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -282,7 +277,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(videoReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 this.arlDataVideo.Clear();
                 this.arlData1Video.Clear();
                 this.arlData2Video.Clear();
@@ -297,8 +291,7 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(videoReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
                     
                     try
@@ -307,14 +300,13 @@ namespace WindowsApplication1
                         {
                             if (theEntry.Name.ToString().Contains("_d"))
                             {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlDataVideo.Add(line);
-                                arlData1Video.Add(chatstreamReader.ReadLine());
-                                arlData2Video.Add(chatstreamReader.ReadLine());
-                                arlData3Video.Add(chatstreamReader.ReadLine());
+                                arlData1Video.Add(reader.ReadLine());
+                                arlData2Video.Add(reader.ReadLine());
+                                arlData3Video.Add(reader.ReadLine());
                                 arlData4Video.Add(filestream.Name.ToString());
-                                xx++;
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -326,7 +318,6 @@ namespace WindowsApplication1
                 }
                 indexStartVideo = indexEndVideo;
                 indexEndVideo += 10;
-                xx = 0;
                 for (int ii = 0; ii <= arlDataVideo.Count - 1; ii++)
                 {
                     ListViewItem dataRow = new ListViewItem(removeDomain(arlDataVideo[ii].ToString()), 0);                    
@@ -378,7 +369,6 @@ namespace WindowsApplication1
             {
                 DirectoryInfo dir = new DirectoryInfo(screenReportPath);
                 FileInfo[] files = dir.GetFiles();
-                int xx = 0;
                 this.arlDataScreen.Clear();
                 this.arlData1Screen.Clear();
                 this.arlData2Screen.Clear();
@@ -393,8 +383,7 @@ namespace WindowsApplication1
                     FileStream filestream = new FileStream(screenReportPath + files[ii].Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipstream = new ZipInputStream(filestream);
                     ZipEntry theEntry;
-                    StreamReader chatstreamReader = new StreamReader(zipstream);
-                    BufferedStream chatstream = new BufferedStream(zipstream);
+                    StreamReader reader = new StreamReader(zipstream);
                     zipstream.Password = GlobalClass.getNameofUser;
 
                     try
@@ -402,13 +391,13 @@ namespace WindowsApplication1
                         while ((theEntry = zipstream.GetNextEntry()) != null)
                         {
                             if (theEntry.Name.ToString().Contains("_d")) {
-                                string line = chatstreamReader.ReadLine();
+                                string line = reader.ReadLine();
                                 arlDataScreen.Add(removeDomain(line));
-                                arlData1Screen.Add(chatstreamReader.ReadLine());
-                                arlData2Screen.Add(chatstreamReader.ReadLine());
-                                arlData3Screen.Add(chatstreamReader.ReadLine());
+                                arlData1Screen.Add(reader.ReadLine());
+                                arlData2Screen.Add(reader.ReadLine());
+                                arlData3Screen.Add(reader.ReadLine());
                                 arlData4Screen.Add(filestream.Name.ToString());
-                                line = chatstreamReader.ReadLine();
+                                line = reader.ReadLine();
                             }
                         }
                     }
@@ -420,8 +409,6 @@ namespace WindowsApplication1
                 }
                 indexStartScreen = indexEndScreen;
                 indexEndScreen += 10;
-                int xlink = 0;
-                xx = 0;
                 for (int ii = 0; ii <= arlDataScreen.Count - 1; ii++)
                 {
                     try
@@ -440,12 +427,12 @@ namespace WindowsApplication1
 
         private void dataGridView1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            Process notePad;
+            Process process;
             try
             {
-                notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-                notePad.Start();
+                process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
+                process.Start();
             }
             catch (Exception) 
             {
@@ -460,10 +447,9 @@ namespace WindowsApplication1
                     {
                         filepath = filepath.Replace("%20", " ");
                     }
-                    notePad = new Process();
-                    notePad.StartInfo.FileName = dataGridView1.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
-                    notePad.StartInfo.FileName = filepath;
-                    notePad.Start();
+                    process = new Process();
+                    process.StartInfo.FileName = filepath;
+                    process.Start();
                 }
                 catch (Exception ex) 
                 {                                                             
@@ -475,12 +461,12 @@ namespace WindowsApplication1
         {
             if (dataGridView1.Rows.Count <= 0) {return;}
 
-            Process notePad;
+            Process process;
             try
             {                
-                notePad = new Process();
-                notePad.StartInfo.FileName = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
-                notePad.Start();
+                process = new Process();
+                process.StartInfo.FileName = dataGridView1.Rows[dataGridView1.CurrentCell.RowIndex].Cells[2].Value.ToString();
+                process.Start();
             }
             catch (Exception ex)
             {
@@ -495,9 +481,9 @@ namespace WindowsApplication1
                     {
                         filepath = filepath.Replace("%20", " ");
                     }
-                    notePad = new Process();
-                    notePad.StartInfo.FileName = filepath;
-                    notePad.Start();
+                    process = new Process();
+                    process.StartInfo.FileName = filepath;
+                    process.Start();
                 }
                 catch (Exception exe)
                 {
@@ -510,14 +496,14 @@ namespace WindowsApplication1
 
         private void dataGridView2_CellEnter(object sender, DataGridViewCellEventArgs e)
         {
-            String data4 = dataGridView2.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
+            String archivePath = dataGridView2.Rows[e.RowIndex].Cells[4].FormattedValue.ToString();
             // Mono's Rows.Add enters the new row before its values are set.
-            if (data4 == "") return;
-            FileStream filestream = new FileStream(data4, FileMode.Open, FileAccess.Read);
+            if (archivePath == "") return;
+            FileStream filestream = new FileStream(archivePath, FileMode.Open, FileAccess.Read);
             ZipInputStream zipstream = new ZipInputStream(filestream);
             ZipEntry theEntry;
-            StreamReader chatstreamReader = new StreamReader(zipstream, Encoding.Default);
-            BufferedStream chatstream = new BufferedStream(zipstream);
+            StreamReader reader = new StreamReader(zipstream, Encoding.Default);
+            BufferedStream bufferedStream = new BufferedStream(zipstream);
             zipstream.Password = GlobalClass.getNameofUser;
 
             try
@@ -528,7 +514,7 @@ namespace WindowsApplication1
                     {
                         // A Bitmap reads its stream as long as it lives: the thumbnail gets a copy.
                         MemoryStream image = new MemoryStream();
-                        chatstream.CopyTo(image);
+                        bufferedStream.CopyTo(image);
                         image.Position = 0;
                         Bitmap bmp = new Bitmap(image);
                         pictureBox1.Image = bmp;
@@ -753,14 +739,6 @@ namespace WindowsApplication1
                 try 
                 {
                     line = sr.ReadLine();
-                    Encoding asciiEncoding = Encoding.ASCII;
-                    Encoding unicodeEncoding = Encoding.Unicode;
-                    byte[] unicodeBytes = unicodeEncoding.GetBytes(line);
-                    byte[] asciiBytes = Encoding.Convert(unicodeEncoding, asciiEncoding, unicodeBytes);
-                    char[] asciiChar = new char[asciiEncoding.GetCharCount(asciiBytes, 0, asciiBytes.Length)];
-                    asciiEncoding.GetChars(asciiBytes, 0, asciiBytes.Length, asciiChar, 0);
-                    String result = new String(asciiChar);
-
                     if (line.Equals("DATETIME:" + session))
                     {
                         observation = true;
@@ -822,15 +800,15 @@ namespace WindowsApplication1
             logparent = removeBracket(logparent);
             loguser =removeBracket(loguser);
             logim = removeBracket(logim);
-            String logimo = "";
-            logimo = encodeName(logim, logimo);        
+            String encodedIm = "";
+            encodedIm = encodeName(logim, encodedIm);        
             String logpathname;
             logpathname = "";
             logpathname = encodeName(loguser, logpathname);
             
             String logDirectory;
             logDirectory = "";
-            logDirectory = chatPath + "\\" + logimo + "\\" + logpathname + "\\" + logparent + "\\";
+            logDirectory = chatPath + "\\" + encodedIm + "\\" + logpathname + "\\" + logparent + "\\";
             logpathname = "";
             logpathname = encodeName(logname, logpathname);
             String chatPathName = logDirectory+logpathname;
@@ -841,31 +819,31 @@ namespace WindowsApplication1
 
             StreamReader chat = new StreamReader(new FileStream(chatPathName, FileMode.Open, FileAccess.Read, FileShare.Read),Encoding.Unicode);
             txtLog.Text = "";
-            String chatName;
-            chatName = "";
+            String chatText;
+            chatText = "";
             String displayLog = "<html><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/plain; charset=utf-8\">\n<body>";            
             displayLog += "<table id='BodyTable1' style='TABLE-LAYOUT: auto; FONT-SIZE: 67%; VERTICAL-ALIGN: top; FONT-FAMILY: Verdana; TEXT-ALIGN: left' cellSpacing='0' width='100%'>";
             displayLog += "<thead> </thead> <tbody style='VERTICAL-ALIGN: top'>";
-            int xx = 0;
+            int shownRows = 0;
             while (!chat.EndOfStream)
             {
-                chatName = chat.ReadToEnd();
-                txtLog.Text = txtLog.Text + chatName + Environment.NewLine;
+                chatText = chat.ReadToEnd();
+                txtLog.Text = txtLog.Text + chatText + Environment.NewLine;
             }
-            String[] tok = chatName.Split(Environment.NewLine.ToCharArray());
-            for (int goo = 0; goo <= tok.GetUpperBound(0); goo++)
+            String[] tok = chatText.Split(Environment.NewLine.ToCharArray());
+            for (int lineIndex = 0; lineIndex <= tok.GetUpperBound(0); lineIndex++)
             {
-                if (tok[goo].Contains("Bad Word Detected: ")) continue;
-                if (tok[goo].Trim() != "")
+                if (tok[lineIndex].Contains("Bad Word Detected: ")) continue;
+                if (tok[lineIndex].Trim() != "")
                 {
-                    if (xx%2==0)
+                    if (shownRows%2==0)
                     {
-                         displayLog +=checkBadWords(tok[goo],0);
+                         displayLog +=checkBadWords(tok[lineIndex],0);
                     } else
                     {
-                        displayLog +=checkBadWords(tok[goo],1);
+                        displayLog +=checkBadWords(tok[lineIndex],1);
                     }
-                    xx = xx + 1;
+                    shownRows = shownRows + 1;
                 }
 
             }
@@ -897,22 +875,20 @@ namespace WindowsApplication1
             path = logPath + "\\" + logName + ".tmp";
             chat = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
             txtLog.Text = "";
-            
-            String chatName = "";
             while (!chat.EndOfStream)
             {
 
                 try
                 {
-                    String getInfo;
-                    getInfo = chat.ReadLine();
-                    if (getInfo.StartsWith("WORD:") || getInfo.StartsWith("SUBWORD:"))
+                    String line;
+                    line = chat.ReadLine();
+                    if (line.StartsWith("WORD:") || line.StartsWith("SUBWORD:"))
                     {
                         violation++;
                     }
-                    if (getInfo.StartsWith("USER:"))
+                    if (line.StartsWith("USER:"))
                     {
-                        compUserName = getInfo.Substring(5);
+                        compUserName = line.Substring(5);
                     }
                 }
                 catch
@@ -955,40 +931,40 @@ namespace WindowsApplication1
 
             StreamReader chat = new StreamReader(new FileStream(chatPathName, FileMode.Open, FileAccess.Read, FileShare.Read), Encoding.Unicode);
             txtLog.Text = "";
-            String chatName;
-            chatName = "";
+            String chatText;
+            chatText = "";
 
             String displayLog = "<html><META HTTP-EQUIV=\"Content-Type\" CONTENT=\"text/plain; charset=utf-8\">\n<body>";
             displayLog += "<table id='BodyTable1' style='TABLE-LAYOUT: auto; FONT-SIZE: 67%; VERTICAL-ALIGN: top; FONT-FAMILY: Verdana; TEXT-ALIGN: left' cellSpacing='0' width='100%'>";
             displayLog += "<thead> </thead> <tbody style='VERTICAL-ALIGN: top'>";
-            int xx = 0;
+            int shownRows = 0;
             try 
             {
                 while (!chat.EndOfStream)
                 {
-                    chatName = chat.ReadToEnd();
-                    txtLog.Text = txtLog.Text + chatName + Environment.NewLine;
+                    chatText = chat.ReadToEnd();
+                    txtLog.Text = txtLog.Text + chatText + Environment.NewLine;
                 }
             } catch
             { 
             }
-            String[] tok = chatName.Split(Environment.NewLine.ToCharArray());
+            String[] tok = chatText.Split(Environment.NewLine.ToCharArray());
         
 
-            for (int goo = 0; goo <= tok.GetUpperBound(0); goo++)
+            for (int lineIndex = 0; lineIndex <= tok.GetUpperBound(0); lineIndex++)
             {
-                if (tok[goo].Contains("Bad Word Detected: ")) continue;
-                if (tok[goo].Trim() != "")
+                if (tok[lineIndex].Contains("Bad Word Detected: ")) continue;
+                if (tok[lineIndex].Trim() != "")
                 {
-                    if (xx % 2 == 0)
+                    if (shownRows % 2 == 0)
                     {
-                        displayLog += checkBadWords(tok[goo], 0);
+                        displayLog += checkBadWords(tok[lineIndex], 0);
                     }
                     else
                     {
-                        displayLog += checkBadWords(tok[goo], 1);
+                        displayLog += checkBadWords(tok[lineIndex], 1);
                     }
-                    xx = xx + 1;
+                    shownRows = shownRows + 1;
                 }
 
             }

@@ -329,8 +329,7 @@ namespace WindowsApplication1
 
             try
             {
-                Icon ip = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = ip;
+                this.Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception ex) { }
 
@@ -427,7 +426,7 @@ namespace WindowsApplication1
             string[] words;
             string[] words2, words_Min;
             string Blocked_Allowed;
-            String Time = "";
+            String line = "";
 
             // Each file in this folder is a password-protected zip whose entries hold
             // ';'-separated lines.
@@ -453,11 +452,11 @@ namespace WindowsApplication1
                         {
                             // The reader is built over the zip stream itself, so this loop reads
                             // the current entry's text line by line until that entry ends.
-                            while ((Time = sr.ReadLine()) != null)
+                            while ((line = sr.ReadLine()) != null)
                             {
-                                if (Time != null)
+                                if (line != null)
                                 {
-                                    words = Time.Split(delimiterChar);
+                                    words = line.Split(delimiterChar);
                                     words_Min = words[0].Split(delimiterChar2);
                                     // The User column takes words2[0], the part of field 0 before
                                     // its first ':'. words_Min is split but not used.
@@ -581,7 +580,6 @@ namespace WindowsApplication1
                     FileStream fileStream = new FileStream(webReportPath + fileName.Name, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStreamHandler = new ZipInputStream(fileStream);
                     StreamReader sr = new StreamReader(zipStreamHandler);
-                    BufferedStream ReadStream = new BufferedStream(zipStreamHandler);
                     zipStreamHandler.Password = GlobalClass.getNameofUser;
 
                     ZipEntry theEntry;
@@ -628,8 +626,6 @@ namespace WindowsApplication1
                     zipStreamHandler.Close();
                     fileStream.Close();
                 }
-
-                i = 0;
 
                 i = 0;
                 // This condition is equivalent to i < arlData.Count. It relies on arlData1,
@@ -680,7 +676,6 @@ namespace WindowsApplication1
                         fileStream = new FileStream(lspReportPath + myFileList[p].Name, FileMode.Open, FileAccess.Read);
                         zipStreamHandler = new ZipInputStream(fileStream);
                         StreamReader sr = new StreamReader(zipStreamHandler, System.Text.Encoding.Default);
-                        BufferedStream ReadStream = new BufferedStream(zipStreamHandler);
                         zipStreamHandler.Password = GlobalClass.getNameofUser;
 
                         ZipEntry theEntry;
@@ -722,7 +717,6 @@ namespace WindowsApplication1
                 // rather than reloading this one.
                 indexStartedWeb = indexShownWeb;
                 indexShownWeb = indexShownWeb + 10;
-                int u = 0;
 
                 i = 0;
                 for (i = 0; i < arlDataWeb.Count; i++)
