@@ -23,7 +23,7 @@ namespace WindowsApplication1
         private static string[] _ise = new string[9];
         public const int Counter = 23;
         public const int iseCounter = 9;
-        private static string[] _widget = new string[Counter];
+        private static string[] _userDetails = new string[Counter];
         public const int usCounter = 69;
         private static string[] _us = new string[usCounter];
         public const int ispCounter = 31;
@@ -55,8 +55,8 @@ namespace WindowsApplication1
         /// </summary>
         public static string[] UserDetails
         {
-            get { return _widget; }
-            set { _widget = value; }
+            get { return _userDetails; }
+            set { _userDetails = value; }
         }
     
         public static string getNameofUser
