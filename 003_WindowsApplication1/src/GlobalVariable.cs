@@ -32,8 +32,8 @@ namespace WindowsApplication1
         /// ProfileNames and Categorys hold a single string each, not an array. They start empty,
         /// not null.
         /// </summary>
-        private static string var_pn = "";
-        private static string var_ct = "";        
+        private static string var_ProfileNames = "";
+        private static string var_Categorys = "";        
         private static string var_ICN = "iscpimg.dat";
         private static string var_ClientVer = "test";
         private static string var_proURL="test";
@@ -239,13 +239,12 @@ namespace WindowsApplication1
 		}
 
         /// <summary>
-        /// This property reads and writes var_engineDisabled, so its value starts as false and has
-        /// the same meaning as that field, whatever the property name suggests.
+        /// This property reads and writes var_engineStatusChanged, so its value starts as false.
         /// </summary>
         public static bool engineStatusChanged
         {
-            get { return var_engineDisabled; }
-            set { var_engineDisabled = value; }
+            get { return var_engineStatusChanged; }
+            set { var_engineStatusChanged = value; }
         }
 		
 		public static bool saved
@@ -399,14 +398,14 @@ namespace WindowsApplication1
         
         public static string ProfileNames
 		{
-			get { return var_pn; }
-		    set { var_pn = value; }
+			get { return var_ProfileNames; }
+		    set { var_ProfileNames = value; }
 		}
 		
 		public static string Categorys
 		{
-			get { return var_ct; }
-		    set { var_ct = value; }
+			get { return var_Categorys; }
+		    set { var_Categorys = value; }
 		}
         
 		public static string AppPath
@@ -471,7 +470,7 @@ namespace WindowsApplication1
         private static string var_SearchBy;
         private static string var_PcUser;
         private static string var_ProgName;
-        private static bool var_engineDisabled = false;
+        private static bool var_engineStatusChanged = false;
         private static string var_AppPath;
         private static bool var_userdefinedcategory;
         private static bool var_ChatMonMode = false;
