@@ -240,8 +240,8 @@ namespace WindowsApplication1
 	{		
 		string strankSetting;
 		ArrayList bcl = new ArrayList();
-		string mele = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
-		DirectoryInfo Di = new DirectoryInfo(mele);
+		string strDefaultPath = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
+		DirectoryInfo Di = new DirectoryInfo(strDefaultPath);
 		FileInfo[] binFile = Di.GetFiles("settings.bin");
 		foreach(FileInfo binfiles in binFile)
 		{			
