@@ -254,7 +254,7 @@ namespace WindowsApplication1
 			ZipEntry entrySetting;
 			while((entrySetting = zipstreamSetting.GetNextEntry()) != null)
 			{
-				if (entrySetting.Name.ToString().Contains("wat_"+GlobalVariable.profileName.Trim()))
+				if (entrySetting.Name.Contains("wat_"+GlobalVariable.profileName.Trim()))
 				{	
 					char[] dt = { ':' };
 					for (int i = 0; i < 69; i++)
@@ -265,7 +265,7 @@ namespace WindowsApplication1
 						GlobalClass.US[i] = resultSetting[1].Trim();
 					}		
 				}
-				if (entrySetting.Name.ToString() == "bcl_"+GlobalVariable.profileName.Trim()+".bin")
+				if (entrySetting.Name == "bcl_"+GlobalVariable.profileName.Trim()+".bin")
 				{
 					streamReaderSetting.DiscardBufferedData();
 					while ((strankSetting = streamReaderSetting.ReadLine()) != null)
@@ -306,7 +306,7 @@ namespace WindowsApplication1
 			ZipEntry entryISP;
 			while((entryISP = zipstreamISP.GetNextEntry()) != null)
 			{					
-				if(entryISP.Name.ToString() == "ispv.bin")
+				if(entryISP.Name == "ispv.bin")
 				{	
 					for(int i = 0;i<31; i++)
 					{
@@ -430,7 +430,7 @@ namespace WindowsApplication1
 	public static void Rezip(string Path, string outPath)
 	{
 		ArrayList fileList = GenerateFileList(Path); // generate file list
-		int TrimLength = (Path.ToString()).Length;  // find number of chars to remove     from orginal file path
+		int TrimLength = Path.Length;  // find number of chars to remove     from orginal file path
 		TrimLength += 1; //remove '\'
 		FileStream ostream;
 		byte[] obuffer;
@@ -464,7 +464,7 @@ namespace WindowsApplication1
 	public static void Rezip2(string Path, string outPath)
 	{
 		ArrayList fileList = GenerateFileList(Path); // generate file list
-		int TrimLength = (Path.ToString()).Length;  // find number of chars to remove     from orginal file path
+		int TrimLength = Path.Length;  // find number of chars to remove     from orginal file path
 		TrimLength += 1; //remove '\'
 		FileStream ostream;
 		byte[] obuffer;
@@ -565,7 +565,7 @@ namespace WindowsApplication1
 		{
 			if (wlog != null)
 				wlog.Close();
-			MessageBox.Show(er.Message.ToString());
+			MessageBox.Show(er.Message);
 		}
 	}
 
@@ -715,7 +715,7 @@ namespace WindowsApplication1
                 }
                 else
                 {
-                    File.Delete(str.ToString() + "\\" + fOutput);
+                    File.Delete(str + "\\" + fOutput);
                     return false;
                 }
             }
@@ -789,7 +789,7 @@ namespace WindowsApplication1
 
 						for(int i=0;i<listEnProf.Count;i++)
 						{
-							if(strCurrProfile.Equals(listEnProf[i].ToString()))
+							if(strCurrProfile.Equals(listEnProf[i]))
 							{
 								nProfIndex=i;
 								break;
@@ -956,7 +956,7 @@ namespace WindowsApplication1
 
 						for(int i=0;i<listEnProf.Count;i++)
 						{
-							if(strCurrProfile.Equals(listEnProf[i].ToString()))
+							if(strCurrProfile.Equals(listEnProf[i]))
 							{
 								nProfIndex=i;
 								break;
@@ -1014,7 +1014,7 @@ namespace WindowsApplication1
 							&& !child.Name.StartsWith("SQLDeb"))
 						{
 							userNames.Add(child.Name);
-							GlobalVariable.LocalUser[i] = child.Name.ToString();
+							GlobalVariable.LocalUser[i] = child.Name;
 							i++;
 						}
 
@@ -1212,7 +1212,7 @@ namespace WindowsApplication1
 		}
 		else
 		{
-			File.Delete(str.ToString() + "\\" + fOutput);
+			File.Delete(str + "\\" + fOutput);
 			return false;
 		}
 	}
