@@ -257,7 +257,7 @@ namespace WindowsApplication1
 				if (entrySetting.Name.Contains("wat_"+GlobalVariable.profileName.Trim()))
 				{	
 					char[] dt = { ':' };
-					for (int i = 0; i < 69; i++)
+					for (int i = 0; i < GlobalClass.usCounter; i++)
 					{
 						
 						strankSetting = streamReaderSetting.ReadLine();
@@ -308,7 +308,7 @@ namespace WindowsApplication1
 			{					
 				if(entryISP.Name == "ispv.bin")
 				{	
-					for(int i = 0;i<31; i++)
+					for(int i = 0;i<GlobalClass.ispCounter; i++)
 					{
 						strankISP = streamReaderISP.ReadLine();
 						GlobalClass.ISP[i] = strankISP;	
