@@ -1087,7 +1087,6 @@ namespace WindowsApplication1
 		String hashedOriginal = BitConverter.ToString(hashedBytes);
 
 		String hashedZIP = "";
-		MD5CryptoServiceProvider MD5S2 = new MD5CryptoServiceProvider();
 		
 
 		ZipFile zF = new ZipFile(path + "\\" + binFile); //define a file
@@ -1231,9 +1230,7 @@ namespace WindowsApplication1
 		sb.Append(hash[i].ToString("x2"));
 	}
 
-	String hashF = sb.ToString();
-
-	return hashF;
+	return sb.ToString();
 }
 
 	public bool checkBrowsersRunning()
