@@ -767,7 +767,7 @@ namespace WindowsApplication1
 	public void setEnableProfileOnReboot()
 	{
 		List<string> listEnProf = new List<string> {};
-		string strDummyEn, strDataEn;
+		string strFlagEn, strDataEn;
 		int nProfIndex = -1;
 
 		string strCurrProfile 	= GlobalVariable.profileName;
@@ -778,9 +778,9 @@ namespace WindowsApplication1
 			StreamReader srFlagEnLog = new StreamReader(sfilepath);
 			try
 			{
-				if((strDummyEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
+				if((strFlagEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
 				{						
-					if (strDummyEn=="1")
+					if (strFlagEn=="1")
 					{
 						if((strDataEn = srFlagEnLog.ReadLine() ) != null)
 						{
@@ -832,7 +832,7 @@ namespace WindowsApplication1
 		String currUser = getCurrentUser();
 		String line;
 
-		List<string> lineFirstLine = new List<string> {};		
+		List<string> enLogLines = new List<string> {};		
 		
 		List<string> listProf = new List<string> {};
 		List<string> listStatus = new List<string> {};
@@ -857,16 +857,16 @@ namespace WindowsApplication1
 
 				while((line = EnLogFile.ReadLine()) != null)
 				{
-					lineFirstLine.Add(line);
+					enLogLines.Add(line);
 				}
 
-				if(lineFirstLine.Count == 6)
+				if(enLogLines.Count == 6)
 				{
-					listProf.AddRange(lineFirstLine[1].Split(';'));
-					listStatus.AddRange(lineFirstLine[2].Split(';'));
-					listDt.AddRange(lineFirstLine[3].Split(';'));
-					listNode.AddRange(lineFirstLine[4].Split(';'));
-					listUser.AddRange(lineFirstLine[5].Split(';'));
+					listProf.AddRange(enLogLines[1].Split(';'));
+					listStatus.AddRange(enLogLines[2].Split(';'));
+					listDt.AddRange(enLogLines[3].Split(';'));
+					listNode.AddRange(enLogLines[4].Split(';'));
+					listUser.AddRange(enLogLines[5].Split(';'));
 				}
 
 				EnLogFile.Close();
@@ -934,7 +934,7 @@ namespace WindowsApplication1
 	public void removeEnFlagProfile()
 	{
 		List<string> listEnProf = new List<string> {};		
-		string strDummyEn, strDataEn;
+		string strFlagEn, strDataEn;
 		int nProfIndex = -1;
 
 		string strCurrProfile 	= GlobalVariable.profileName;
@@ -945,9 +945,9 @@ namespace WindowsApplication1
 			StreamReader srFlagEnLog = new StreamReader(sfilepath);
 			try
 			{
-				if((strDummyEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
+				if((strFlagEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
 				{						
-					if (strDummyEn=="1")
+					if (strFlagEn=="1")
 					{
 						if((strDataEn = srFlagEnLog.ReadLine() ) != null)
 						{
