@@ -47,7 +47,7 @@ namespace WindowsApplication1
                     {
                         // Entry names are compared exactly and case-sensitively, so the entry must
                         // sit at the archive root under exactly this name.
-                        if (Theentry.Name.ToString() == fileName)
+                        if (Theentry.Name == fileName)
                         {
                             // The reader wraps zipIn, so after GetNextEntry it reads the current
                             // entry's data.
