@@ -10,7 +10,6 @@ namespace WindowsApplication1
     /// </summary>
     public class frmWait : Form
     {
-        bool waitForSettings = false;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.ComponentModel.IContainer components = null;
 
