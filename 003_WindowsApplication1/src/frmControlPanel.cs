@@ -67,8 +67,8 @@ namespace WindowsApplication1
 
         private void btnProfiles_Click(object sender, EventArgs e)
         {
-            frmProfiles profiles = new frmProfiles();
-            profiles.ShowDialog();
+            frmProfiles profilesForm = new frmProfiles();
+            profilesForm.ShowDialog();
         }
 
         private void btnReports_Click(object sender, EventArgs e)
