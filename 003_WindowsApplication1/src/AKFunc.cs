@@ -240,8 +240,8 @@ namespace WindowsApplication1
 	{		
 		string strankSetting;
 		ArrayList bcl = new ArrayList();
-		string mele = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
-		DirectoryInfo Di = new DirectoryInfo(mele);
+		string strDefaultPath = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
+		DirectoryInfo Di = new DirectoryInfo(strDefaultPath);
 		FileInfo[] binFile = Di.GetFiles("settings.bin");
 		foreach(FileInfo binfiles in binFile)
 		{			
@@ -254,10 +254,10 @@ namespace WindowsApplication1
 			ZipEntry entrySetting;
 			while((entrySetting = zipstreamSetting.GetNextEntry()) != null)
 			{
-				if (entrySetting.Name.ToString().Contains("wat_"+GlobalVariable.profileName.Trim()))
+				if (entrySetting.Name.Contains("wat_"+GlobalVariable.profileName.Trim()))
 				{	
 					char[] dt = { ':' };
-					for (int i = 0; i < 69; i++)
+					for (int i = 0; i < GlobalClass.usCounter; i++)
 					{
 						
 						strankSetting = streamReaderSetting.ReadLine();
@@ -265,7 +265,7 @@ namespace WindowsApplication1
 						GlobalClass.US[i] = resultSetting[1].Trim();
 					}		
 				}
-				if (entrySetting.Name.ToString() == "bcl_"+GlobalVariable.profileName.Trim()+".bin")
+				if (entrySetting.Name == "bcl_"+GlobalVariable.profileName.Trim()+".bin")
 				{
 					streamReaderSetting.DiscardBufferedData();
 					while ((strankSetting = streamReaderSetting.ReadLine()) != null)
@@ -306,9 +306,9 @@ namespace WindowsApplication1
 			ZipEntry entryISP;
 			while((entryISP = zipstreamISP.GetNextEntry()) != null)
 			{					
-				if(entryISP.Name.ToString() == "ispv.bin")
+				if(entryISP.Name == "ispv.bin")
 				{	
-					for(int i = 0;i<31; i++)
+					for(int i = 0;i<GlobalClass.ispCounter; i++)
 					{
 						strankISP = streamReaderISP.ReadLine();
 						GlobalClass.ISP[i] = strankISP;	
@@ -430,7 +430,7 @@ namespace WindowsApplication1
 	public static void Rezip(string Path, string outPath)
 	{
 		ArrayList fileList = GenerateFileList(Path); // generate file list
-		int TrimLength = (Path.ToString()).Length;  // find number of chars to remove     from orginal file path
+		int TrimLength = Path.Length;  // find number of chars to remove     from orginal file path
 		TrimLength += 1; //remove '\'
 		FileStream ostream;
 		byte[] obuffer;
@@ -464,7 +464,7 @@ namespace WindowsApplication1
 	public static void Rezip2(string Path, string outPath)
 	{
 		ArrayList fileList = GenerateFileList(Path); // generate file list
-		int TrimLength = (Path.ToString()).Length;  // find number of chars to remove     from orginal file path
+		int TrimLength = Path.Length;  // find number of chars to remove     from orginal file path
 		TrimLength += 1; //remove '\'
 		FileStream ostream;
 		byte[] obuffer;
@@ -565,7 +565,7 @@ namespace WindowsApplication1
 		{
 			if (wlog != null)
 				wlog.Close();
-			MessageBox.Show(er.Message.ToString());
+			MessageBox.Show(er.Message);
 		}
 	}
 
@@ -715,7 +715,7 @@ namespace WindowsApplication1
                 }
                 else
                 {
-                    File.Delete(str.ToString() + "\\" + fOutput);
+                    File.Delete(str + "\\" + fOutput);
                     return false;
                 }
             }
@@ -767,7 +767,7 @@ namespace WindowsApplication1
 	public void setEnableProfileOnReboot()
 	{
 		List<string> listEnProf = new List<string> {};
-		string strDummyEn, strDataEn;
+		string strFlagEn, strDataEn;
 		int nProfIndex = -1;
 
 		string strCurrProfile 	= GlobalVariable.profileName;
@@ -778,9 +778,9 @@ namespace WindowsApplication1
 			StreamReader srFlagEnLog = new StreamReader(sfilepath);
 			try
 			{
-				if((strDummyEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
+				if((strFlagEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
 				{						
-					if (strDummyEn=="1")
+					if (strFlagEn=="1")
 					{
 						if((strDataEn = srFlagEnLog.ReadLine() ) != null)
 						{
@@ -789,7 +789,7 @@ namespace WindowsApplication1
 
 						for(int i=0;i<listEnProf.Count;i++)
 						{
-							if(strCurrProfile.Equals(listEnProf[i].ToString()))
+							if(strCurrProfile.Equals(listEnProf[i]))
 							{
 								nProfIndex=i;
 								break;
@@ -832,7 +832,7 @@ namespace WindowsApplication1
 		String currUser = getCurrentUser();
 		String line;
 
-		List<string> lineFirstLine = new List<string> {};		
+		List<string> enLogLines = new List<string> {};		
 		
 		List<string> listProf = new List<string> {};
 		List<string> listStatus = new List<string> {};
@@ -857,16 +857,16 @@ namespace WindowsApplication1
 
 				while((line = EnLogFile.ReadLine()) != null)
 				{
-					lineFirstLine.Add(line);
+					enLogLines.Add(line);
 				}
 
-				if(lineFirstLine.Count == 6)
+				if(enLogLines.Count == 6)
 				{
-					listProf.AddRange(lineFirstLine[1].Split(';'));
-					listStatus.AddRange(lineFirstLine[2].Split(';'));
-					listDt.AddRange(lineFirstLine[3].Split(';'));
-					listNode.AddRange(lineFirstLine[4].Split(';'));
-					listUser.AddRange(lineFirstLine[5].Split(';'));
+					listProf.AddRange(enLogLines[1].Split(';'));
+					listStatus.AddRange(enLogLines[2].Split(';'));
+					listDt.AddRange(enLogLines[3].Split(';'));
+					listNode.AddRange(enLogLines[4].Split(';'));
+					listUser.AddRange(enLogLines[5].Split(';'));
 				}
 
 				EnLogFile.Close();
@@ -934,7 +934,7 @@ namespace WindowsApplication1
 	public void removeEnFlagProfile()
 	{
 		List<string> listEnProf = new List<string> {};		
-		string strDummyEn, strDataEn;
+		string strFlagEn, strDataEn;
 		int nProfIndex = -1;
 
 		string strCurrProfile 	= GlobalVariable.profileName;
@@ -945,9 +945,9 @@ namespace WindowsApplication1
 			StreamReader srFlagEnLog = new StreamReader(sfilepath);
 			try
 			{
-				if((strDummyEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
+				if((strFlagEn = srFlagEnLog.ReadLine() ) != null) // flag status: 0 = off and 1 = on
 				{						
-					if (strDummyEn=="1")
+					if (strFlagEn=="1")
 					{
 						if((strDataEn = srFlagEnLog.ReadLine() ) != null)
 						{
@@ -956,7 +956,7 @@ namespace WindowsApplication1
 
 						for(int i=0;i<listEnProf.Count;i++)
 						{
-							if(strCurrProfile.Equals(listEnProf[i].ToString()))
+							if(strCurrProfile.Equals(listEnProf[i]))
 							{
 								nProfIndex=i;
 								break;
@@ -1014,7 +1014,7 @@ namespace WindowsApplication1
 							&& !child.Name.StartsWith("SQLDeb"))
 						{
 							userNames.Add(child.Name);
-							GlobalVariable.LocalUser[i] = child.Name.ToString();
+							GlobalVariable.LocalUser[i] = child.Name;
 							i++;
 						}
 
@@ -1087,7 +1087,6 @@ namespace WindowsApplication1
 		String hashedOriginal = BitConverter.ToString(hashedBytes);
 
 		String hashedZIP = "";
-		MD5CryptoServiceProvider MD5S2 = new MD5CryptoServiceProvider();
 		
 
 		ZipFile zF = new ZipFile(path + "\\" + binFile); //define a file
@@ -1212,7 +1211,7 @@ namespace WindowsApplication1
 		}
 		else
 		{
-			File.Delete(str.ToString() + "\\" + fOutput);
+			File.Delete(str + "\\" + fOutput);
 			return false;
 		}
 	}
@@ -1231,9 +1230,7 @@ namespace WindowsApplication1
 		sb.Append(hash[i].ToString("x2"));
 	}
 
-	String hashF = sb.ToString();
-
-	return hashF;
+	return sb.ToString();
 }
 
 	public bool checkBrowsersRunning()
