@@ -16,7 +16,6 @@ namespace WindowsApplication1
     public partial class frmManageSites : System.Windows.Forms.Form
     {
 
-        bool ignore;
         AKFunc akf = new AKFunc();
         DNFunc dn_func = new DNFunc();
                
@@ -70,13 +69,11 @@ namespace WindowsApplication1
         {
 
             int ccount = 0;
-            int remIndex = 0;
             string txtRem = null;
 
             if (lstWhite.SelectedItems.Count != 0)
             {
                 txtRem = lstWhite.SelectedItems[0].SubItems[0].Text.Trim();
-                remIndex = lstWhite.SelectedIndices[0];
 
                 if (MessageBox.Show(GlobalVariable.ResxManager.GetString("SureRemoveThisW"), GlobalClass.proName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -188,7 +185,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        sw.WriteLine(lstBlack.Items[i].Text.ToString());
+                        sw.WriteLine(lstBlack.Items[i].Text);
                     }
                     catch
                     {
@@ -232,7 +229,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        sw.WriteLine(lstBlack.Items[i].Text.ToString());
+                        sw.WriteLine(lstBlack.Items[i].Text);
                     }
                     catch
                     {
@@ -256,7 +253,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        sw.WriteLine(lstWhite.Items[i].Text.ToString());
+                        sw.WriteLine(lstWhite.Items[i].Text);
                     }
                     catch
                     {
@@ -296,7 +293,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        sw.WriteLine(lstWhite.Items[i].Text.ToString());
+                        sw.WriteLine(lstWhite.Items[i].Text);
                     }
                     catch
                     {
@@ -319,8 +316,7 @@ namespace WindowsApplication1
         {
             try
             {
-                Icon appIcon = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = appIcon;
+                this.Icon = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception)
             {
@@ -393,7 +389,7 @@ namespace WindowsApplication1
             {
                 while ((entry = zis.GetNextEntry()) != null)
                 {
-                    if (entry.Name.ToString() == "bbl.bin")
+                    if (entry.Name == "bbl.bin")
                     {
                         while ((strline = sr.ReadLine()) != null)
                         {
@@ -424,7 +420,6 @@ namespace WindowsApplication1
             zis.Close();
             fs.Close();
 
-            cc = 0;
             for (cc = 0; cc < GlobalVariable.BList.Length; cc++)
             {
                 if (GlobalVariable.BList[cc] != null)
@@ -443,7 +438,7 @@ namespace WindowsApplication1
             {
                 while ((entry = zis.GetNextEntry()) != null)
                 {
-                    if (entry.Name.ToString() == "bwl.bin")
+                    if (entry.Name == "bwl.bin")
                     {
                         while ((strline = sr.ReadLine()) != null)
                         {
@@ -468,7 +463,6 @@ namespace WindowsApplication1
                 zis.Close();
             }
 
-            cc = 0;
             for (cc = 0; cc < GlobalVariable.WList.Length; cc++)
             {
                 if (GlobalVariable.WList[cc] != null)
@@ -500,7 +494,6 @@ namespace WindowsApplication1
             this.lstWhite.Items.Clear();
             
 
-            cc = 0;
             for (cc = 0; cc < GlobalVariable.WList.Length; cc++)
             {
                 if (GlobalVariable.WList[cc] != null)
@@ -602,12 +595,12 @@ namespace WindowsApplication1
             // try/catch then skip the rest of their step.
             for (cc = 0; cc <= lstWhite.Items.Count - 1; cc++)
             {
-                GlobalVariable.WList[cc] = lstWhite.Items[cc].Text.ToString();
+                GlobalVariable.WList[cc] = lstWhite.Items[cc].Text;
             }
 
             for (cc = 0; cc <= lstBlack.Items.Count - 1; cc++)
             {
-                GlobalVariable.BList[cc] = lstBlack.Items[cc].Text.ToString();
+                GlobalVariable.BList[cc] = lstBlack.Items[cc].Text;
             }
         }
 
@@ -664,13 +657,11 @@ namespace WindowsApplication1
         {
 
             int ccount = 0;
-            int remIndex = 0;
             string txtRem = null;
 
             if (this.lstBlack.SelectedItems.Count != 0)
             {
                 txtRem = lstBlack.SelectedItems[0].SubItems[0].Text.Trim();
-                remIndex = lstBlack.SelectedIndices[0];
 
                 if (MessageBox.Show(GlobalVariable.ResxManager.GetString("SureRemoveThisB"), GlobalClass.proName, MessageBoxButtons.YesNo,
                     MessageBoxIcon.Question) == DialogResult.Yes)
@@ -857,7 +848,7 @@ namespace WindowsApplication1
             {
                 for (int i = 0; i <= lstBlack.Items.Count - 1; i++)
                 {
-                    lstBlack2.Items.Add(lstBlack.Items[i].Text.ToString());
+                    lstBlack2.Items.Add(lstBlack.Items[i].Text);
                 }
             }
         }
@@ -874,7 +865,7 @@ namespace WindowsApplication1
             {
                 for (int i = 0; i <= lstWhite.Items.Count - 1; i++)
                 {
-                    lstWhite2.Items.Add(lstWhite.Items[i].Text.ToString());
+                    lstWhite2.Items.Add(lstWhite.Items[i].Text);
                 }
             }
         }
@@ -1129,7 +1120,7 @@ namespace WindowsApplication1
 
             try
             {
-                Process webProcess = Process.Start(lstWhite.FocusedItem.Text);
+                Process.Start(lstWhite.FocusedItem.Text);
             }
             catch
             { }
@@ -1140,7 +1131,7 @@ namespace WindowsApplication1
 
             try
             {
-                Process webProcess = Process.Start(lstBlack.FocusedItem.Text);
+                Process.Start(lstBlack.FocusedItem.Text);
             }
             catch
             { }
