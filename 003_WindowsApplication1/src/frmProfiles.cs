@@ -138,8 +138,7 @@ namespace WindowsApplication1
             {
                 // Icon failures are ignored so a missing or unreadable icon file does not stop the
                 // form from opening.
-                System.Drawing.Icon ico = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                Icon = ico;
+                Icon = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception)
             {                
@@ -148,7 +147,7 @@ namespace WindowsApplication1
             // names from the lblU labels that getAllUsers fills.
             getAllUsers();
             getAllProfiles();
-            lblCurrentUser.Text = Environment.UserName.ToString();
+            lblCurrentUser.Text = Environment.UserName;
             comboBox1_SelectedIndexChanged(sender, e);
         }
 
@@ -188,7 +187,7 @@ namespace WindowsApplication1
                 }
                 else {
                     name1 = new string[1];
-                    name1[0] = aline[1].ToString();
+                    name1[0] = aline[1];
                 }
                 for (int n=0; n < name1.Length; n++)
                 {
@@ -225,7 +224,7 @@ namespace WindowsApplication1
         /// </summary>
         void getAllProfiles()
         {
-            DirectoryInfo dinfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+            DirectoryInfo dinfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
             FileInfo[] files = dinfo.GetFiles("isreedit.bin");
             
             foreach (FileInfo file in files)
@@ -245,7 +244,7 @@ namespace WindowsApplication1
 
                     try
                     {
-                        if (theEntry.Name.ToString() == "profiles.dat")
+                        if (theEntry.Name == "profiles.dat")
                         {
 
                             // Only the first five lines are read; any further lines in the entry
@@ -343,8 +342,7 @@ namespace WindowsApplication1
                     try
                     {
                         string line = sr.ReadLine();
-                        String[] aline = new string[2];
-                        aline = line.Split(':');
+                        String[] aline = line.Split(':');
                         arlProfileName.Add(aline[1].Trim());
                         arlProfileValue.Add(aline[0]);
                         cboProfile.Items.Add(aline[1].Trim());
@@ -373,13 +371,12 @@ namespace WindowsApplication1
         void getAllUsers()
         {
             AKFunc akf = new AKFunc();
-            System.Collections.ArrayList GrpList = new System.Collections.ArrayList();
-            GrpList = akf.ListUsersInServer();
+            akf.ListUsersInServer();
 
 
             int i = 0;
-            int profilepanelY = 16;
-            int profilepanelX = -1;
+            int rowLeft = 16;
+            int rowTop = -1;
             try
             {
                 bool flag = true;
@@ -419,8 +416,8 @@ namespace WindowsApplication1
                             {
                                 ctrl.Text = GlobalVariable.LocalUser[i];
                                 // The first Point argument is the horizontal position, which stays
-                                // fixed at 16; profilepanelX holds the running vertical position.
-                                cntrl.Location = new System.Drawing.Point(profilepanelY, profilepanelX);
+                                // fixed at 16; rowTop holds the running vertical position.
+                                cntrl.Location = new System.Drawing.Point(rowLeft, rowTop);
                                 
                                 // Rows alternate between White and WhiteSmoke backgrounds.
                                 if (flag)
@@ -438,28 +435,28 @@ namespace WindowsApplication1
                                 // and a 25-pixel row height, the rows go at -1, 23 and 47, and the
                                 // running value ends at 71.
                                 if (a)
-                                profilepanelX += (cntrl.Height - 1);
+                                rowTop += (cntrl.Height - 1);
                                 i++;
                             }
                         }
                     }
                 }
                 // Continuing the example, the OK and Cancel buttons go at 79.
-                profilepanelX += 8;
-                btnOK.Location = new System.Drawing.Point(btnOK.Location.X, profilepanelX);
-				button9.Location = new System.Drawing.Point(button9.Location.X, profilepanelX);
+                rowTop += 8;
+                btnOK.Location = new System.Drawing.Point(btnOK.Location.X, rowTop);
+				button9.Location = new System.Drawing.Point(button9.Location.X, rowTop);
                 // A long info text gets an extra 6 pixels below it; a short one is shifted down 6
                 // pixels instead.
                 if (label9.Text.Length > 50)
                 {
-                    label9.Location = new System.Drawing.Point(label9.Location.X, profilepanelX);
-                    profilepanelX += 6;
+                    label9.Location = new System.Drawing.Point(label9.Location.X, rowTop);
+                    rowTop += 6;
                 }
-                else label9.Location = new System.Drawing.Point(label9.Location.X, profilepanelX+6);
+                else label9.Location = new System.Drawing.Point(label9.Location.X, rowTop+6);
                 // 95 pixels are added for the text below the rows and for the window frame, and
                 // the result becomes the form height.
-                profilepanelX += 95;
-                Size = new System.Drawing.Size(Size.Width, profilepanelX);
+                rowTop += 95;
+                Size = new System.Drawing.Size(Size.Width, rowTop);
                 CenterToParent();
                 
             }
@@ -535,7 +532,7 @@ namespace WindowsApplication1
             string activepath = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
             try
             {
-                StreamReader sr = new StreamReader(activepath.ToString() + "\\userprofile.dat");
+                StreamReader sr = new StreamReader(activepath + "\\userprofile.dat");
                 try
                 {
                     do
@@ -548,7 +545,7 @@ namespace WindowsApplication1
                         {
                             for (int i = lbAllUsers.Items.Count - 1; i > -1; i--)
                             {
-                                if (name[j].ToString() == lbAllUsers.Items[i].ToString())
+                                if (name[j] == lbAllUsers.Items[i].ToString())
                                 {
                                     arlProfileUsers.Add(aline[0]);
                                     arlProfileUsers1.Add(name[j]);
@@ -631,25 +628,25 @@ namespace WindowsApplication1
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (lblU1.Text.Trim() != "")
-                WriteProfilesDat(lblU1.Text.Trim().ToString(), cboU1.Text.Trim().ToString());
+                WriteProfilesDat(lblU1.Text.Trim(), cboU1.Text.Trim());
             if (lblU2.Text.Trim() != "")
-                WriteProfilesDat(lblU2.Text.Trim().ToString(), cboU2.Text.Trim().ToString());
+                WriteProfilesDat(lblU2.Text.Trim(), cboU2.Text.Trim());
             if (lblU3.Text.Trim() != "")
-                WriteProfilesDat(lblU3.Text.Trim().ToString(), cboU3.Text.Trim().ToString());
+                WriteProfilesDat(lblU3.Text.Trim(), cboU3.Text.Trim());
             if (lblU4.Text.Trim() != "")
-                WriteProfilesDat(lblU4.Text.Trim().ToString(), cboU4.Text.Trim().ToString());
+                WriteProfilesDat(lblU4.Text.Trim(), cboU4.Text.Trim());
             if (lblU5.Text.Trim() != "")
-                WriteProfilesDat(lblU5.Text.Trim().ToString(), cboU5.Text.Trim().ToString());
+                WriteProfilesDat(lblU5.Text.Trim(), cboU5.Text.Trim());
             if (lblU6.Text.Trim() != "")
-                WriteProfilesDat(lblU6.Text.Trim().ToString(), cboU6.Text.Trim().ToString());
+                WriteProfilesDat(lblU6.Text.Trim(), cboU6.Text.Trim());
             if (lblU7.Text.Trim() != "")
-                WriteProfilesDat(lblU7.Text.Trim().ToString(), cboU7.Text.Trim().ToString());
+                WriteProfilesDat(lblU7.Text.Trim(), cboU7.Text.Trim());
             if (lblU8.Text.Trim() != "")
-                WriteProfilesDat(lblU8.Text.Trim().ToString(), cboU8.Text.Trim().ToString());
+                WriteProfilesDat(lblU8.Text.Trim(), cboU8.Text.Trim());
             if (lblU9.Text.Trim() != "")
-                WriteProfilesDat(lblU9.Text.Trim().ToString(), cboU9.Text.Trim().ToString());
+                WriteProfilesDat(lblU9.Text.Trim(), cboU9.Text.Trim());
             if (lblU10.Text.Trim() != "")
-                WriteProfilesDat(lblU10.Text.Trim().ToString(), cboU10.Text.Trim().ToString());
+                WriteProfilesDat(lblU10.Text.Trim(), cboU10.Text.Trim());
 
             StreamWriter swProfiles = new StreamWriter(GlobalVariable.ACTIVEPATH + "\\profiles.dat");
             // The Replace removes the comma left by the first append. For example, "Teen:" plus ",
