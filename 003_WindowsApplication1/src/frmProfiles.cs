@@ -18,7 +18,7 @@ namespace WindowsApplication1
         ArrayList arlProfileName = new ArrayList();
         ArrayList arlUsers = new ArrayList();
         ArrayList arlProfileUsers = new ArrayList();
-        ArrayList arlProfileUsers1 = new ArrayList();
+        ArrayList arlProfileUserNames = new ArrayList();
 
         string[] profileLines = new string[5];
         string DefaultLine;
@@ -172,7 +172,7 @@ namespace WindowsApplication1
             
             for (int i = 0; i < profileLines.Length; i++)
             {
-                string[] aline, name1;
+                string[] aline, lineNames;
 
                 string linefile = profileLines[i];
                 if (linefile == null) continue;
@@ -183,17 +183,17 @@ namespace WindowsApplication1
                 // to share the loop below.
                 if (aline[1].Contains(","))
                 {
-                    name1 = aline[1].Split(',');
+                    lineNames = aline[1].Split(',');
                 }
                 else {
-                    name1 = new string[1];
-                    name1[0] = aline[1];
+                    lineNames = new string[1];
+                    lineNames[0] = aline[1];
                 }
-                for (int n=0; n < name1.Length; n++)
+                for (int n=0; n < lineNames.Length; n++)
                 {
 
 
-                    if (name1[n].Trim().ToUpper().Equals(name.ToUpper()))
+                    if (lineNames[n].Trim().ToUpper().Equals(name.ToUpper()))
                     {
                         // The line index decides the profile, so the file's line order must stay
                         // Default, Adult, Teen, Child, OFF, the same order btnOK_Click writes.
@@ -381,13 +381,13 @@ namespace WindowsApplication1
             {
                 bool flag = true;
                 Color CC = Color.White;
-                bool a;
+                bool rowShown;
                 
                 foreach (Control cntrl in panel1.Controls)
                 {
                     if (cntrl.GetType() == typeof(Panel))
                     {
-                        a = false;
+                        rowShown = false;
                         foreach (Control ctrl in cntrl.Controls)
                         {
 
@@ -398,13 +398,13 @@ namespace WindowsApplication1
                                 // hidden.
                                 if (GlobalVariable.LocalUser[i] != null)
                                 {
-                                    a=true;
+                                    rowShown=true;
                                     cntrl.Visible = true;
                                     ctrl.Enabled = true;
                                 }
                                 else
                                 {
-                                    a=false;
+                                    rowShown=false;
 
                                     ctrl.BackColor = CC;
                                     cntrl.Visible = false;
@@ -434,7 +434,7 @@ namespace WindowsApplication1
                                 // pixel so adjacent borders merge. For example, with three users
                                 // and a 25-pixel row height, the rows go at -1, 23 and 47, and the
                                 // running value ends at 71.
-                                if (a)
+                                if (rowShown)
                                 rowTop += (cntrl.Height - 1);
                                 i++;
                             }
@@ -481,7 +481,7 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// arlProfileUsers holds profile names and arlProfileUsers1 holds user names at the same
+        /// arlProfileUsers holds profile names and arlProfileUserNames holds user names at the same
         /// indices. Entries are removed from both lists together and added back in pairs.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
@@ -511,7 +511,7 @@ namespace WindowsApplication1
                 if (cboProfile.Text.Trim() == arlProfileUsers[i].ToString().Trim())
                 {
                     arlProfileUsers.RemoveAt(i);
-                    arlProfileUsers1.RemoveAt(i);
+                    arlProfileUserNames.RemoveAt(i);
                 }
             }
 
@@ -520,7 +520,7 @@ namespace WindowsApplication1
             for (int i = 0; i <= listBox2.Items.Count - 1; i++)
             {
                 arlProfileUsers.Add(cboProfile.Text.Trim());
-                arlProfileUsers1.Add(listBox2.Items[i]);
+                arlProfileUserNames.Add(listBox2.Items[i]);
             }
         }
         /// <summary>
@@ -548,7 +548,7 @@ namespace WindowsApplication1
                                 if (name[j] == lbAllUsers.Items[i].ToString())
                                 {
                                     arlProfileUsers.Add(aline[0]);
-                                    arlProfileUsers1.Add(name[j]);
+                                    arlProfileUserNames.Add(name[j]);
 
                                 }
                             }
@@ -603,7 +603,7 @@ namespace WindowsApplication1
         /// localized captions, so any other text falls through to Default. The fields keep growing
         /// for the life of the form; btnOK_Click builds them once and then closes the form.
         /// </summary>
-        void WriteProfilesDat(string name, string profile)
+        void AddToProfileLine(string name, string profile)
         {
             if (profile == GlobalVariable.ResxManager.GetString("Default"))
                 NewDefaultLine = NewDefaultLine + ", " + name;
@@ -628,25 +628,25 @@ namespace WindowsApplication1
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (lblU1.Text.Trim() != "")
-                WriteProfilesDat(lblU1.Text.Trim(), cboU1.Text.Trim());
+                AddToProfileLine(lblU1.Text.Trim(), cboU1.Text.Trim());
             if (lblU2.Text.Trim() != "")
-                WriteProfilesDat(lblU2.Text.Trim(), cboU2.Text.Trim());
+                AddToProfileLine(lblU2.Text.Trim(), cboU2.Text.Trim());
             if (lblU3.Text.Trim() != "")
-                WriteProfilesDat(lblU3.Text.Trim(), cboU3.Text.Trim());
+                AddToProfileLine(lblU3.Text.Trim(), cboU3.Text.Trim());
             if (lblU4.Text.Trim() != "")
-                WriteProfilesDat(lblU4.Text.Trim(), cboU4.Text.Trim());
+                AddToProfileLine(lblU4.Text.Trim(), cboU4.Text.Trim());
             if (lblU5.Text.Trim() != "")
-                WriteProfilesDat(lblU5.Text.Trim(), cboU5.Text.Trim());
+                AddToProfileLine(lblU5.Text.Trim(), cboU5.Text.Trim());
             if (lblU6.Text.Trim() != "")
-                WriteProfilesDat(lblU6.Text.Trim(), cboU6.Text.Trim());
+                AddToProfileLine(lblU6.Text.Trim(), cboU6.Text.Trim());
             if (lblU7.Text.Trim() != "")
-                WriteProfilesDat(lblU7.Text.Trim(), cboU7.Text.Trim());
+                AddToProfileLine(lblU7.Text.Trim(), cboU7.Text.Trim());
             if (lblU8.Text.Trim() != "")
-                WriteProfilesDat(lblU8.Text.Trim(), cboU8.Text.Trim());
+                AddToProfileLine(lblU8.Text.Trim(), cboU8.Text.Trim());
             if (lblU9.Text.Trim() != "")
-                WriteProfilesDat(lblU9.Text.Trim(), cboU9.Text.Trim());
+                AddToProfileLine(lblU9.Text.Trim(), cboU9.Text.Trim());
             if (lblU10.Text.Trim() != "")
-                WriteProfilesDat(lblU10.Text.Trim(), cboU10.Text.Trim());
+                AddToProfileLine(lblU10.Text.Trim(), cboU10.Text.Trim());
 
             StreamWriter swProfiles = new StreamWriter(GlobalVariable.ACTIVEPATH + "\\profiles.dat");
             // The Replace removes the comma left by the first append. For example, "Teen:" plus ",
