@@ -200,7 +200,7 @@ namespace WindowsApplication1
                 Directory.CreateDirectory(GlobalVariable.ACTIVEPATH + "\\urlsbk");
                 File.Copy(GlobalVariable.ACTIVEPATH + "\\bbl.bin", GlobalVariable.ACTIVEPATH + "\\urlsbk\\bbl.bin", true);
                 // The freshly written blocked list is backed up to the urlsbk folder first, then
-                // added to ismode.bin; readBlackURLs later copies that backup back and adds it to
+                // added to ismode.bin; copyBlackBackupToSettings later copies that backup back and adds it to
                 // settings.bin, so the two archives receive the same content.
                 akf.SimonAddToZip("bbl.bin", GlobalVariable.ACTIVEPATH, "\\ismode.bin");
             }
@@ -301,10 +301,10 @@ namespace WindowsApplication1
                     i++;
                 }
             }
-            // These copy the urlsbk backups into settings.bin. readWhiteURLs also deletes urlsbk,
-            // so it must run after readBlackURLs has read its backup.
-            readBlackURLs();
-            readWhiteURLs();
+            // These copy the urlsbk backups into settings.bin. copyWhiteBackupToSettings also deletes urlsbk,
+            // so it must run after copyBlackBackupToSettings has read its backup.
+            copyBlackBackupToSettings();
+            copyWhiteBackupToSettings();
             this.Close();
         }
 
@@ -1169,7 +1169,7 @@ namespace WindowsApplication1
             }
         }
 
-        private void readBlackURLs()
+        private void copyBlackBackupToSettings()
         {
             try
             {
@@ -1182,7 +1182,7 @@ namespace WindowsApplication1
             { MessageBox.Show(er.Message); }
         }
 
-        private void readWhiteURLs()
+        private void copyWhiteBackupToSettings()
         {
             try
             {
