@@ -82,12 +82,10 @@ namespace WindowsApplication1
         }
         private void frmKeyword_Load(object sender, EventArgs e)
         {
-            Icon temp;
             try
             {
                 // A missing or unreadable icon file keeps the default icon.
-                temp = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = temp;
+                this.Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception ex)
             {
@@ -133,7 +131,7 @@ namespace WindowsApplication1
             }
             else
             {
-                DirectoryInfo dirInfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+                DirectoryInfo dirInfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
                 FileInfo[] fileInfo = dirInfo.GetFiles("settings.bin");
 
                 foreach (FileInfo fi in fileInfo)
@@ -151,7 +149,7 @@ namespace WindowsApplication1
                         ZipEntry theEntry;
                         while ((theEntry = s.GetNextEntry()) != null)
                         {
-                            if (theEntry.Name.ToString() == "bapp_s_" + GlobalVariable.profileName + ".bin")
+                            if (theEntry.Name == "bapp_s_" + GlobalVariable.profileName + ".bin")
                             {
                                 se_p2p = sr.ReadLine();
                                 se_im = sr.ReadLine();
@@ -215,8 +213,6 @@ namespace WindowsApplication1
             {
                 try
                 {
-                    sLine = "";
-
                     StreamReader sr = new StreamReader(GlobalVariable.ACTIVEPATH + "\\kwl_" + GlobalVariable.profileName + ".bin");
 
                     while ((sLine = sr.ReadLine()) != null)
@@ -229,13 +225,13 @@ namespace WindowsApplication1
                         {
                             sLine = sLine.Substring(17, sLine.Length - 17);
 
-                            lstAllowWords.Items.Add(sLine.ToString().Trim());
+                            lstAllowWords.Items.Add(sLine.Trim());
                         }
                         else
                         {
                             sLine = sLine.Substring(17, sLine.Length - 17);
 
-                            lstBlockWords.Items.Add(sLine.ToString().Trim());
+                            lstBlockWords.Items.Add(sLine.Trim());
                         }
                     }
                     sr.Close();
@@ -244,9 +240,8 @@ namespace WindowsApplication1
             }
             else
             {
-                DirectoryInfo dirInfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+                DirectoryInfo dirInfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
                 FileInfo[] fileInfo = dirInfo.GetFiles("settings.bin");
-                sLine = "";
 
                 foreach (FileInfo fi in fileInfo)
                 {
@@ -261,7 +256,7 @@ namespace WindowsApplication1
                         ZipEntry theEntry;
                         while ((theEntry = s.GetNextEntry()) != null)
                         {
-                            if (theEntry.Name.ToString() == "kwl_" + GlobalVariable.profileName + ".bin")
+                            if (theEntry.Name == "kwl_" + GlobalVariable.profileName + ".bin")
                             {
                                 while ((sLine = sr.ReadLine()) != null)
                                 {
@@ -271,13 +266,13 @@ namespace WindowsApplication1
                                         // after the id, the two zeros, the flags and their spaces.
                                         sLine = sLine.Substring(17, sLine.Length - 17);
 
-                                        lstAllowWords.Items.Add(sLine.ToString().Trim());
+                                        lstAllowWords.Items.Add(sLine.Trim());
                                     }
                                     else
                                     {
                                         sLine = sLine.Substring(17, sLine.Length - 17);
 
-                                        lstBlockWords.Items.Add(sLine.ToString().Trim());
+                                        lstBlockWords.Items.Add(sLine.Trim());
                                     }
                                 }
                                 sr.Close();
@@ -364,9 +359,7 @@ namespace WindowsApplication1
             
         private void button1_Click(object sender, EventArgs e)
         {
-            int rowCount = 0;
-
-            rowCount = lstAllowWords.Items.Count + lstBlockWords.Items.Count;
+            int rowCount = lstAllowWords.Items.Count + lstBlockWords.Items.Count;
 
             // With both monitoring options off, a non-empty word list is either kept by cancelling
             // or wiped with the user's consent, so no words are saved without a feature to use
@@ -553,8 +546,6 @@ namespace WindowsApplication1
 
             // The blocked-application list is rebuilt from the IM and P2P flags. When chat
             // monitoring is on, a different IM loader is used.
-            DN_bapp_load DB = new DN_bapp_load();
-
             if (chkBlockIM.Checked)
             {
          
@@ -703,7 +694,7 @@ namespace WindowsApplication1
             textBox1.Text = textBox1.Text.TrimStart();
             // Removal is by the typed text, after trimming, not by the selected index, so a
             // matching word is removed from whichever list holds it.
-            string rm = textBox1.Text.ToString();
+            string rm = textBox1.Text;
             for (int count = 0; count <= (lstBlockWords.Items.Count - 1); count++)
             {
                 if (rm.Trim() == lstBlockWords.Items[count].ToString().Trim())
@@ -772,7 +763,7 @@ namespace WindowsApplication1
             {
                  textBox1.Text = lstBlockWords.SelectedItem.ToString();
                  rdBlock.Checked = true;
-                 WordToUpdate = textBox1.Text.ToString();
+                 WordToUpdate = textBox1.Text;
                  button3.Enabled = true;
             }
         }
@@ -785,7 +776,7 @@ namespace WindowsApplication1
             {
                 textBox1.Text = lstAllowWords.SelectedItem.ToString();
                 rdAllow.Checked = true;
-                WordToUpdate = textBox1.Text.ToString();
+                WordToUpdate = textBox1.Text;
                 button3.Enabled = true;
             }
         }
