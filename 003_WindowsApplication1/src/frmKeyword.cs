@@ -91,7 +91,7 @@ namespace WindowsApplication1
             {
             }
             getSettings();
-            Check_IsNotChecked();
+            updateWordListsEnabled();
             getWords();
 
 
@@ -293,7 +293,7 @@ namespace WindowsApplication1
             // added item, but they are trimmed when saving.
             textBox1.Text = textBox1.Text.TrimStart();
 
-            if (!checkWordsIfAlredyExists())
+            if (!checkWordsIfAlreadyExists())
             {
                 if (rdBlock.Checked)
                 {
@@ -311,7 +311,7 @@ namespace WindowsApplication1
             if (lstBlockWords.SelectedIndex < 0 && lstAllowWords.SelectedIndex < 0) button3.Enabled = false;
             else button3.Enabled = true;
         }
-        private bool checkWordsIfAlredyExists()
+        private bool checkWordsIfAlreadyExists()
         {
 
             string msgbox = "";
@@ -384,7 +384,7 @@ namespace WindowsApplication1
             int i = 1000;
             // Ignore-list words always get "x x x x". Block-list words get the flags chosen below
             // from checkBox4 (keystrokes and documents) and checkBox1 (web pages).
-            string temp = " 0 0 x x x x ";
+            string blockFields = " 0 0 x x x x ";
             GlobalVariable.rows.Clear();
             GlobalVariable.singlerow.Clear();
 
@@ -404,13 +404,13 @@ namespace WindowsApplication1
 
 
             if (checkBox4.Checked && !checkBox1.Checked)
-                temp = " 0 0 r x r x ";
+                blockFields = " 0 0 r x r x ";
 
             else if (checkBox1.Checked && !checkBox4.Checked)
-                temp = " 0 0 x x x r ";
+                blockFields = " 0 0 x x x r ";
 
             else if (checkBox1.Checked && checkBox4.Checked)
-                temp = " 0 0 r x r r ";
+                blockFields = " 0 0 r x r r ";
 
 
 
@@ -422,7 +422,7 @@ namespace WindowsApplication1
                 {
                     if (GlobalVariable.rows[count].ToString() == lstBlockWords.Items[count2].ToString().Trim())
                     {
-                        GlobalVariable.singlerow.Add(i.ToString() + temp + GlobalVariable.rows[count].ToString());
+                        GlobalVariable.singlerow.Add(i.ToString() + blockFields + GlobalVariable.rows[count].ToString());
                         i++;
                     }
                 }
@@ -828,12 +828,12 @@ namespace WindowsApplication1
 
         private void checkBox4_CheckedChanged(object sender, EventArgs e)
         {
-            Check_IsNotChecked();
+            updateWordListsEnabled();
         }
 
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            Check_IsNotChecked();
+            updateWordListsEnabled();
         }
 
 
@@ -841,7 +841,7 @@ namespace WindowsApplication1
         /// The word lists are usable only while at least one of the two keyword monitoring options
         /// is checked.
         /// </summary>
-        private void Check_IsNotChecked()
+        private void updateWordListsEnabled()
         {
             if (!checkBox1.Checked && !checkBox4.Checked)
             {
