@@ -115,7 +115,7 @@ namespace WindowsApplication1
                     string profileName = getCurrentProfile().ToLower();
                     string temp = "";
                     GlobalVariable.profileName = profileName;
-                    DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+                    DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
                     FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("settings.bin");
                     foreach (FileInfo foundFile in filesInDir)
                     {
@@ -131,7 +131,7 @@ namespace WindowsApplication1
                             ZipEntry zE;
                             while ((zE = zipInStream.GetNextEntry()) != null)
                             {
-                                if (zE.Name.ToString() == "wat_" + profileName + ".bin")
+                                if (zE.Name == "wat_" + profileName + ".bin")
                                 {
                                     while ((temp = sr.ReadLine()) != null)
                                     {
@@ -561,7 +561,6 @@ namespace WindowsApplication1
                     // report entirely.
                     if (GuessedPassword[n] != null)
                     {
-                        string tmpString;
                         try
                         {                          
                             // This loop has no count check. It ends when the index passes Count
@@ -569,8 +568,7 @@ namespace WindowsApplication1
                             // normal path that shows the report and clears the list.
                             while(GuessedPassword[n]!=null)
                             {
-                                tmpString = Passwords;
-                                Passwords = tmpString + (n + 1) + ".  " + f.return3DValue(GuessedPassword[n].ToString()) + "\n";
+                                Passwords = Passwords + (n + 1) + ".  " + f.return3DValue(GuessedPassword[n].ToString()) + "\n";
                                 n++;
                             }
                         }
@@ -583,8 +581,7 @@ namespace WindowsApplication1
                                 string lastLogin = reader.ReadLine();
                                 reader.Close();
 
-                                tmpString = Passwords;
-                                Passwords = tmpString + System.Environment.NewLine +
+                                Passwords = Passwords + System.Environment.NewLine +
                                     GlobalVariable.ResxManager.GetString("AttemptedPW3") + " " + userName + " " +
                                     GlobalVariable.ResxManager.GetString("AttemptedPW4") + " " + lastLogin;
                                 Passwords.Normalize();
@@ -783,8 +780,7 @@ namespace WindowsApplication1
 
             try
             {
-                System.Drawing.Icon ic = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                this.Icon = ic;
+                this.Icon = new Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch(Exception exc)
             { }
@@ -892,7 +888,7 @@ namespace WindowsApplication1
                 {
                     Process process1 = new Process();
                     // The argument is the machine name followed by a fixed token.
-                    string param = Environment.MachineName.ToString() + "<ISAPPLICATION_SHARED_SECRET>";
+                    string param = Environment.MachineName + "<ISAPPLICATION_SHARED_SECRET>";
                     process1.StartInfo = new ProcessStartInfo(GlobalVariable.ACTIVEPATH + "\\iSApplication.exe", param);
                     process1.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
                     process1.Start();
@@ -904,16 +900,11 @@ namespace WindowsApplication1
 
         private void checkMaximize()
         {
-            FormWindowState wTemp = FormWindowState.Maximized;
-            FormWindowState wTemp2 = FormWindowState.Normal;
-            FormStartPosition sTemp = FormStartPosition.CenterParent;
-
-
             // A maximized window is restored to normal, because the layout above uses fixed sizes.
-            if ((WindowState == wTemp))
+            if ((WindowState == FormWindowState.Maximized))
             {
-                WindowState = wTemp2;
-                StartPosition = sTemp;
+                WindowState = FormWindowState.Normal;
+                StartPosition = FormStartPosition.CenterParent;
             }
         }
 
@@ -1055,7 +1046,7 @@ namespace WindowsApplication1
             {
                 // With no lastloadeduser entry, the "DOMAIN\USER" identity is used. A domain that
                 // differs from the machine name forces "Default".
-                tempLastLoad = System.Security.Principal.WindowsIdentity.GetCurrent().Name.ToString();
+                tempLastLoad = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
                 if (tempLastLoad.Contains("\\"))
                 {
                     char[] delimiter = { '\\' };
@@ -1069,7 +1060,7 @@ namespace WindowsApplication1
                 }
             }
 
-            DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+            DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
             FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("isreedit.bin");
             // profiles.dat has five lines. By index they are Default, Adult, Teen, Child and OFF,
             // each optionally with a type prefix and a comma-separated list of users.
@@ -1086,7 +1077,7 @@ namespace WindowsApplication1
                 {
                     try
                     {
-                        if (zE.Name.ToString() == "profiles.dat")
+                        if (zE.Name == "profiles.dat")
                         {
                             profileName[0] = sr.ReadLine().ToUpper();
                             profileName[1] = sr.ReadLine().ToUpper();
