@@ -113,7 +113,7 @@ namespace WindowsApplication1
                     // The profile name is lowercased because the archive entry is named
                     // "wat_<profile>.bin" in lower case.
                     string profileName = getCurrentProfile().ToLower();
-                    string temp = "";
+                    string watLine = "";
                     GlobalVariable.profileName = profileName;
                     DirectoryInfo hdDirectoryInWhichToSearch = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
                     FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("settings.bin");
@@ -133,9 +133,9 @@ namespace WindowsApplication1
                             {
                                 if (zE.Name == "wat_" + profileName + ".bin")
                                 {
-                                    while ((temp = sr.ReadLine()) != null)
+                                    while ((watLine = sr.ReadLine()) != null)
                                     {
-                                        FileContent.Add(temp);
+                                        FileContent.Add(watLine);
                                     }
                                     // Only the first line carries the ENABLE/DISABLE flag; the
                                     // rest of the file is written back unchanged.
@@ -166,13 +166,13 @@ namespace WindowsApplication1
                                     sw.Close();
                                     sr.Close();
 
-                                    int tmpe = 0;
+                                    int lockWaits = 0;
                                     // This waits up to about 3 seconds for settings.bin to be
                                     // released, then updates it regardless.
-                                    while (akf.FileIsLocked(GlobalVariable.ACTIVEPATH + @"\" + "settings.bin") && tmpe < 3)
+                                    while (akf.FileIsLocked(GlobalVariable.ACTIVEPATH + @"\" + "settings.bin") && lockWaits < 3)
                                     {
                                         System.Threading.Thread.Sleep(1000);
-                                        tmpe++;
+                                        lockWaits++;
                                     }
 
                                     // The rewritten wat file is put back into settings.bin. That
@@ -212,8 +212,8 @@ namespace WindowsApplication1
                             {
                                 if (!File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is"))
                                 {
-                                    StreamWriter cache = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is");
-                                    cache.Close();
+                                    StreamWriter isMarker = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\is");
+                                    isMarker.Close();
                                 }
 
                                 StreamWriter lOpen = new StreamWriter(Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) + @"\Zenveno\iShieldPlus\LoginOpen");
@@ -308,10 +308,10 @@ namespace WindowsApplication1
                 // placed there. SimonAddToZip then updates that copy, which is copied back over
                 // the original.
                 akf.Unzip(GlobalVariable.ACTIVEPATH + @"\settings.bin", GlobalVariable.ACTIVEPATH + @"\settingsISL");
-                string UNIoriginalFile = GlobalVariable.ACTIVEPATH + @"\settings.bin";
-                string UNInewFile = GlobalVariable.ACTIVEPATH + @"\settingsISL\" + "settings.bin";
+                string settingsFile = GlobalVariable.ACTIVEPATH + @"\settings.bin";
+                string settingsCopy = GlobalVariable.ACTIVEPATH + @"\settingsISL\" + "settings.bin";
 
-                System.IO.File.Copy(UNIoriginalFile, UNInewFile, true);
+                System.IO.File.Copy(settingsFile, settingsCopy, true);
 
                 //append file ISL line
                 StreamWriter sw = System.IO.File.AppendText(GlobalVariable.ACTIVEPATH + @"\settingsISL\" + fileName);
@@ -324,7 +324,7 @@ namespace WindowsApplication1
                     akf.SimonAddToZip("ISLgapp.bin", GlobalVariable.ACTIVEPATH + @"\settingsISL", @"\" + "settings.bin");
 
                 //clear settingsISL FOLDER
-                System.IO.File.Copy(UNInewFile, UNIoriginalFile, true);
+                System.IO.File.Copy(settingsCopy, settingsFile, true);
                 Directory.Delete(GlobalVariable.ACTIVEPATH + @"\settingsISL", true);
             }
             catch (Exception exc)
@@ -334,38 +334,38 @@ namespace WindowsApplication1
 
         private void AddList(string fileName)
         {
-            string tmp;
+            string site;
 
             int tracker = 0;
 
             if (GlobalVariable.iscpTask.Contains("AddBlack_"))
-                tmp = GlobalVariable.iscpTask.Replace("AddBlack_", "");
+                site = GlobalVariable.iscpTask.Replace("AddBlack_", "");
             else
-                tmp = GlobalVariable.iscpTask.Replace("AddWhite_", "");
+                site = GlobalVariable.iscpTask.Replace("AddWhite_", "");
 
-            if (tmp.Contains("http://www."))
-                tmp = tmp.Replace("http://www.", "");
-            if (tmp.Contains("http://"))
-                tmp = tmp.Replace("http://", "");
+            if (site.Contains("http://www."))
+                site = site.Replace("http://www.", "");
+            if (site.Contains("http://"))
+                site = site.Replace("http://", "");
             // The trailing slash is stripped so that an entry typed with or without "/" matches
             // the stored list lines.
-            if (tmp.Substring(tmp.Length - 1, 1) == "/")
+            if (site.Substring(site.Length - 1, 1) == "/")
             {
-                tmp = tmp.Substring(0, tmp.Length - 1);
+                site = site.Substring(0, site.Length - 1);
             }
             // Both lists are always read, whichever one is the target, so a site already present
             // in either list is rejected.
             StreamReader sr = new StreamReader(GlobalVariable.ACTIVEPATH + @"\ismode\bwl.bin");
             try
             {
-                string line3 = sr.ReadLine();
+                string whiteLine = sr.ReadLine();
 
-                while (line3 != null)
+                while (whiteLine != null)
                 {
                     // Lines go into the fixed-size WList and BList arrays by position. Reading
                     // stops silently in the catch if a file has more lines than the array holds.
-                    GlobalVariable.WList[tracker] = line3;
-                    line3 = sr.ReadLine();
+                    GlobalVariable.WList[tracker] = whiteLine;
+                    whiteLine = sr.ReadLine();
                     tracker++;
                 }
             }
@@ -376,12 +376,12 @@ namespace WindowsApplication1
             StreamReader srr = new StreamReader(GlobalVariable.ACTIVEPATH + @"\ismode\bbl.bin");
             try
             {
-                string line32 = srr.ReadLine();
+                string blackLine = srr.ReadLine();
 
-                while (line32 != null)
+                while (blackLine != null)
                 {
-                    GlobalVariable.BList[tracker] = line32;
-                    line32 = srr.ReadLine();
+                    GlobalVariable.BList[tracker] = blackLine;
+                    blackLine = srr.ReadLine();
                     tracker++;
                 }
 
@@ -394,7 +394,7 @@ namespace WindowsApplication1
             // Equality is exact and case-sensitive against the normalized site string.
             for (int tr = 0; tr <= GlobalVariable.BList.Length - 1; tr++)
             {
-                if (GlobalVariable.BList[tr] == tmp)
+                if (GlobalVariable.BList[tr] == site)
                 {
                     MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedBlack"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     proceed = false;
@@ -404,7 +404,7 @@ namespace WindowsApplication1
 
             for (int tr2 = 0; tr2 <= GlobalVariable.WList.Length - 1; tr2++)
             {
-                if (GlobalVariable.WList[tr2] == tmp)
+                if (GlobalVariable.WList[tr2] == site)
                 {
                     MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedWhite"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     proceed = false;
@@ -417,25 +417,25 @@ namespace WindowsApplication1
                 try
                 {
                     StreamWriter sw = System.IO.File.AppendText(GlobalVariable.ACTIVEPATH + @"\ismode\" + fileName);
-                    sw.WriteLine(tmp);
+                    sw.WriteLine(site);
                     sw.Close();
 
-                    string fileTracker;
+                    string listCaption;
                     if (fileName == "bbl.bin")
                     {
-                        fileTracker = GlobalVariable.ResxManager.GetString("BlackList");
+                        listCaption = GlobalVariable.ResxManager.GetString("BlackList");
                     }
                     else
                     {
-                        fileTracker = GlobalVariable.ResxManager.GetString("WhiteList");
+                        listCaption = GlobalVariable.ResxManager.GetString("WhiteList");
                     }
 
-                    string DESoriginalFile = GlobalVariable.ACTIVEPATH + @"\ismode\" + fileName;
-                    string DESnewFile = GlobalVariable.ACTIVEPATH + @"\" + fileName;
+                    string extractedListFile = GlobalVariable.ACTIVEPATH + @"\ismode\" + fileName;
+                    string listFile = GlobalVariable.ACTIVEPATH + @"\" + fileName;
 
                     // The edited list is copied up to ACTIVEPATH because SimonAddToZip is given
                     // ACTIVEPATH as the folder to take the entry from.
-                    System.IO.File.Copy(DESoriginalFile, DESnewFile, true);
+                    System.IO.File.Copy(extractedListFile, listFile, true);
                     
                     copyListFiles(fileName);
 
@@ -443,13 +443,13 @@ namespace WindowsApplication1
                     {
                         // The French resource has "%" for the list name and "@" for the product
                         // name. Other languages build the sentence by concatenation instead.
-                        string tmpVal = GlobalVariable.ResxManager.GetString("IsAddedInto").Replace("%", fileTracker);
+                        string tmpVal = GlobalVariable.ResxManager.GetString("IsAddedInto").Replace("%", listCaption);
                         tmpVal = tmpVal.Replace("@", GlobalClass.proName);
-                        MessageBox.Show(tmp + Environment.NewLine + Environment.NewLine + tmpVal, GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(site + Environment.NewLine + Environment.NewLine + tmpVal, GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     else
                     {
-                        MessageBox.Show(tmp + Environment.NewLine + Environment.NewLine + GlobalVariable.ResxManager.GetString("IsAddedInto") + GlobalClass.proName + " " + fileTracker, GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        MessageBox.Show(site + Environment.NewLine + Environment.NewLine + GlobalVariable.ResxManager.GetString("IsAddedInto") + GlobalClass.proName + " " + listCaption, GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                     
                 }
@@ -794,14 +794,14 @@ namespace WindowsApplication1
             try
             {
                 Process[] procTemp = Process.GetProcesses();
-                string noIshieldOpen = "";                
+                string processName = "";                
 
-                foreach (Process parX in procTemp)
+                foreach (Process process in procTemp)
                 {
-                    noIshieldOpen = parX.ProcessName;
+                    processName = process.ProcessName;
                     // This process also matches "iscp", so a count above one means another control
                     // panel is already running.
-                    if (noIshieldOpen == "iscp")
+                    if (processName == "iscp")
                         howManyIO++;
                 }
             }
@@ -1014,27 +1014,27 @@ namespace WindowsApplication1
         private string getCurrentProfile()
         {
             //check lastloadeduser
-            string tempLastLoad = "";
+            string lastUser = "";
             string profile="";
             
-            string makeSure = GlobalVariable.AppPath + "lastloadeduser";
-            if (File.Exists(makeSure))
+            string lastLoadedUserFile = GlobalVariable.AppPath + "lastloadeduser";
+            if (File.Exists(lastLoadedUserFile))
             {
-                StreamReader sr2 = new StreamReader(makeSure);
-                if ((tempLastLoad = sr2.ReadLine()) == null)
+                StreamReader sr2 = new StreamReader(lastLoadedUserFile);
+                if ((lastUser = sr2.ReadLine()) == null)
                 {
-                    tempLastLoad = "";
+                    lastUser = "";
                 }
                 sr2.Close();
             }
 
             // The lastloadeduser format is "USER:MACHINE". A different machine name forces
             // "Default".
-            if (tempLastLoad.Contains(":"))
+            if (lastUser.Contains(":"))
             {
                 char[] delimiter = { ':' };
-                string[] stringArray = tempLastLoad.Split(delimiter);
-                tempLastLoad = stringArray[0].ToUpper();
+                string[] stringArray = lastUser.Split(delimiter);
+                lastUser = stringArray[0].ToUpper();
 
                 if (!stringArray[1].ToUpper().Equals(Environment.MachineName))
                 {
@@ -1042,16 +1042,16 @@ namespace WindowsApplication1
                     return profile;
                 }
             }
-            else if (tempLastLoad == "")
+            else if (lastUser == "")
             {
                 // With no lastloadeduser entry, the "DOMAIN\USER" identity is used. A domain that
                 // differs from the machine name forces "Default".
-                tempLastLoad = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
-                if (tempLastLoad.Contains("\\"))
+                lastUser = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+                if (lastUser.Contains("\\"))
                 {
                     char[] delimiter = { '\\' };
-                    string[] stringArray = tempLastLoad.Split(delimiter);
-                    tempLastLoad = stringArray[1].ToUpper();
+                    string[] stringArray = lastUser.Split(delimiter);
+                    lastUser = stringArray[1].ToUpper();
                     if (!stringArray[0].ToUpper().Equals(Environment.MachineName))
                     {
                         profile = "Default";
@@ -1064,7 +1064,7 @@ namespace WindowsApplication1
             FileInfo[] filesInDir = hdDirectoryInWhichToSearch.GetFiles("isreedit.bin");
             // profiles.dat has five lines. By index they are Default, Adult, Teen, Child and OFF,
             // each optionally with a type prefix and a comma-separated list of users.
-            string[] profileName = { "", "", "", "", "" };
+            string[] profileLines = { "", "", "", "", "" };
 
             foreach (FileInfo foundFile in filesInDir)
             {
@@ -1079,11 +1079,11 @@ namespace WindowsApplication1
                     {
                         if (zE.Name == "profiles.dat")
                         {
-                            profileName[0] = sr.ReadLine().ToUpper();
-                            profileName[1] = sr.ReadLine().ToUpper();
-                            profileName[2] = sr.ReadLine().ToUpper();
-                            profileName[3] = sr.ReadLine().ToUpper();
-                            profileName[4] = sr.ReadLine().ToUpper();
+                            profileLines[0] = sr.ReadLine().ToUpper();
+                            profileLines[1] = sr.ReadLine().ToUpper();
+                            profileLines[2] = sr.ReadLine().ToUpper();
+                            profileLines[3] = sr.ReadLine().ToUpper();
+                            profileLines[4] = sr.ReadLine().ToUpper();
                             sr.Close();
                             break;
                         }
@@ -1095,28 +1095,28 @@ namespace WindowsApplication1
             }
 
 
-            string[] SplitProfiles = null;
+            string[] lineUsers = null;
 
-            for (int i = 0; i < profileName.Length; i++)
+            for (int i = 0; i < profileLines.Length; i++)
             {
                 // Any of these type prefixes is removed so that only the user names remain for
                 // matching.
-                profileName[i] = profileName[i].Replace("DEFAULT:", "");
-                profileName[i] = profileName[i].Replace("CHILD:", "");
-                profileName[i] = profileName[i].Replace("ADULT:", "");
-                profileName[i] = profileName[i].Replace("TEEN:", "");
-                profileName[i] = profileName[i].Replace("OFF:", "");
-                profileName[i] = profileName[i].Trim();
+                profileLines[i] = profileLines[i].Replace("DEFAULT:", "");
+                profileLines[i] = profileLines[i].Replace("CHILD:", "");
+                profileLines[i] = profileLines[i].Replace("ADULT:", "");
+                profileLines[i] = profileLines[i].Replace("TEEN:", "");
+                profileLines[i] = profileLines[i].Replace("OFF:", "");
+                profileLines[i] = profileLines[i].Trim();
 
-                if (profileName[i].Contains(","))
+                if (profileLines[i].Contains(","))
                 {
-                    SplitProfiles = profileName[i].Split(',');
+                    lineUsers = profileLines[i].Split(',');
 
                     // Matching is against the upper-cased user name. If a user appears in several
                     // lines, the later line wins.
-                    for (int j = 0; j < SplitProfiles.Length; j++)
+                    for (int j = 0; j < lineUsers.Length; j++)
                     {
-                        if (SplitProfiles[j].Trim() == tempLastLoad)
+                        if (lineUsers[j].Trim() == lastUser)
                         {
                             if (1 == i)
                                 profile = "Adult";
@@ -1131,7 +1131,7 @@ namespace WindowsApplication1
                         }
                     }
                 }
-                else if (profileName[i].Length > 0 && profileName[i].Trim() == tempLastLoad)
+                else if (profileLines[i].Length > 0 && profileLines[i].Trim() == lastUser)
                 {
                     if (1 == i)
                         profile = "Adult";
@@ -1266,14 +1266,14 @@ namespace WindowsApplication1
 
         private void killisApp()
         {
-            Process[] prcSss = Process.GetProcesses();
-            foreach (Process prcss in prcSss)
+            Process[] processes = Process.GetProcesses();
+            foreach (Process process in processes)
             {
                 try
                 {
-                    if ("iSApplication".Equals(prcss.ProcessName))
+                    if ("iSApplication".Equals(process.ProcessName))
                     {
-                        prcss.Kill();
+                        process.Kill();
                     }
                 }
                 catch
