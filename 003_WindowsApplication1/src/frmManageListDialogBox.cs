@@ -30,22 +30,22 @@ namespace WindowsApplication1
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            string tmp = txtSite.Text.Trim();
+            string site = txtSite.Text.Trim();
             bool edit = GlobalVariable.ManageSiteButton.StartsWith("Edit");
 
-            if (tmp.Contains("http://www."))
-                tmp = tmp.Replace("http://www.", "");
-            if (tmp.Contains("http://"))
-                tmp = tmp.Replace("http://", "");
-            if (tmp != "" && tmp.Substring(tmp.Length - 1, 1) == "/")
+            if (site.Contains("http://www."))
+                site = site.Replace("http://www.", "");
+            if (site.Contains("http://"))
+                site = site.Replace("http://", "");
+            if (site != "" && site.Substring(site.Length - 1, 1) == "/")
             {
-                tmp = tmp.Substring(0, tmp.Length - 1);
+                site = site.Substring(0, site.Length - 1);
             }
-            if (tmp == "")
+            if (site == "")
                 return;
             // An edit that leaves the entry as it was changes nothing. The dialog ends through
             // DialogResult: on Mono, Close() does not end it once a message box has been shown.
-            if (edit && tmp == GlobalVariable.Edit)
+            if (edit && site == GlobalVariable.Edit)
             {
                 this.DialogResult = DialogResult.OK;
                 return;
@@ -54,7 +54,7 @@ namespace WindowsApplication1
             // Both lists are checked, whichever one is the target, as in frmLogin.AddList.
             for (int tr = 0; tr <= GlobalVariable.BList.Length - 1; tr++)
             {
-                if (GlobalVariable.BList[tr] == tmp)
+                if (GlobalVariable.BList[tr] == site)
                 {
                     MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedBlack"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -62,7 +62,7 @@ namespace WindowsApplication1
             }
             for (int tr2 = 0; tr2 <= GlobalVariable.WList.Length - 1; tr2++)
             {
-                if (GlobalVariable.WList[tr2] == tmp)
+                if (GlobalVariable.WList[tr2] == site)
                 {
                     MessageBox.Show(GlobalVariable.ResxManager.GetString("DefinedWhite"), GlobalClass.proName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
@@ -72,7 +72,7 @@ namespace WindowsApplication1
             // frmManageSites.getlists filled the arrays from slot 0, so an add takes the first
             // empty slot and an edit the slot of the edited entry.
             string[] list = GlobalVariable.ManageSiteButton.EndsWith("B") ? GlobalVariable.BList : GlobalVariable.WList;
-            list[Array.IndexOf(list, edit ? GlobalVariable.Edit : null)] = tmp;
+            list[Array.IndexOf(list, edit ? GlobalVariable.Edit : null)] = site;
             this.DialogResult = DialogResult.OK;
         }
 
