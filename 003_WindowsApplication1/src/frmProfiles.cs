@@ -488,16 +488,16 @@ namespace WindowsApplication1
         {
             if (listBox2.SelectedIndex == -1) return;
 
-            bool found = true;
+            bool notInAllUsers = true;
             for (int i = 0; i <= lbAllUsers.Items.Count - 1; i++)
             {
                 if (lbAllUsers.Items[i] == listBox2.Items[listBox2.SelectedIndex])
                 {
-                    found = false;
+                    notInAllUsers = false;
                 }
             }
 
-            if (found == true)
+            if (notInAllUsers == true)
             {
             }
             listBox2.Items.RemoveAt(listBox2.SelectedIndex);
