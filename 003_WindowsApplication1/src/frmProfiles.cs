@@ -18,7 +18,7 @@ namespace WindowsApplication1
         ArrayList arlProfileName = new ArrayList();
         ArrayList arlUsers = new ArrayList();
         ArrayList arlProfileUsers = new ArrayList();
-        ArrayList arlProfileUsers1 = new ArrayList();
+        ArrayList arlProfileUserNames = new ArrayList();
 
         string[] profileLines = new string[5];
         string DefaultLine;
@@ -138,8 +138,7 @@ namespace WindowsApplication1
             {
                 // Icon failures are ignored so a missing or unreadable icon file does not stop the
                 // form from opening.
-                System.Drawing.Icon ico = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
-                Icon = ico;
+                Icon = new System.Drawing.Icon(GlobalVariable.ACTIVEPATH + "\\" + GlobalVariable.ICN);
             }
             catch (Exception)
             {                
@@ -148,7 +147,7 @@ namespace WindowsApplication1
             // names from the lblU labels that getAllUsers fills.
             getAllUsers();
             getAllProfiles();
-            lblCurrentUser.Text = Environment.UserName.ToString();
+            lblCurrentUser.Text = Environment.UserName;
             comboBox1_SelectedIndexChanged(sender, e);
         }
 
@@ -173,7 +172,7 @@ namespace WindowsApplication1
             
             for (int i = 0; i < profileLines.Length; i++)
             {
-                string[] aline, name1;
+                string[] aline, lineNames;
 
                 string linefile = profileLines[i];
                 if (linefile == null) continue;
@@ -184,17 +183,17 @@ namespace WindowsApplication1
                 // to share the loop below.
                 if (aline[1].Contains(","))
                 {
-                    name1 = aline[1].Split(',');
+                    lineNames = aline[1].Split(',');
                 }
                 else {
-                    name1 = new string[1];
-                    name1[0] = aline[1].ToString();
+                    lineNames = new string[1];
+                    lineNames[0] = aline[1];
                 }
-                for (int n=0; n < name1.Length; n++)
+                for (int n=0; n < lineNames.Length; n++)
                 {
 
 
-                    if (name1[n].Trim().ToUpper().Equals(name.ToUpper()))
+                    if (lineNames[n].Trim().ToUpper().Equals(name.ToUpper()))
                     {
                         // The line index decides the profile, so the file's line order must stay
                         // Default, Adult, Teen, Child, OFF, the same order btnOK_Click writes.
@@ -225,7 +224,7 @@ namespace WindowsApplication1
         /// </summary>
         void getAllProfiles()
         {
-            DirectoryInfo dinfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH.ToString());
+            DirectoryInfo dinfo = new DirectoryInfo(GlobalVariable.ACTIVEPATH);
             FileInfo[] files = dinfo.GetFiles("isreedit.bin");
             
             foreach (FileInfo file in files)
@@ -245,7 +244,7 @@ namespace WindowsApplication1
 
                     try
                     {
-                        if (theEntry.Name.ToString() == "profiles.dat")
+                        if (theEntry.Name == "profiles.dat")
                         {
 
                             // Only the first five lines are read; any further lines in the entry
@@ -343,8 +342,7 @@ namespace WindowsApplication1
                     try
                     {
                         string line = sr.ReadLine();
-                        String[] aline = new string[2];
-                        aline = line.Split(':');
+                        String[] aline = line.Split(':');
                         arlProfileName.Add(aline[1].Trim());
                         arlProfileValue.Add(aline[0]);
                         cboProfile.Items.Add(aline[1].Trim());
@@ -373,24 +371,23 @@ namespace WindowsApplication1
         void getAllUsers()
         {
             AKFunc akf = new AKFunc();
-            System.Collections.ArrayList GrpList = new System.Collections.ArrayList();
-            GrpList = akf.ListUsersInServer();
+            akf.ListUsersInServer();
 
 
             int i = 0;
-            int profilepanelY = 16;
-            int profilepanelX = -1;
+            int rowLeft = 16;
+            int rowTop = -1;
             try
             {
                 bool flag = true;
                 Color CC = Color.White;
-                bool a;
+                bool rowShown;
                 
                 foreach (Control cntrl in panel1.Controls)
                 {
                     if (cntrl.GetType() == typeof(Panel))
                     {
-                        a = false;
+                        rowShown = false;
                         foreach (Control ctrl in cntrl.Controls)
                         {
 
@@ -401,13 +398,13 @@ namespace WindowsApplication1
                                 // hidden.
                                 if (GlobalVariable.LocalUser[i] != null)
                                 {
-                                    a=true;
+                                    rowShown=true;
                                     cntrl.Visible = true;
                                     ctrl.Enabled = true;
                                 }
                                 else
                                 {
-                                    a=false;
+                                    rowShown=false;
 
                                     ctrl.BackColor = CC;
                                     cntrl.Visible = false;
@@ -419,8 +416,8 @@ namespace WindowsApplication1
                             {
                                 ctrl.Text = GlobalVariable.LocalUser[i];
                                 // The first Point argument is the horizontal position, which stays
-                                // fixed at 16; profilepanelX holds the running vertical position.
-                                cntrl.Location = new System.Drawing.Point(profilepanelY, profilepanelX);
+                                // fixed at 16; rowTop holds the running vertical position.
+                                cntrl.Location = new System.Drawing.Point(rowLeft, rowTop);
                                 
                                 // Rows alternate between White and WhiteSmoke backgrounds.
                                 if (flag)
@@ -437,29 +434,29 @@ namespace WindowsApplication1
                                 // pixel so adjacent borders merge. For example, with three users
                                 // and a 25-pixel row height, the rows go at -1, 23 and 47, and the
                                 // running value ends at 71.
-                                if (a)
-                                profilepanelX += (cntrl.Height - 1);
+                                if (rowShown)
+                                rowTop += (cntrl.Height - 1);
                                 i++;
                             }
                         }
                     }
                 }
                 // Continuing the example, the OK and Cancel buttons go at 79.
-                profilepanelX += 8;
-                btnOK.Location = new System.Drawing.Point(btnOK.Location.X, profilepanelX);
-				button9.Location = new System.Drawing.Point(button9.Location.X, profilepanelX);
+                rowTop += 8;
+                btnOK.Location = new System.Drawing.Point(btnOK.Location.X, rowTop);
+				button9.Location = new System.Drawing.Point(button9.Location.X, rowTop);
                 // A long info text gets an extra 6 pixels below it; a short one is shifted down 6
                 // pixels instead.
                 if (label9.Text.Length > 50)
                 {
-                    label9.Location = new System.Drawing.Point(label9.Location.X, profilepanelX);
-                    profilepanelX += 6;
+                    label9.Location = new System.Drawing.Point(label9.Location.X, rowTop);
+                    rowTop += 6;
                 }
-                else label9.Location = new System.Drawing.Point(label9.Location.X, profilepanelX+6);
+                else label9.Location = new System.Drawing.Point(label9.Location.X, rowTop+6);
                 // 95 pixels are added for the text below the rows and for the window frame, and
                 // the result becomes the form height.
-                profilepanelX += 95;
-                Size = new System.Drawing.Size(Size.Width, profilepanelX);
+                rowTop += 95;
+                Size = new System.Drawing.Size(Size.Width, rowTop);
                 CenterToParent();
                 
             }
@@ -484,23 +481,23 @@ namespace WindowsApplication1
         }
 
         /// <summary>
-        /// arlProfileUsers holds profile names and arlProfileUsers1 holds user names at the same
+        /// arlProfileUsers holds profile names and arlProfileUserNames holds user names at the same
         /// indices. Entries are removed from both lists together and added back in pairs.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
             if (listBox2.SelectedIndex == -1) return;
 
-            bool found = true;
+            bool notInAllUsers = true;
             for (int i = 0; i <= lbAllUsers.Items.Count - 1; i++)
             {
                 if (lbAllUsers.Items[i] == listBox2.Items[listBox2.SelectedIndex])
                 {
-                    found = false;
+                    notInAllUsers = false;
                 }
             }
 
-            if (found == true)
+            if (notInAllUsers == true)
             {
             }
             listBox2.Items.RemoveAt(listBox2.SelectedIndex);
@@ -514,7 +511,7 @@ namespace WindowsApplication1
                 if (cboProfile.Text.Trim() == arlProfileUsers[i].ToString().Trim())
                 {
                     arlProfileUsers.RemoveAt(i);
-                    arlProfileUsers1.RemoveAt(i);
+                    arlProfileUserNames.RemoveAt(i);
                 }
             }
 
@@ -523,7 +520,7 @@ namespace WindowsApplication1
             for (int i = 0; i <= listBox2.Items.Count - 1; i++)
             {
                 arlProfileUsers.Add(cboProfile.Text.Trim());
-                arlProfileUsers1.Add(listBox2.Items[i]);
+                arlProfileUserNames.Add(listBox2.Items[i]);
             }
         }
         /// <summary>
@@ -535,7 +532,7 @@ namespace WindowsApplication1
             string activepath = GlobalClass.readRegistry("Zenveno", "ActivePath").ToString();
             try
             {
-                StreamReader sr = new StreamReader(activepath.ToString() + "\\userprofile.dat");
+                StreamReader sr = new StreamReader(activepath + "\\userprofile.dat");
                 try
                 {
                     do
@@ -548,10 +545,10 @@ namespace WindowsApplication1
                         {
                             for (int i = lbAllUsers.Items.Count - 1; i > -1; i--)
                             {
-                                if (name[j].ToString() == lbAllUsers.Items[i].ToString())
+                                if (name[j] == lbAllUsers.Items[i].ToString())
                                 {
                                     arlProfileUsers.Add(aline[0]);
-                                    arlProfileUsers1.Add(name[j]);
+                                    arlProfileUserNames.Add(name[j]);
 
                                 }
                             }
@@ -606,7 +603,7 @@ namespace WindowsApplication1
         /// localized captions, so any other text falls through to Default. The fields keep growing
         /// for the life of the form; btnOK_Click builds them once and then closes the form.
         /// </summary>
-        void WriteProfilesDat(string name, string profile)
+        void AddToProfileLine(string name, string profile)
         {
             if (profile == GlobalVariable.ResxManager.GetString("Default"))
                 NewDefaultLine = NewDefaultLine + ", " + name;
@@ -631,25 +628,25 @@ namespace WindowsApplication1
         private void btnOK_Click(object sender, EventArgs e)
         {
             if (lblU1.Text.Trim() != "")
-                WriteProfilesDat(lblU1.Text.Trim().ToString(), cboU1.Text.Trim().ToString());
+                AddToProfileLine(lblU1.Text.Trim(), cboU1.Text.Trim());
             if (lblU2.Text.Trim() != "")
-                WriteProfilesDat(lblU2.Text.Trim().ToString(), cboU2.Text.Trim().ToString());
+                AddToProfileLine(lblU2.Text.Trim(), cboU2.Text.Trim());
             if (lblU3.Text.Trim() != "")
-                WriteProfilesDat(lblU3.Text.Trim().ToString(), cboU3.Text.Trim().ToString());
+                AddToProfileLine(lblU3.Text.Trim(), cboU3.Text.Trim());
             if (lblU4.Text.Trim() != "")
-                WriteProfilesDat(lblU4.Text.Trim().ToString(), cboU4.Text.Trim().ToString());
+                AddToProfileLine(lblU4.Text.Trim(), cboU4.Text.Trim());
             if (lblU5.Text.Trim() != "")
-                WriteProfilesDat(lblU5.Text.Trim().ToString(), cboU5.Text.Trim().ToString());
+                AddToProfileLine(lblU5.Text.Trim(), cboU5.Text.Trim());
             if (lblU6.Text.Trim() != "")
-                WriteProfilesDat(lblU6.Text.Trim().ToString(), cboU6.Text.Trim().ToString());
+                AddToProfileLine(lblU6.Text.Trim(), cboU6.Text.Trim());
             if (lblU7.Text.Trim() != "")
-                WriteProfilesDat(lblU7.Text.Trim().ToString(), cboU7.Text.Trim().ToString());
+                AddToProfileLine(lblU7.Text.Trim(), cboU7.Text.Trim());
             if (lblU8.Text.Trim() != "")
-                WriteProfilesDat(lblU8.Text.Trim().ToString(), cboU8.Text.Trim().ToString());
+                AddToProfileLine(lblU8.Text.Trim(), cboU8.Text.Trim());
             if (lblU9.Text.Trim() != "")
-                WriteProfilesDat(lblU9.Text.Trim().ToString(), cboU9.Text.Trim().ToString());
+                AddToProfileLine(lblU9.Text.Trim(), cboU9.Text.Trim());
             if (lblU10.Text.Trim() != "")
-                WriteProfilesDat(lblU10.Text.Trim().ToString(), cboU10.Text.Trim().ToString());
+                AddToProfileLine(lblU10.Text.Trim(), cboU10.Text.Trim());
 
             StreamWriter swProfiles = new StreamWriter(GlobalVariable.ACTIVEPATH + "\\profiles.dat");
             // The Replace removes the comma left by the first append. For example, "Teen:" plus ",
