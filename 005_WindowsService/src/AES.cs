@@ -49,12 +49,12 @@ namespace WindowsService
             try
             {
 
-                ASCIIEncoding objUTF8 = new ASCIIEncoding();
+                ASCIIEncoding objASCII = new ASCIIEncoding();
 
                 TripleDES des = TripleDES.Create();
                 des.Padding = PaddingMode.Zeros;
                 des.Mode = CipherMode.ECB;
-                des.Key = objUTF8.GetBytes(Key24Bytes);
+                des.Key = objASCII.GetBytes(Key24Bytes);
 
 
                 byte[] data = Convert.FromBase64String(input);
@@ -68,7 +68,7 @@ namespace WindowsService
                 // Read the decrypted bytes from the decrypting stream
                 // and place them in a string.
                 StreamReader objStreamReader = new StreamReader(cryptoStream);
-                return objStreamReader.ReadToEnd().ToString().TrimEnd('\0'); ;
+                return objStreamReader.ReadToEnd().TrimEnd('\0');
             }
             catch (CryptographicException ce)
             {
