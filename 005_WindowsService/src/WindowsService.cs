@@ -194,13 +194,13 @@ namespace WindowsService
 			get {return BrowserFileLock.lockMode;}
 			set {BrowserFileLock.lockMode = value;}
         }
-        ServiceLog scel;
+        ServiceLog objEventLog;
         /// <summary>
         /// Locking starts inside the constructor, so creating an instance already opens the files.
         /// </summary>
         public BrowserFileLock()
         {
-                scel = new ServiceLog();
+                objEventLog = new ServiceLog();
                 LockBrowserFiles();
         }
 
@@ -237,7 +237,7 @@ namespace WindowsService
             }
             catch (Exception e)
             {
-                scel.WriteEventLog("exception in LockBrowserFiles", e.Message);
+                objEventLog.WriteEventLog("exception in LockBrowserFiles", e.Message);
             }
         }
 
@@ -254,10 +254,10 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_FIREFOX;
                 rk = hk.OpenSubKey(subkey);
-                Object aa  = rk.GetValue("CurrentVersion");
+                Object currentVersion  = rk.GetValue("CurrentVersion");
                 // CurrentVersion names the version subkey that GetPath reads the install folder
                 // from.
-                string DatapathFirefox = GetPath(subkey, aa.ToString());
+                string DatapathFirefox = GetPath(subkey, currentVersion.ToString());
 
 			    // GetPath returns "" on any failure, so an empty string here means there is
 			    // nothing to lock.
@@ -281,8 +281,8 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_NETSCAPE_3;
                 rk = hk.OpenSubKey(subkey);
-                Object aa = rk.GetValue("CurrentVersion");
-                string DatapathNetscape9 = GetPath(subkey, aa.ToString());
+                Object currentVersion = rk.GetValue("CurrentVersion");
+                string DatapathNetscape9 = GetPath(subkey, currentVersion.ToString());
 
                 if (DatapathNetscape9 != "")
                 {
@@ -304,8 +304,8 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_SEAMONKEY;
                 rk = hk.OpenSubKey(subkey);
-                Object aa = rk.GetValue("CurrentVersion");
-                string DatapathSeamonkey = GetPath(subkey, aa.ToString());
+                Object currentVersion = rk.GetValue("CurrentVersion");
+                string DatapathSeamonkey = GetPath(subkey, currentVersion.ToString());
 
                 if (DatapathSeamonkey != "")
                 {
@@ -327,8 +327,8 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_MOZILLA;
                 rk = hk.OpenSubKey(subkey);
-                Object aa = rk.GetValue("CurrentVersion");
-                string DatapathMozilla = GetPath(subkey, aa.ToString());
+                Object currentVersion = rk.GetValue("CurrentVersion");
+                string DatapathMozilla = GetPath(subkey, currentVersion.ToString());
 
                 if (DatapathMozilla != "")
                 {
@@ -351,8 +351,8 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string subkey = REG_KEY_NETSCAPE_1;
                 rk = hk.OpenSubKey(subkey);
-                Object aa = rk.GetValue("CurrentVersion");
-                string DatapathNetscape = GetPath(subkey, aa.ToString());
+                Object currentVersion = rk.GetValue("CurrentVersion");
+                string DatapathNetscape = GetPath(subkey, currentVersion.ToString());
 
                 if (DatapathNetscape != "")
                 {
@@ -379,8 +379,8 @@ namespace WindowsService
                 RegistryKey hk = Registry.LocalMachine;
                 string InstDirLoc = subkey + @"\" + ver + @"\Main";
                 rk = hk.OpenSubKey(InstDirLoc);
-                Object aa = rk.GetValue("Install Directory");
-                return aa.ToString();
+                Object installDirectory = rk.GetValue("Install Directory");
+                return installDirectory.ToString();
             }
 
             catch (Exception)
@@ -540,7 +540,7 @@ namespace WindowsService
                 }
                 catch (Exception e)
                 {
-                    scel.WriteEventLog("Error in release browserlocks ", e.Message);
+                    objEventLog.WriteEventLog("Error in release browserlocks ", e.Message);
                 }
             }
         }
