@@ -153,9 +153,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in checkpoint()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in checkpoint()");
             }
         }
 
@@ -578,9 +576,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in StartSecurity()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in StartSecurity()");
             }
         }
 
@@ -659,9 +655,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in SpecialSecurity()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in SpecialSecurity()");
             }
         }
 
@@ -770,12 +764,10 @@ namespace WindowsService
                             break;
                     }
                 }
-                String log = "currentUser is: " + userToReturn;
             }
             catch (Exception ex)
             {
-                String method = "NameFlag problem";
-                objEventLog.WriteEventLog(method, ex.Message);
+                objEventLog.WriteEventLog("NameFlag problem", ex.Message);
             }
 
             // Only a missing nameFlag or an exception ends with an empty value, because the loop
@@ -889,7 +881,6 @@ namespace WindowsService
                     catch (Exception ex)
                     {
                         if (zippedFilesStream != null) zippedFilesStream.Dispose();
-                        String abc = ex.Message.ToString();
                         objEventLog.WriteEventLog(currentUser, profileName);
                         return "default";
                     }
@@ -1124,9 +1115,7 @@ namespace WindowsService
                 {
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
-                    String strMethodName = "Occured in getWatBin()";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in getWatBin()");
                 }
                 
                 // On the error path the streams are closed a second time here. Closing an already
@@ -1155,9 +1144,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in getWatBin2()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in getWatBin2()");
             }
 
             return dataExists;
@@ -1236,9 +1223,7 @@ namespace WindowsService
             catch (Exception ex)
             {
                 
-                String strMethodName = "Occured in pasteBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBinFile()");
             }
 
 
@@ -1268,9 +1253,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteSchBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteSchBinFile()");
             }
             schBinTemp.Clear();
         }
@@ -1299,9 +1282,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteBwlBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBwlBinFile()");
             }
             bwlTemp.Clear();
         }
@@ -1329,9 +1310,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteBblBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBblBinFile()");
             }
             bblTemp.Clear();
         }
@@ -1358,9 +1337,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebclBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebclBinFile()");
             }
             bclBinTemp.Clear();
         }
@@ -1387,9 +1364,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteKwlBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteKwlBinFile()");
             }
             kwlBinTemp.Clear();
         }
@@ -1416,9 +1391,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastePPIBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastePPIBinFile()");
             }
             ppiBinTemp.Clear();
         }
@@ -1445,9 +1418,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastePPISwitchFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastePPISwitchFile()");
             }
             ppiSwitchTemp.Clear();
         }
@@ -1475,9 +1446,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebappBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebappBinFile()");
             }
             islbappBinTemp.Clear();
         }
@@ -1504,9 +1473,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebappBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebappBinFile()");
             }
             bappBinTemp.Clear();
         }
@@ -1523,8 +1490,6 @@ namespace WindowsService
             StreamWriter gappCompleteWriter;
             int loop;
             int loop2;
-            String strMethodName;
-            String strExceptionMessage;
             try
             {
                 installationKey = Registry.LocalMachine;
@@ -1548,9 +1513,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                strMethodName = "Occured in pastegappBinFile()";
-                strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastegappBinFile()");
             }
             gappBinTemp.Clear();
             gapphBinTemp.Clear();
@@ -1583,9 +1546,7 @@ namespace WindowsService
                     }
                     catch (Exception ex)
                     {
-                        String strMethodName = "Occured in refreshWatcher()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in refreshWatcher()");
                     }
                 }
             }
@@ -1867,9 +1828,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String method = "Occured in CreateNewISMODE";
-                String exString = ex.Message.ToString();
-                objEventLog.WriteEventLog(exString, method);
+                objEventLog.WriteEventLog(ex.Message, "Occured in CreateNewISMODE");
             }
         }
 
@@ -1974,9 +1933,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in ReplaceISREEDIT() - Writing econfig";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in ReplaceISREEDIT() - Writing econfig");
                 }
                 this.PrinomexAddToZip("profiles.dat", installationPath, "\\isreedit.bin", "econfig2");
                 Thread.Sleep(1000);
@@ -2038,9 +1995,7 @@ namespace WindowsService
                     {
                         readZipStream.Close();
                         zippedFilesStream.Dispose();
-                        String strMethodName = "Occured in BackupISREEDIT()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in BackupISREEDIT()");
                     }
 
                     readZipStream.Close();
@@ -2128,9 +2083,7 @@ namespace WindowsService
                 {
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
-                    String strMethodName = "Occured in readCurrentWatBin()";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in readCurrentWatBin()");
                 }
 
                 readZipStream.Close();
@@ -2139,9 +2092,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in readCurrentWatBin()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in readCurrentWatBin()");
             }
 
 
@@ -2376,9 +2327,7 @@ namespace WindowsService
                     {
                         readZipStream.Close();
                         zippedFilesStream.Dispose();
-                        String strMethodName = "Occured in GetFilesFromSettings()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in GetFilesFromSettings()");
                     }
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
@@ -2417,9 +2366,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - bbl";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - bbl");
                 }
                 // The "2" suffix on these tmpNames keeps their folders apart from the ones
                 // pasteBblBinFile and pasteBwlBinFile use.
@@ -2437,9 +2384,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - bwl";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - bwl");
                 }
                 this.PrinomexAddToZip("bwl.bin", installationPath, "\\ismode.bin", "bwl2");
                 GlobalVariable.bwlTemp.Clear();
@@ -2455,9 +2400,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - tzindex";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - tzindex");
                 }
                 this.PrinomexAddToZip("TZIndex.bin", installationPath, "\\ismode.bin", "tzindex2");
                 GlobalVariable.tzindexTemp.Clear();
@@ -2473,9 +2416,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISLbapp";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISLbapp");
                 }
                 this.PrinomexAddToZip("ISLbapp.bin", installationPath, "\\ismode.bin", "ISLbapp");
                 GlobalVariable.lspBApp.Clear();
@@ -2491,9 +2432,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISLgapp";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISLgapp");
                 }
                 this.PrinomexAddToZip("ISLgapp.bin", installationPath, "\\ismode.bin", "ISLgapp");
                 GlobalVariable.lspGApp.Clear();
@@ -2509,9 +2448,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISL";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISL");
                 }
                 this.PrinomexAddToZip("isl.bin", installationPath, "\\ismode.bin", "isl");
                 GlobalVariable.ppiTemp.Clear();
