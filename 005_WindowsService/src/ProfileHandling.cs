@@ -528,17 +528,17 @@ namespace WindowsService
                 // installation folder.
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\isl.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\ZenvenoIA.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(installationPath.ToString() + "\\fface.xml"))
@@ -847,12 +847,12 @@ namespace WindowsService
                             zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                             ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                             StreamReader readZipStream = new StreamReader(zipStream);
-                            zipStream.Password = Settings.Default.nameofuser.ToString();
+                            zipStream.Password = Settings.Default.nameofuser;
                             ZipEntry zipEntry;
 
                             while ((zipEntry = zipStream.GetNextEntry()) != null)
                             {
-                                if (zipEntry.Name.ToString() == "profiles.dat")
+                                if (zipEntry.Name == "profiles.dat")
                                 {
                                     // Each line of profiles.dat has the form profile:user1,user2.
                                     // For example, "Teen:alice, Bob" maps both alice and bob to
@@ -948,7 +948,7 @@ namespace WindowsService
                 FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                 ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                 StreamReader readZipStream = new StreamReader(zipStream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 ZipEntry zipEntry;
                 int loop;
                 try
@@ -959,7 +959,7 @@ namespace WindowsService
                         // must match exactly. An entry name can therefore match more than one
                         // slot, and each match re-reads the same stream. Only the first one gets
                         // data, because the stream is already at its end for the rest.
-                        if (zipEntry.Name.ToString().Contains(fileList[0]))
+                        if (zipEntry.Name.Contains(fileList[0]))
                         {
                             objEventLog.WriteEventLog("test 0", fileList[0]);
                             dataExists = true;
@@ -970,7 +970,7 @@ namespace WindowsService
                                 watBinTemp[i] = readZipStream.ReadLine();                                
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[1]))
+                        if (zipEntry.Name.Contains(fileList[1]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -981,7 +981,7 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[7]))
+                        if (zipEntry.Name.Contains(fileList[7]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -992,7 +992,7 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[8]))
+                        if (zipEntry.Name.Contains(fileList[8]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -1010,9 +1010,9 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString() == fileList[9])
+                        if (zipEntry.Name == fileList[9])
                         {
-                            objEventLog.WriteEventLog("test 9", zipEntry.Name.ToString());
+                            objEventLog.WriteEventLog("test 9", zipEntry.Name);
                             dataExists = true;
                             loop = 0;
                             char[] splitter = { ';' };
@@ -1028,7 +1028,7 @@ namespace WindowsService
                         }
                         // The ISLgapph lines do not set dataExists. They are only written out when
                         // some other entry was also found.
-                        if (zipEntry.Name.ToString().Contains(fileList[12]))
+                        if (zipEntry.Name.Contains(fileList[12]))
                         {
                             loop = 0;
                             String gapphData;
@@ -1042,7 +1042,7 @@ namespace WindowsService
                         // product. For any other product their lines are never collected.
                         if (GlobalVariable.ActiveProduct == "iShieldPlus")
                         {
-                            if (zipEntry.Name.ToString().Contains(fileList[2]))
+                            if (zipEntry.Name.Contains(fileList[2]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1053,7 +1053,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[3]))
+                            if (zipEntry.Name.Contains(fileList[3]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1064,7 +1064,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[6]))
+                            if (zipEntry.Name.Contains(fileList[6]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1077,7 +1077,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[4]))
+                            if (zipEntry.Name.Contains(fileList[4]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1097,7 +1097,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[5]))
+                            if (zipEntry.Name.Contains(fileList[5]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1617,7 +1617,7 @@ namespace WindowsService
             try
             {
                 ZipInputStream zipStream = new ZipInputStream(stream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 try
                 {
                     ZipEntry entry;
@@ -1714,13 +1714,13 @@ namespace WindowsService
                 // The extra 1 removes the separating backslash. For example, with Path
                 // "C:\P\temp_wat_data" (length 18), the file "C:\P\temp_wat_data\wat.bin" becomes
                 // the entry "wat.bin".
-                int TrimLength = Path.ToString().Length;
+                int TrimLength = Path.Length;
                 TrimLength += 1; //remove '\'
 
                 zipStream = new ZipOutputStream(File.Create(outPath));
                 {
                     zipStream.SetLevel(9); //maximum compression
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry ZipEntry;
                     byte[] buffer;
                     foreach (string file in fileList)
@@ -1966,7 +1966,7 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
 
                     try
@@ -1981,7 +1981,7 @@ namespace WindowsService
                                     GlobalVariable.isexpBackup.Add(isexpString);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("profiles.dat"))
+                            if (zipEntry.Name.Contains("profiles.dat"))
                             {
                                 String econfigString;
                                 while ((econfigString = readZipStream.ReadLine()) != null)
@@ -2063,14 +2063,14 @@ namespace WindowsService
                 FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                 ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                 StreamReader readZipStream = new StreamReader(zipStream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 ZipEntry zipEntry;
                 
                 try
                 {
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
-                        if (zipEntry.Name.ToString().Contains(toBeLoaded))
+                        if (zipEntry.Name.Contains(toBeLoaded))
                         {
                             for (int i = 0; (readZipStream.EndOfStream != true && i < TOTALLINES_IN_WATBIN); i++)
                             {
@@ -2136,7 +2136,7 @@ namespace WindowsService
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
                         entryCount = entryCount + 1;
-                        if (zipEntry.Name.ToString().Equals("wat.bin"))
+                        if (zipEntry.Name.Equals("wat.bin"))
                         {
                             // This loop has no upper bound. A wat.bin longer than
                             // TOTALLINES_IN_WATBIN lines overflows the array and goes down the
@@ -2254,13 +2254,13 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
                     try
                     {
                         while ((zipEntry = zipStream.GetNextEntry()) != null)
                         {
-                            if (zipEntry.Name.ToString().Contains("bbl.bin"))
+                            if (zipEntry.Name.Contains("bbl.bin"))
                             {
                                 String bblData;
                                 while ((bblData = readZipStream.ReadLine()) != null)
@@ -2268,7 +2268,7 @@ namespace WindowsService
                                     GlobalVariable.bblTemp.Add(bblData);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("bwl.bin"))
+                            if (zipEntry.Name.Contains("bwl.bin"))
                             {
                                 String bwlData;
                                 while ((bwlData = readZipStream.ReadLine()) != null)
@@ -2276,7 +2276,7 @@ namespace WindowsService
                                     GlobalVariable.bwlTemp.Add(bwlData);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("TZIndex.bin"))
+                            if (zipEntry.Name.Contains("TZIndex.bin"))
                             {
                                 String tzindexData;
                                 while ((tzindexData = readZipStream.ReadLine()) != null)
@@ -2286,7 +2286,7 @@ namespace WindowsService
                             }
                             // Each "name;value" line is split into two list items.
                             // WriteSettingsFiles later writes them one per line, not rejoined.
-                            if (zipEntry.Name.ToString().Contains("ISLbapp.bin"))
+                            if (zipEntry.Name.Contains("ISLbapp.bin"))
                             {
                                 char[] splitter = { ';' };
                                 String bappData;
@@ -2298,7 +2298,7 @@ namespace WindowsService
                                     GlobalVariable.lspBApp.Add(tempWords[1].Trim());
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("ISLgapp.bin"))
+                            if (zipEntry.Name.Contains("ISLgapp.bin"))
                             {
                                 char[] splitter = { ';' };
                                 String gappData;
@@ -2313,7 +2313,7 @@ namespace WindowsService
                             // "isl.bin" is also a substring of "ISLbapp.bin" only when ignoring
                             // case. Contains is case-sensitive, so only the exact lower-case name
                             // matches here.
-                            if (zipEntry.Name.ToString().Contains("isl.bin"))
+                            if (zipEntry.Name.Contains("isl.bin"))
                             {
                                 String ppiData;
                                 while ((ppiData = readZipStream.ReadLine()) != null)
@@ -2540,11 +2540,11 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
-                        if (zipEntry.Name.ToString().Contains(fileName))
+                        if (zipEntry.Name.Contains(fileName))
                         {
                             while (readZipStream.EndOfStream != true)
                             {
