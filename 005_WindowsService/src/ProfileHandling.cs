@@ -1200,7 +1200,7 @@ namespace WindowsService
                     sr.Close();
                     FS.Dispose();
                 }
-                StreamWriter bwlComplete = new StreamWriter(installationPath.ToString() + "\\wat.bin");
+                StreamWriter watCompleteWriter = new StreamWriter(installationPath.ToString() + "\\wat.bin");
                 objEventLog.WriteEventLog("PasteBin File", "before write to watBinTemp");
                 for (int i = 0; i <= TOTALLINES_IN_WATBIN - 1; i++)
                 {
@@ -1210,9 +1210,9 @@ namespace WindowsService
                         // in the profile copy is replaced.
                         watBinTemp[i] = "LOCKPASSWORD: " + bcDomains;
                     }
-                    bwlComplete.WriteLine(watBinTemp[i]);
+                    watCompleteWriter.WriteLine(watBinTemp[i]);
                 }
-                bwlComplete.Close();
+                watCompleteWriter.Close();
                 objEventLog.WriteEventLog("PasteBin File", "before Zip");
 
                 // wat.bin is written into the installation folder first, then moved into the
@@ -1354,12 +1354,12 @@ namespace WindowsService
                 String softwareKeyPath = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\kwl.bin");
+                StreamWriter kwlCompleteWriter = new StreamWriter(installationPath.ToString() + "\\kwl.bin");
                 for (int loop = 0; loop <= kwlBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(kwlBinTemp[loop].ToString().ToLower());
+                    kwlCompleteWriter.WriteLine(kwlBinTemp[loop].ToString().ToLower());
                 }
-                barCompleteWriter.Close();
+                kwlCompleteWriter.Close();
                 this.PrinomexAddToZip("kwl.bin", installationPath, "\\ismode.bin", "kwl");
             }
             catch (Exception ex)
@@ -1408,12 +1408,12 @@ namespace WindowsService
                 String softwareKeyPath = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter ppiCompleteWriter = new StreamWriter(installationPath.ToString() + "\\isl.bin");
+                StreamWriter islCompleteWriter = new StreamWriter(installationPath.ToString() + "\\isl.bin");
                 for (int loop = 0; loop <= ppiSwitchTemp.Count - 1; loop++)
                 {
-                    ppiCompleteWriter.WriteLine(ppiSwitchTemp[loop].ToString());
+                    islCompleteWriter.WriteLine(ppiSwitchTemp[loop].ToString());
                 }
-                ppiCompleteWriter.Close();
+                islCompleteWriter.Close();
                 this.PrinomexAddToZip("isl.bin", installationPath, "\\ismode.bin", "isl");
             }
             catch (Exception ex)
@@ -1436,12 +1436,12 @@ namespace WindowsService
                 String softwareKeyPath = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLbapp.bin");
+                StreamWriter islbappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLbapp.bin");
                 for (int loop = 0; loop <= islbappBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(islbappBinTemp[loop]);
+                    islbappCompleteWriter.WriteLine(islbappBinTemp[loop]);
                 }
-                barCompleteWriter.Close();
+                islbappCompleteWriter.Close();
                 this.PrinomexAddToZip("ISLbapp.bin", installationPath, "\\ismode.bin", "ISLbapp");
             }
             catch (Exception ex)
@@ -1463,12 +1463,12 @@ namespace WindowsService
                 String softwareKeyPath = "Software\\Zenveno";
                 softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bapp.bin");
+                StreamWriter bappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bapp.bin");
                 for (int loop = 0; loop <= bappBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(bappBinTemp[loop]);
+                    bappCompleteWriter.WriteLine(bappBinTemp[loop]);
                 }
-                barCompleteWriter.Close();
+                bappCompleteWriter.Close();
                 this.PrinomexAddToZip("bapp.bin", installationPath, "\\ismode.bin", "bapp");
             }
             catch (Exception ex)
