@@ -153,9 +153,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in checkpoint()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in checkpoint()");
             }
         }
 
@@ -214,8 +212,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 // ActivePath under HKLM\Software\Zenveno is the installation folder. Every path
                 // below is built by appending a backslash and a file name to it.
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -530,17 +528,17 @@ namespace WindowsService
                 // installation folder.
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\isl.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\isl.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\ZenvenoIA.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\ZenvenoIA.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll"))
                 {
-                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System).ToString() + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
+                    SystemDllStream = new FileStream(Environment.GetFolderPath(Environment.SpecialFolder.System) + "\\SSIEEdit.dll", FileMode.Open, FileAccess.Read, FileShare.Read);
                     SystemDllStream.ReadByte();
                 }
                 if (File.Exists(installationPath.ToString() + "\\fface.xml"))
@@ -578,9 +576,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in StartSecurity()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in StartSecurity()");
             }
         }
 
@@ -595,8 +591,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 if (mode == "fclose")
@@ -659,9 +655,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in SpecialSecurity()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in SpecialSecurity()");
             }
         }
 
@@ -770,12 +764,10 @@ namespace WindowsService
                             break;
                     }
                 }
-                String log = "currentUser is: " + userToReturn;
             }
             catch (Exception ex)
             {
-                String method = "NameFlag problem";
-                objEventLog.WriteEventLog(method, ex.Message);
+                objEventLog.WriteEventLog("NameFlag problem", ex.Message);
             }
 
             // Only a missing nameFlag or an exception ends with an empty value, because the loop
@@ -832,8 +824,8 @@ namespace WindowsService
             String profileName = "";
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String guard = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(guard);
+            String softwareKeyPath = "Software\\Zenveno";
+            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
             object installationPath = softwarekey.GetValue("ActivePath");
             String[] strArray, strArray2;
             String currentUserReal = GetCurrentUser();
@@ -855,12 +847,12 @@ namespace WindowsService
                             zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                             ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                             StreamReader readZipStream = new StreamReader(zipStream);
-                            zipStream.Password = Settings.Default.nameofuser.ToString();
+                            zipStream.Password = Settings.Default.nameofuser;
                             ZipEntry zipEntry;
 
                             while ((zipEntry = zipStream.GetNextEntry()) != null)
                             {
-                                if (zipEntry.Name.ToString() == "profiles.dat")
+                                if (zipEntry.Name == "profiles.dat")
                                 {
                                     // Each line of profiles.dat has the form profile:user1,user2.
                                     // For example, "Teen:alice, Bob" maps both alice and bob to
@@ -889,7 +881,6 @@ namespace WindowsService
                     catch (Exception ex)
                     {
                         if (zippedFilesStream != null) zippedFilesStream.Dispose();
-                        String abc = ex.Message.ToString();
                         objEventLog.WriteEventLog(currentUser, profileName);
                         return "default";
                     }
@@ -912,8 +903,8 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String guard = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(guard);
+            String softwareKeyPath = "Software\\Zenveno";
+            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
             object installationPath = softwarekey.GetValue("ActivePath");
             // "default" uses the _default entry names. Any other name, for example "teen", becomes
             // wat_teen, sch_teen and so on. Slots 7-12 are the same either way.
@@ -957,7 +948,7 @@ namespace WindowsService
                 FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                 ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                 StreamReader readZipStream = new StreamReader(zipStream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 ZipEntry zipEntry;
                 int loop;
                 try
@@ -968,7 +959,7 @@ namespace WindowsService
                         // must match exactly. An entry name can therefore match more than one
                         // slot, and each match re-reads the same stream. Only the first one gets
                         // data, because the stream is already at its end for the rest.
-                        if (zipEntry.Name.ToString().Contains(fileList[0]))
+                        if (zipEntry.Name.Contains(fileList[0]))
                         {
                             objEventLog.WriteEventLog("test 0", fileList[0]);
                             dataExists = true;
@@ -979,7 +970,7 @@ namespace WindowsService
                                 watBinTemp[i] = readZipStream.ReadLine();                                
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[1]))
+                        if (zipEntry.Name.Contains(fileList[1]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -990,7 +981,7 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[7]))
+                        if (zipEntry.Name.Contains(fileList[7]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -1001,7 +992,7 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString().Contains(fileList[8]))
+                        if (zipEntry.Name.Contains(fileList[8]))
                         {
                             dataExists = true;
                             loop = 0;
@@ -1019,9 +1010,9 @@ namespace WindowsService
                                 loop++;
                             }
                         }
-                        if (zipEntry.Name.ToString() == fileList[9])
+                        if (zipEntry.Name == fileList[9])
                         {
-                            objEventLog.WriteEventLog("test 9", zipEntry.Name.ToString());
+                            objEventLog.WriteEventLog("test 9", zipEntry.Name);
                             dataExists = true;
                             loop = 0;
                             char[] splitter = { ';' };
@@ -1037,7 +1028,7 @@ namespace WindowsService
                         }
                         // The ISLgapph lines do not set dataExists. They are only written out when
                         // some other entry was also found.
-                        if (zipEntry.Name.ToString().Contains(fileList[12]))
+                        if (zipEntry.Name.Contains(fileList[12]))
                         {
                             loop = 0;
                             String gapphData;
@@ -1051,7 +1042,7 @@ namespace WindowsService
                         // product. For any other product their lines are never collected.
                         if (GlobalVariable.ActiveProduct == "iShieldPlus")
                         {
-                            if (zipEntry.Name.ToString().Contains(fileList[2]))
+                            if (zipEntry.Name.Contains(fileList[2]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1062,7 +1053,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[3]))
+                            if (zipEntry.Name.Contains(fileList[3]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1073,7 +1064,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[6]))
+                            if (zipEntry.Name.Contains(fileList[6]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1086,7 +1077,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[4]))
+                            if (zipEntry.Name.Contains(fileList[4]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1106,7 +1097,7 @@ namespace WindowsService
                                     loop++;
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains(fileList[5]))
+                            if (zipEntry.Name.Contains(fileList[5]))
                             {
                                 dataExists = true;
                                 loop = 0;
@@ -1124,9 +1115,7 @@ namespace WindowsService
                 {
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
-                    String strMethodName = "Occured in getWatBin()";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in getWatBin()");
                 }
                 
                 // On the error path the streams are closed a second time here. Closing an already
@@ -1155,9 +1144,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in getWatBin2()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in getWatBin2()");
             }
 
             return dataExists;
@@ -1176,8 +1163,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 DirectoryInfo SourceDir = new DirectoryInfo(installationPath.ToString());
                 FileInfo[] SourceFile = SourceDir.GetFiles("isreedit.bin");
@@ -1213,7 +1200,7 @@ namespace WindowsService
                     sr.Close();
                     FS.Dispose();
                 }
-                StreamWriter bwlComplete = new StreamWriter(installationPath.ToString() + "\\wat.bin");
+                StreamWriter watCompleteWriter = new StreamWriter(installationPath.ToString() + "\\wat.bin");
                 objEventLog.WriteEventLog("PasteBin File", "before write to watBinTemp");
                 for (int i = 0; i <= TOTALLINES_IN_WATBIN - 1; i++)
                 {
@@ -1223,9 +1210,9 @@ namespace WindowsService
                         // in the profile copy is replaced.
                         watBinTemp[i] = "LOCKPASSWORD: " + bcDomains;
                     }
-                    bwlComplete.WriteLine(watBinTemp[i]);
+                    watCompleteWriter.WriteLine(watBinTemp[i]);
                 }
-                bwlComplete.Close();
+                watCompleteWriter.Close();
                 objEventLog.WriteEventLog("PasteBin File", "before Zip");
 
                 // wat.bin is written into the installation folder first, then moved into the
@@ -1236,9 +1223,7 @@ namespace WindowsService
             catch (Exception ex)
             {
                 
-                String strMethodName = "Occured in pasteBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBinFile()");
             }
 
 
@@ -1254,8 +1239,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter schCompleteWriter = new StreamWriter(installationPath.ToString() + "\\sch.bin");
                 for (int loop = 0; loop <= schBinTemp.Count - 1; loop++)
@@ -1268,9 +1253,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteSchBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteSchBinFile()");
             }
             schBinTemp.Clear();
         }
@@ -1285,8 +1268,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bwlCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bwl.bin");
                 for (int loop = 0; loop <= bwlTemp.Count - 1; loop++)
@@ -1299,9 +1282,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteBwlBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBwlBinFile()");
             }
             bwlTemp.Clear();
         }
@@ -1315,8 +1296,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bblCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bbl.bin");
                 for (int loop = 0; loop <= bblTemp.Count - 1; loop++)
@@ -1329,9 +1310,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteBblBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteBblBinFile()");
             }
             bblTemp.Clear();
         }
@@ -1345,8 +1324,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bclCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bcl.bin");
                 for (int loop = 0; loop <= bclBinTemp.Count - 1; loop++)
@@ -1358,9 +1337,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebclBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebclBinFile()");
             }
             bclBinTemp.Clear();
         }
@@ -1374,22 +1351,20 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\kwl.bin");
+                StreamWriter kwlCompleteWriter = new StreamWriter(installationPath.ToString() + "\\kwl.bin");
                 for (int loop = 0; loop <= kwlBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(kwlBinTemp[loop].ToString().ToLower());
+                    kwlCompleteWriter.WriteLine(kwlBinTemp[loop].ToString().ToLower());
                 }
-                barCompleteWriter.Close();
+                kwlCompleteWriter.Close();
                 this.PrinomexAddToZip("kwl.bin", installationPath, "\\ismode.bin", "kwl");
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pasteKwlBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pasteKwlBinFile()");
             }
             kwlBinTemp.Clear();
         }
@@ -1403,8 +1378,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter ppiCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ppi.bin");
                 for (int loop = 0; loop <= ppiBinTemp.Count - 1; loop++)
@@ -1416,9 +1391,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastePPIBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastePPIBinFile()");
             }
             ppiBinTemp.Clear();
         }
@@ -1432,22 +1405,20 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter ppiCompleteWriter = new StreamWriter(installationPath.ToString() + "\\isl.bin");
+                StreamWriter islCompleteWriter = new StreamWriter(installationPath.ToString() + "\\isl.bin");
                 for (int loop = 0; loop <= ppiSwitchTemp.Count - 1; loop++)
                 {
-                    ppiCompleteWriter.WriteLine(ppiSwitchTemp[loop].ToString());
+                    islCompleteWriter.WriteLine(ppiSwitchTemp[loop].ToString());
                 }
-                ppiCompleteWriter.Close();
+                islCompleteWriter.Close();
                 this.PrinomexAddToZip("isl.bin", installationPath, "\\ismode.bin", "isl");
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastePPISwitchFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastePPISwitchFile()");
             }
             ppiSwitchTemp.Clear();
         }
@@ -1462,22 +1433,20 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLbapp.bin");
+                StreamWriter islbappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLbapp.bin");
                 for (int loop = 0; loop <= islbappBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(islbappBinTemp[loop]);
+                    islbappCompleteWriter.WriteLine(islbappBinTemp[loop]);
                 }
-                barCompleteWriter.Close();
+                islbappCompleteWriter.Close();
                 this.PrinomexAddToZip("ISLbapp.bin", installationPath, "\\ismode.bin", "ISLbapp");
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebappBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebappBinFile()");
             }
             islbappBinTemp.Clear();
         }
@@ -1491,22 +1460,20 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
-                StreamWriter barCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bapp.bin");
+                StreamWriter bappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bapp.bin");
                 for (int loop = 0; loop <= bappBinTemp.Count - 1; loop++)
                 {
-                    barCompleteWriter.WriteLine(bappBinTemp[loop]);
+                    bappCompleteWriter.WriteLine(bappBinTemp[loop]);
                 }
-                barCompleteWriter.Close();
+                bappCompleteWriter.Close();
                 this.PrinomexAddToZip("bapp.bin", installationPath, "\\ismode.bin", "bapp");
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in pastebappBinFile()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastebappBinFile()");
             }
             bappBinTemp.Clear();
         }
@@ -1518,18 +1485,16 @@ namespace WindowsService
         public void pastegappBinFile()
         {
             RegistryKey softwarekey, installationKey;
-            String guard;
+            String softwareKeyPath;
             object installationPath;
             StreamWriter gappCompleteWriter;
             int loop;
             int loop2;
-            String strMethodName;
-            String strExceptionMessage;
             try
             {
                 installationKey = Registry.LocalMachine;
-                guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 installationPath = softwarekey.GetValue("ActivePath");
                 objEventLog.WriteEventLog("gappBinTemp", gappBinTemp.Count.ToString());
                 gappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLgapp.bin");
@@ -1548,9 +1513,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                strMethodName = "Occured in pastegappBinFile()";
-                strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in pastegappBinFile()");
             }
             gappBinTemp.Clear();
             gapphBinTemp.Clear();
@@ -1583,9 +1546,7 @@ namespace WindowsService
                     }
                     catch (Exception ex)
                     {
-                        String strMethodName = "Occured in refreshWatcher()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in refreshWatcher()");
                     }
                 }
             }
@@ -1656,7 +1617,7 @@ namespace WindowsService
             try
             {
                 ZipInputStream zipStream = new ZipInputStream(stream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 try
                 {
                     ZipEntry entry;
@@ -1753,13 +1714,13 @@ namespace WindowsService
                 // The extra 1 removes the separating backslash. For example, with Path
                 // "C:\P\temp_wat_data" (length 18), the file "C:\P\temp_wat_data\wat.bin" becomes
                 // the entry "wat.bin".
-                int TrimLength = Path.ToString().Length;
+                int TrimLength = Path.Length;
                 TrimLength += 1; //remove '\'
 
                 zipStream = new ZipOutputStream(File.Create(outPath));
                 {
                     zipStream.SetLevel(9); //maximum compression
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry ZipEntry;
                     byte[] buffer;
                     foreach (string file in fileList)
@@ -1838,8 +1799,8 @@ namespace WindowsService
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //If file ismode.bin doesn't exist
@@ -1867,9 +1828,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String method = "Occured in CreateNewISMODE";
-                String exString = ex.Message.ToString();
-                objEventLog.WriteEventLog(exString, method);
+                objEventLog.WriteEventLog(ex.Message, "Occured in CreateNewISMODE");
             }
         }
 
@@ -1885,8 +1844,8 @@ namespace WindowsService
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //If file isreedit.bin doesn't exist
@@ -1974,9 +1933,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in ReplaceISREEDIT() - Writing econfig";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in ReplaceISREEDIT() - Writing econfig");
                 }
                 this.PrinomexAddToZip("profiles.dat", installationPath, "\\isreedit.bin", "econfig2");
                 Thread.Sleep(1000);
@@ -1999,8 +1956,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
                 DirectoryInfo sourceDirectory = new DirectoryInfo(installationPath.ToString());
                 FileInfo[] sourceFiles = sourceDirectory.GetFiles("isreedit.bin");
@@ -2009,7 +1966,7 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
 
                     try
@@ -2024,7 +1981,7 @@ namespace WindowsService
                                     GlobalVariable.isexpBackup.Add(isexpString);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("profiles.dat"))
+                            if (zipEntry.Name.Contains("profiles.dat"))
                             {
                                 String econfigString;
                                 while ((econfigString = readZipStream.ReadLine()) != null)
@@ -2038,9 +1995,7 @@ namespace WindowsService
                     {
                         readZipStream.Close();
                         zippedFilesStream.Dispose();
-                        String strMethodName = "Occured in BackupISREEDIT()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in BackupISREEDIT()");
                     }
 
                     readZipStream.Close();
@@ -2063,8 +2018,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath;
                 installationPath = softwarekey.GetValue("ActivePath");
                 if (!File.Exists(installationPath.ToString() + "\\isreedit.bin"))
@@ -2092,8 +2047,8 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String guard = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(guard);
+            String softwareKeyPath = "Software\\Zenveno";
+            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
             object installationPath = softwarekey.GetValue("ActivePath");
 
             if("default" == profileToBeLoaded || "" == profileToBeLoaded)
@@ -2108,14 +2063,14 @@ namespace WindowsService
                 FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                 ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                 StreamReader readZipStream = new StreamReader(zipStream);
-                zipStream.Password = Settings.Default.nameofuser.ToString();
+                zipStream.Password = Settings.Default.nameofuser;
                 ZipEntry zipEntry;
                 
                 try
                 {
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
-                        if (zipEntry.Name.ToString().Contains(toBeLoaded))
+                        if (zipEntry.Name.Contains(toBeLoaded))
                         {
                             for (int i = 0; (readZipStream.EndOfStream != true && i < TOTALLINES_IN_WATBIN); i++)
                             {
@@ -2128,9 +2083,7 @@ namespace WindowsService
                 {
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
-                    String strMethodName = "Occured in readCurrentWatBin()";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in readCurrentWatBin()");
                 }
 
                 readZipStream.Close();
@@ -2139,9 +2092,7 @@ namespace WindowsService
             }
             catch (Exception ex)
             {
-                String strMethodName = "Occured in readCurrentWatBin()";
-                String strExceptionMessage = ex.Message.ToString();
-                objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                objEventLog.WriteEventLog(ex.Message, "Occured in readCurrentWatBin()");
             }
 
 
@@ -2160,8 +2111,8 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String guard = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(guard);
+            String softwareKeyPath = "Software\\Zenveno";
+            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
             object installationPath = softwarekey.GetValue("ActivePath");
 
             String profileToBeLoaded = getUserProfile("");
@@ -2185,7 +2136,7 @@ namespace WindowsService
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
                         entryCount = entryCount + 1;
-                        if (zipEntry.Name.ToString().Equals("wat.bin"))
+                        if (zipEntry.Name.Equals("wat.bin"))
                         {
                             // This loop has no upper bound. A wat.bin longer than
                             // TOTALLINES_IN_WATBIN lines overflows the array and goes down the
@@ -2292,8 +2243,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 DirectoryInfo sourceDirectory = new DirectoryInfo(installationPath.ToString());
@@ -2303,13 +2254,13 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
                     try
                     {
                         while ((zipEntry = zipStream.GetNextEntry()) != null)
                         {
-                            if (zipEntry.Name.ToString().Contains("bbl.bin"))
+                            if (zipEntry.Name.Contains("bbl.bin"))
                             {
                                 String bblData;
                                 while ((bblData = readZipStream.ReadLine()) != null)
@@ -2317,7 +2268,7 @@ namespace WindowsService
                                     GlobalVariable.bblTemp.Add(bblData);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("bwl.bin"))
+                            if (zipEntry.Name.Contains("bwl.bin"))
                             {
                                 String bwlData;
                                 while ((bwlData = readZipStream.ReadLine()) != null)
@@ -2325,7 +2276,7 @@ namespace WindowsService
                                     GlobalVariable.bwlTemp.Add(bwlData);
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("TZIndex.bin"))
+                            if (zipEntry.Name.Contains("TZIndex.bin"))
                             {
                                 String tzindexData;
                                 while ((tzindexData = readZipStream.ReadLine()) != null)
@@ -2335,7 +2286,7 @@ namespace WindowsService
                             }
                             // Each "name;value" line is split into two list items.
                             // WriteSettingsFiles later writes them one per line, not rejoined.
-                            if (zipEntry.Name.ToString().Contains("ISLbapp.bin"))
+                            if (zipEntry.Name.Contains("ISLbapp.bin"))
                             {
                                 char[] splitter = { ';' };
                                 String bappData;
@@ -2347,7 +2298,7 @@ namespace WindowsService
                                     GlobalVariable.lspBApp.Add(tempWords[1].Trim());
                                 }
                             }
-                            if (zipEntry.Name.ToString().Contains("ISLgapp.bin"))
+                            if (zipEntry.Name.Contains("ISLgapp.bin"))
                             {
                                 char[] splitter = { ';' };
                                 String gappData;
@@ -2362,7 +2313,7 @@ namespace WindowsService
                             // "isl.bin" is also a substring of "ISLbapp.bin" only when ignoring
                             // case. Contains is case-sensitive, so only the exact lower-case name
                             // matches here.
-                            if (zipEntry.Name.ToString().Contains("isl.bin"))
+                            if (zipEntry.Name.Contains("isl.bin"))
                             {
                                 String ppiData;
                                 while ((ppiData = readZipStream.ReadLine()) != null)
@@ -2376,9 +2327,7 @@ namespace WindowsService
                     {
                         readZipStream.Close();
                         zippedFilesStream.Dispose();
-                        String strMethodName = "Occured in GetFilesFromSettings()";
-                        String strExceptionMessage = ex.Message.ToString();
-                        objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                        objEventLog.WriteEventLog(ex.Message, "Occured in GetFilesFromSettings()");
                     }
                     readZipStream.Close();
                     zippedFilesStream.Dispose();
@@ -2401,8 +2350,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                String softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //BBL porting
@@ -2417,9 +2366,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - bbl";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - bbl");
                 }
                 // The "2" suffix on these tmpNames keeps their folders apart from the ones
                 // pasteBblBinFile and pasteBwlBinFile use.
@@ -2437,9 +2384,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - bwl";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - bwl");
                 }
                 this.PrinomexAddToZip("bwl.bin", installationPath, "\\ismode.bin", "bwl2");
                 GlobalVariable.bwlTemp.Clear();
@@ -2455,9 +2400,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - tzindex";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - tzindex");
                 }
                 this.PrinomexAddToZip("TZIndex.bin", installationPath, "\\ismode.bin", "tzindex2");
                 GlobalVariable.tzindexTemp.Clear();
@@ -2473,9 +2416,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISLbapp";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISLbapp");
                 }
                 this.PrinomexAddToZip("ISLbapp.bin", installationPath, "\\ismode.bin", "ISLbapp");
                 GlobalVariable.lspBApp.Clear();
@@ -2491,9 +2432,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISLgapp";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISLgapp");
                 }
                 this.PrinomexAddToZip("ISLgapp.bin", installationPath, "\\ismode.bin", "ISLgapp");
                 GlobalVariable.lspGApp.Clear();
@@ -2509,9 +2448,7 @@ namespace WindowsService
                 }
                 catch (Exception ex)
                 {
-                    String strMethodName = "Occured in WriteFileToSettings() - ISL";
-                    String strExceptionMessage = ex.Message.ToString();
-                    objEventLog.WriteEventLog(strExceptionMessage, strMethodName);
+                    objEventLog.WriteEventLog(ex.Message, "Occured in WriteFileToSettings() - ISL");
                 }
                 this.PrinomexAddToZip("isl.bin", installationPath, "\\ismode.bin", "isl");
                 GlobalVariable.ppiTemp.Clear();
@@ -2575,8 +2512,8 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                string guard = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(guard);
+                string softwareKeyPath = "Software\\Zenveno";
+                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
                 return softwarekey.GetValue("ActivePath").ToString();
             }
             catch
@@ -2603,11 +2540,11 @@ namespace WindowsService
                     FileStream zippedFilesStream = new FileStream(sourceFile.FullName, FileMode.Open, FileAccess.Read);
                     ZipInputStream zipStream = new ZipInputStream(zippedFilesStream);
                     StreamReader readZipStream = new StreamReader(zipStream);
-                    zipStream.Password = Settings.Default.nameofuser.ToString();
+                    zipStream.Password = Settings.Default.nameofuser;
                     ZipEntry zipEntry;
                     while ((zipEntry = zipStream.GetNextEntry()) != null)
                     {
-                        if (zipEntry.Name.ToString().Contains(fileName))
+                        if (zipEntry.Name.Contains(fileName))
                         {
                             while (readZipStream.EndOfStream != true)
                             {
