@@ -167,17 +167,17 @@ namespace WindowsApplication1
         /// Looks under HKLM\SOFTWARE first, then under the 32-bit Wow6432node view, so one call
         /// covers both layouts. Returns null when a key opens but has no value of that name.
         /// </summary>
-        public static object readRegistry(string path, string subKeyName)
+        public static object readRegistry(string path, string valueName)
         {
             RegistryKey registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\" + path);
 
             if (null != registryKey)
-                using (registryKey) return registryKey.GetValue(subKeyName);
+                using (registryKey) return registryKey.GetValue(valueName);
 
             registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432node\\" + path);
 
             if (null != registryKey)
-                using (registryKey) return registryKey.GetValue(subKeyName);
+                using (registryKey) return registryKey.GetValue(valueName);
 
             // Neither key could be opened. Callers must catch this exception; a null return only
             // means the value is absent.

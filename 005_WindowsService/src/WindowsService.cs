@@ -101,7 +101,7 @@ namespace WindowsService
         /// the value does not, this returns null. If neither key exists it throws
         /// NullReferenceException, so callers must catch it rather than test for null.
         /// </summary>
-        public static Object readRegistry(string path, string subKeyName)
+        public static Object readRegistry(string path, string valueName)
         {
             RegistryKey rk;
             object value;
@@ -109,7 +109,7 @@ namespace WindowsService
             
             if (rk != null)
             {
-                value = rk.GetValue(subKeyName); //x32
+                value = rk.GetValue(valueName); //x32
                 return value;
             }
             else
@@ -117,7 +117,7 @@ namespace WindowsService
                 rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432node\" + path);
                 if (rk != null)
                 {
-                    value = rk.GetValue(subKeyName); //x64
+                    value = rk.GetValue(valueName); //x64
                     return value;
                 }
                 else
@@ -132,20 +132,20 @@ namespace WindowsService
         /// Writes a string (REG_SZ) value into the first of the two keys that exists. If neither
         /// key exists nothing is written and no error is raised. Keys are never created here.
         /// </summary>
-        public static void writeRegistry(string path, string subKeyName, string value)
+        public static void writeRegistry(string path, string valueName, string value)
         {
             RegistryKey rk;
             rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\" + path, true); //x32
             if (rk != null)
             {
-                rk.SetValue(subKeyName, value);
+                rk.SetValue(valueName, value);
             }
             else
             {
                 rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Wow6432node\" + path, true); //x64
                 if (rk != null)
                 {
-                    rk.SetValue(subKeyName, value);
+                    rk.SetValue(valueName, value);
                 }
             }
         }
