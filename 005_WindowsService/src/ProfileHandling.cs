@@ -212,8 +212,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 // ActivePath under HKLM\Software\Zenveno is the installation folder. Every path
                 // below is built by appending a backslash and a file name to it.
                 object installationPath = softwarekey.GetValue("ActivePath");
@@ -591,8 +590,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 if (mode == "fclose")
@@ -824,8 +822,7 @@ namespace WindowsService
             String profileName = "";
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String softwareKeyPath = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+            softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
             object installationPath = softwarekey.GetValue("ActivePath");
             String[] strArray, strArray2;
             String currentUserReal = GetCurrentUser();
@@ -903,8 +900,7 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String softwareKeyPath = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+            softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
             object installationPath = softwarekey.GetValue("ActivePath");
             // "default" uses the _default entry names. Any other name, for example "teen", becomes
             // wat_teen, sch_teen and so on. Slots 7-12 are the same either way.
@@ -1163,8 +1159,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 DirectoryInfo SourceDir = new DirectoryInfo(installationPath.ToString());
                 FileInfo[] SourceFile = SourceDir.GetFiles("isreedit.bin");
@@ -1239,8 +1234,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter schCompleteWriter = new StreamWriter(installationPath.ToString() + "\\sch.bin");
                 for (int loop = 0; loop <= schBinTemp.Count - 1; loop++)
@@ -1268,8 +1262,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bwlCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bwl.bin");
                 for (int loop = 0; loop <= bwlTemp.Count - 1; loop++)
@@ -1296,8 +1289,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bblCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bbl.bin");
                 for (int loop = 0; loop <= bblTemp.Count - 1; loop++)
@@ -1324,8 +1316,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bclCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bcl.bin");
                 for (int loop = 0; loop <= bclBinTemp.Count - 1; loop++)
@@ -1351,8 +1342,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter kwlCompleteWriter = new StreamWriter(installationPath.ToString() + "\\kwl.bin");
                 for (int loop = 0; loop <= kwlBinTemp.Count - 1; loop++)
@@ -1378,8 +1368,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter ppiCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ppi.bin");
                 for (int loop = 0; loop <= ppiBinTemp.Count - 1; loop++)
@@ -1405,8 +1394,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter islCompleteWriter = new StreamWriter(installationPath.ToString() + "\\isl.bin");
                 for (int loop = 0; loop <= ppiSwitchTemp.Count - 1; loop++)
@@ -1433,8 +1421,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter islbappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLbapp.bin");
                 for (int loop = 0; loop <= islbappBinTemp.Count - 1; loop++)
@@ -1460,8 +1447,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 StreamWriter bappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\bapp.bin");
                 for (int loop = 0; loop <= bappBinTemp.Count - 1; loop++)
@@ -1485,7 +1471,6 @@ namespace WindowsService
         public void pastegappBinFile()
         {
             RegistryKey softwarekey, installationKey;
-            String softwareKeyPath;
             object installationPath;
             StreamWriter gappCompleteWriter;
             int loop;
@@ -1493,8 +1478,7 @@ namespace WindowsService
             try
             {
                 installationKey = Registry.LocalMachine;
-                softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 installationPath = softwarekey.GetValue("ActivePath");
                 objEventLog.WriteEventLog("gappBinTemp", gappBinTemp.Count.ToString());
                 gappCompleteWriter = new StreamWriter(installationPath.ToString() + "\\ISLgapp.bin");
@@ -1799,8 +1783,7 @@ namespace WindowsService
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //If file ismode.bin doesn't exist
@@ -1844,8 +1827,7 @@ namespace WindowsService
                 //Get the AC installation folder path
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //If file isreedit.bin doesn't exist
@@ -1956,8 +1938,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
                 DirectoryInfo sourceDirectory = new DirectoryInfo(installationPath.ToString());
                 FileInfo[] sourceFiles = sourceDirectory.GetFiles("isreedit.bin");
@@ -2018,8 +1999,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath;
                 installationPath = softwarekey.GetValue("ActivePath");
                 if (!File.Exists(installationPath.ToString() + "\\isreedit.bin"))
@@ -2047,8 +2027,7 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String softwareKeyPath = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+            softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
             object installationPath = softwarekey.GetValue("ActivePath");
 
             if("default" == profileToBeLoaded || "" == profileToBeLoaded)
@@ -2111,8 +2090,7 @@ namespace WindowsService
             {
             RegistryKey softwarekey, installationKey;
             installationKey = Registry.LocalMachine;
-            String softwareKeyPath = "Software\\Zenveno";
-            softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+            softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
             object installationPath = softwarekey.GetValue("ActivePath");
 
             String profileToBeLoaded = getUserProfile("");
@@ -2243,8 +2221,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 DirectoryInfo sourceDirectory = new DirectoryInfo(installationPath.ToString());
@@ -2350,8 +2327,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                String softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 object installationPath = softwarekey.GetValue("ActivePath");
 
                 //BBL porting
@@ -2512,8 +2488,7 @@ namespace WindowsService
             {
                 RegistryKey softwarekey, installationKey;
                 installationKey = Registry.LocalMachine;
-                string softwareKeyPath = "Software\\Zenveno";
-                softwarekey = installationKey.OpenSubKey(softwareKeyPath);
+                softwarekey = installationKey.OpenSubKey("Software\\Zenveno");
                 return softwarekey.GetValue("ActivePath").ToString();
             }
             catch
